@@ -1,0 +1,6 @@
+namespace BriveNex
+{
+    public class BoolType : Property<bool>
+    {
+    }
+}
