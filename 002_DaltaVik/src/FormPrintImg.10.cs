@@ -431,7 +431,7 @@ namespace DaltaVik
 				// rows copied may differ from the rows shown.
 				string where = "EditId < 32 and WebId =" + GlobalParams.Instance.ZpCurrClassId;
 				string str = "组合打印备份\n\n";
-				str += CopyDatabaseToBak.CopyTableToBak("Print_Group", "Id", where, 2, flag: true, 2, flag2: false);
+				str += CopyDatabaseToBak.CopyTableToBak("Print_Group", "Id", where, 2, true, 2, false);
 				SetTable();
 				MessageBox.Show(str, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -448,7 +448,7 @@ namespace DaltaVik
 				string where = "EditId < 32 and WebId =" + GlobalParams.Instance.ZpCurrClassId;
 				string str = "组合打印恢复\n\n";
 				// Restore is the same call as backup with the two flags swapped.
-				str += CopyDatabaseToBak.CopyTableToBak("Print_Group", "Id", where, 2, flag: false, 2, flag2: true);
+				str += CopyDatabaseToBak.CopyTableToBak("Print_Group", "Id", where, 2, false, 2, true);
 				SetTable();
 				MessageBox.Show(str, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}

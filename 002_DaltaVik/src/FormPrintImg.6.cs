@@ -434,16 +434,6 @@ namespace DaltaVik
             }
         }
 
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal; for example,
-        /// O'Neil becomes O''Neil. Null stays null, and when concatenated into the statement it
-        /// gives an empty literal ''.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-
         private void comboBoxPrintType_SelectedIndexChanged(object sender, EventArgs e)
         {
             PrintType();

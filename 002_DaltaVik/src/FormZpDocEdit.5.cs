@@ -101,7 +101,7 @@ namespace DaltaVik
 
                 // The printer receives all four tables together with the layout settings. The
                 // bleed and bind width values are passed as strings.
-                mp = new MyPrinter(MyPrintDocument, dtClassP, dtCssP, dtDocP, dtDocPartP, (int)Properties.Settings.Default.DocPrintCoreMode, Properties.Settings.Default.DocPageBoxMargin, Properties.Settings.Default.PrintBleeds.ToString(), Properties.Settings.Default.BindWidth.ToString(), Properties.Settings.Default.IsRight, (int)Properties.Settings.Default.DocColumnNumber);
+                mp = new MyPrinter(MyPrintDocument, dtClassP, dtCssP, dtDocP, dtDocPartP, Properties.Settings.Default.DocPrintCoreMode, Properties.Settings.Default.DocPageBoxMargin, Properties.Settings.Default.PrintBleeds.ToString(), Properties.Settings.Default.BindWidth.ToString(), Properties.Settings.Default.IsRight, (int)Properties.Settings.Default.DocColumnNumber);
 
                 return true;
             }
