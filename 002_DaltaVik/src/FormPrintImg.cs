@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
@@ -764,6 +767,88 @@ namespace DaltaVik
 		private Label label183;
 		private Label label184;
 		private MaskedTextBox maskedTextBoxPrintNW;		
+
+		public FormPrintImg()
+		{
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Fills the combo boxes and the print allowance (zpClass), then loads the saved settings
+		/// into the controls (prorerite). The two grids show only their designer columns.
+		/// </summary>
+		private void FormPrintImg_Load(object sender, EventArgs e)
+		{
+			dataGridViewPrintGroup.AutoGenerateColumns = false;
+			dataGridViewClassPageCode.AutoGenerateColumns = false;
+			zpClass();
+			prorerite();
+		}
+
+		/// <summary>
+		/// Body of the progress thread: shows FormGifMsg until the thread is aborted, as
+		/// FormZpReadAdd does.
+		/// </summary>
+		private void SleepT()
+		{
+			FormGifMsg frm = new FormGifMsg();
+			try
+			{
+				frm.ShowDialog();
+			}
+			catch
+			{
+				frm.Close();
+			}
+		}
+
+		private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
+		{
+			// DrawDocument returns true while pages are left to draw.
+			e.HasMorePages = mp.DrawDocument(e.Graphics);
+		}
+
+		/// <summary>
+		/// Working tables of a print run. They start empty, so the error report in SetZupuData can
+		/// count their rows before any load has filled them.
+		/// </summary>
+		private DataTable dtpf = new DataTable();
+		private DataTable dtpmo = new DataTable();
+		private DataTable dtZ = new DataTable();
+		private DataTable dtp = new DataTable();
+		private DataTable dtCAll = new DataTable();
+		private DataTable dtW = new DataTable();
+		private DataTable dtEra = new DataTable();
+		private DataTable dtImg = new DataTable();
+		private DataTable dtMan = new DataTable();
+		private DataTable dtdoc = new DataTable();
+		private DataTable dtdocclass = new DataTable();
+		private DataTable dtdoccss = new DataTable();
+		private DataTable dtdocpart = new DataTable();
+		private DataTable dtgroup = new DataTable();
+		private DataTable dt = new DataTable();
+		private DataTable dtZX = new DataTable();
+		private DataTable dtC = new DataTable();
+		/// <summary>
+		/// Branches already ordered by zypx during the life of this form.
+		/// </summary>
+		private List<string> ListOldClassId = new List<string>();
+		private int printid;
+		/// <summary>
+		/// Set by PrintView so that SetupThePrinting asks for the printer on the first pass.
+		/// </summary>
+		private bool boolPrintView = false;
+		private string StrAllClassId = "0";
+		/// <summary>
+		/// Tree rows of FormPrintImg.9; with the types and starting values MyPrinter.2 gives its
+		/// fields of the same names (21 slots, as the form's arrays).
+		/// </summary>
+		private List<ZpPrintTree> ZpTreeData = new List<ZpPrintTree>();
+		private int rowsnum = 5;
+		private string strzpclassid;
+		private bool Yesyt = true;
+		private int[] lengthvalue = new int[21];
+		private int OrderID;
 		
 		
 	}
