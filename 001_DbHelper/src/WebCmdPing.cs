@@ -10,7 +10,8 @@ namespace DbHelper
         [STAThread]
         static void Main(string[] args)
         {
-            string ip = "203.0.113.10";
+            // The host to ping is the first argument; the fixed address is only the fallback.
+            string ip = args.Length > 0 ? args[0] : "203.0.113.10";
             string r = CmdPing(ip);
             Console.WriteLine(r);
             Console.ReadLine();
