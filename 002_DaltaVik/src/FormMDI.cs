@@ -92,6 +92,7 @@ namespace DaltaVik
         private ToolStripButton toolStripButtonDocEdit;
         private ToolStripMenuItem toolStripMenuItemWebDataBak;
         private ToolStripMenuItem 编辑文档WToolStripMenuItem;
+        private ToolStripMenuItem 添加文档谱TToolStripMenuItem;
 
         public FormMDI()
         {
@@ -675,11 +676,13 @@ namespace DaltaVik
         #endregion
      
         #region 页码
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void 页码PToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormPage f = new FormPage();
             f.ShowDialog();
         }
+#endif
         #endregion
 
         #region 用户注册
@@ -794,6 +797,7 @@ namespace DaltaVik
         #endregion
 
         #region 阅览与其它窗口
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void toolStripButton7_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("文本谱阅览");
@@ -805,6 +809,7 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
 
         private void 阅权设置RToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -873,6 +878,7 @@ namespace DaltaVik
             f.ShowDialog();
         }
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void toolStripButton8_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("仿真谱阅览");
@@ -884,7 +890,9 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void 添加旧谱OToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("添加仿真谱");
@@ -896,6 +904,7 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
 
         private void 添加文档谱TToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -909,6 +918,7 @@ namespace DaltaVik
             }
         }
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void 仿真谱阅览PToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("仿真谱阅览");
@@ -920,7 +930,9 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void toolStripButton9_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("人物传记");
@@ -932,7 +944,9 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void 添加人物MToolStripMenuItem_Click(object sender, EventArgs e)
         {
             bool blnFormOpen = ShowChildrenForm("人物传记");
@@ -944,6 +958,7 @@ namespace DaltaVik
                 f.WindowState = FormWindowState.Maximized;
             }
         }
+#endif
         #endregion
 
         #region Toolstrip版面调整
@@ -993,11 +1008,13 @@ namespace DaltaVik
             f1.ShowDialog();
         }
 
+#if MISSING_FORMS // creates a form that exists nowhere, and no control calls it
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
             FormThread f1 = new FormThread();
             f1.ShowDialog();
         }
+#endif
         #endregion
         #region 批量删除
         private void toolStripMenuItemDelZupu_Click(object sender, EventArgs e)
@@ -1183,6 +1200,7 @@ namespace DaltaVik
             this.查找祖源KToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.编辑文档WToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.添加文档谱TToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.工具TToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.纪年对照DToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1444,7 +1462,8 @@ namespace DaltaVik
             this.EditzupuToolStripMenuItem,
             this.查找祖源KToolStripMenuItem,
             this.toolStripSeparator5,
-            this.编辑文档WToolStripMenuItem});
+            this.编辑文档WToolStripMenuItem,
+            this.添加文档谱TToolStripMenuItem});
             this.族谱ZToolStripMenuItem.Name = "族谱ZToolStripMenuItem";
             this.族谱ZToolStripMenuItem.Size = new System.Drawing.Size(59, 21);
             this.族谱ZToolStripMenuItem.Text = "族谱(&Z)";
@@ -1479,6 +1498,13 @@ namespace DaltaVik
             this.编辑文档WToolStripMenuItem.Size = new System.Drawing.Size(144, 22);
             this.编辑文档WToolStripMenuItem.Text = "编辑文档(&W)";
             this.编辑文档WToolStripMenuItem.Click += new System.EventHandler(this.编辑文档WToolStripMenuItem_Click);
+            // 
+            // 添加文档谱TToolStripMenuItem
+            // 
+            this.添加文档谱TToolStripMenuItem.Name = "添加文档谱TToolStripMenuItem";
+            this.添加文档谱TToolStripMenuItem.Size = new System.Drawing.Size(144, 22);
+            this.添加文档谱TToolStripMenuItem.Text = "添加文档谱(&T)";
+            this.添加文档谱TToolStripMenuItem.Click += new System.EventHandler(this.添加文档谱TToolStripMenuItem_Click);
             // 
             // 工具TToolStripMenuItem
             // 
