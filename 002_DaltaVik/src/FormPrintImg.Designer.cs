@@ -7534,8 +7534,8 @@ namespace DaltaVik
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1100, 760);
-            this.Controls.Add(this.groupBoxClass);
             this.Controls.Add(this.tabControlPrint);
+            this.Controls.Add(this.groupBoxClass);
             this.Name = "FormPrintImg";
             this.Text = "排版打印";
             this.Load += new System.EventHandler(this.FormPrintImg_Load);

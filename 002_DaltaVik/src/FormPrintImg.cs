@@ -775,12 +775,11 @@ namespace DaltaVik
 
 		/// <summary>
 		/// Fills the combo boxes and the print allowance (zpClass), then loads the saved settings
-		/// into the controls (prorerite). The two grids show only their designer columns.
+		/// into the controls (prorerite). The group grid shows only its designer columns.
 		/// </summary>
 		private void FormPrintImg_Load(object sender, EventArgs e)
 		{
 			dataGridViewPrintGroup.AutoGenerateColumns = false;
-			dataGridViewClassPageCode.AutoGenerateColumns = false;
 			zpClass();
 			prorerite();
 		}
