@@ -7,9 +7,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using DaltaVik.Forms;
-using TreeGenerator;
-using DaltaVik.Cmd;
 using DaltaVik;
 using BriveNex;
 

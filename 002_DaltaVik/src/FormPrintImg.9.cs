@@ -8,7 +8,6 @@ using System.Threading;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using BriveNex;
-using TreeGenerator;
 using DbHelper;
 
 namespace DaltaVik

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using DbHelper;
 using BriveNex;
-using TreeGenerator;
 
 
 using System.Drawing.Imaging;
