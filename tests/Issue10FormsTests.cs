@@ -1,0 +1,219 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using BriveNex;
+using Xunit;
+
+namespace DaltaVik.Tests
+{
+    /// <summary>
+    /// Issue 10: 排版打印 (FormPrintImg with FormPrintGroup) and 编辑文档 (FormZpDocEdit), driven
+    /// through their controls on a small genealogy in the local database.
+    /// </summary>
+    public class Issue10FormsTests
+    {
+        public Issue10FormsTests()
+        {
+            TestDb.Fresh("Issue10FormsTests");
+            GlobalParams.Instance.UserMemberId = "m1";
+            GlobalParams.Instance.UserName = "tester";
+            GlobalParams.Instance.SysUser = 256;
+            GlobalParams.Instance.IsWeb = true;
+            GlobalParams.Instance.ZpCurrClassId = "10";
+            GlobalParams.Instance.allclassId = "10,11";
+            Exec("insert into zp_class ([ClassId],[cName],[cParentId],[cOrder],[cShows],[WebId],[EditId],[PrintcShows]) values (10,'张氏族谱',0,1,1,10,1,1)");
+            Exec("insert into zp_class ([ClassId],[cName],[cParentId],[cOrder],[cShows],[WebId],[EditId],[PrintcShows]) values (11,'长房',10,2,1,10,1,2)");
+            string[,] people =
+            {
+                { "a1", "", "张一", "1", "10" }, { "a2", "a1", "张二", "2", "10" }, { "a3", "a1", "张三", "2", "10" },
+                { "a4", "a2", "张四", "3", "10" }, { "a5", "a2", "张五", "3", "10" }, { "a6", "a3", "张六", "3", "10" },
+            };
+            for (int i = 0; i < people.GetLength(0); i++)
+            {
+                Exec("insert into zp_zupuA ([Id],[NameCode],[FatherCode],[Name],[EraNumber],[zpClassId],[PrintId],[EditId],[FamilyId],[Father],[gDate]) values ('id" + i + "','"
+                    + people[i, 0] + "','" + people[i, 1] + "','" + people[i, 2] + "'," + people[i, 3] + "," + people[i, 4] + "," + (i + 1) + ",1,0,'',#2020/01/01#)");
+            }
+        }
+
+        private static void Exec(string sql)
+        {
+            DbEngine.GetList(new List<string> { sql }, 2, true);
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void PrintRunDrawsPagesAndSavesPageCodes()
+        {
+            using (UiDriver ui = new UiDriver())
+            {
+                FormPrintImg form = new FormPrintImg();
+                form.Show();
+                Field<ComboBox>(form, "comboBoxZpClass").SelectedValue = "10";
+                Field<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "51";
+                Field<ComboBox>(form, "comboBoxPrintFrame").SelectedValue = "2";
+                Field<RadioButton>(form, "radioButtonMsgNo").Checked = true;
+                Field<CheckBox>(form, "checkBoxPageCodePrint").Checked = true;
+                int pages = 0;
+                Field<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
+
+                Field<Button>(form, "buttonPrintView").PerformClick();
+
+                Assert.Empty(ui.Messages);
+                Assert.True(pages > 0);
+                DataTable dt = DbEngine.GetList("select PageCode from zp_zupuA where EditId < 32 and PageCode <> ''", 2, true).Tables[0];
+                Assert.True(dt.Rows.Count > 0);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PrintGroupAddedThroughFormPrintGroupIsListed()
+        {
+            using (UiDriver ui = new UiDriver())
+            {
+                FormPrintImg form = new FormPrintImg();
+                form.Show();
+                ui.OnDialog = dlg =>
+                {
+                    if (!(dlg is FormPrintGroup)) return false;
+                    Field<TextBox>(dlg, "textBoxcName").Text = "世系图一";
+                    Field<ComboBox>(dlg, "comboBoxClassId").SelectedValue = "10";
+                    Field<Button>(dlg, "buttonSave").PerformClick();
+                    return true;
+                };
+                TabControl tabs = Field<TabControl>(form, "tabControlPrint");
+                tabs.SelectedTab = Field<TabPage>(form, "tabPageGroup");
+                Field<Button>(form, "buttonAddprintgroup").PerformClick();
+
+                Assert.Empty(ui.Messages);
+                DataGridView grid = Field<DataGridView>(form, "dataGridViewPrintGroup");
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("世系图一", grid.Rows[0].Cells["ColumnCName"].Value.ToString());
+                Assert.Equal("4", grid.Rows[0].Cells["ColumnPrintType"].Value.ToString());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DocumentClassDocumentAndPartAreAddedAndThePrintHasPages()
+        {
+            using (UiDriver ui = new UiDriver())
+            {
+                FormZpDocEdit form = new FormZpDocEdit();
+                form.Show();
+                TabControl tabs = Field<TabControl>(form, "tabControl1");
+
+                tabs.SelectedTab = Field<TabPage>(form, "tabPageClass");
+                Field<Button>(form, "buttongenealAdd").PerformClick();
+                Field<TextBox>(form, "textBoxcName").Text = "序言";
+                Field<Button>(form, "buttongenealUpdate").PerformClick();
+                Assert.Equal(new[] { "操作成功！" }, ui.Messages.ToArray());
+                ui.Messages.Clear();
+                string classId = DbEngine.GetFieldValue("ClassId", "cName='序言' and EditId < 32", "zp_DocClass", 2, true);
+                Assert.False(string.IsNullOrEmpty(classId));
+
+                tabs.SelectedTab = Field<TabPage>(form, "tabPageDoc");
+                Field<ComboBox>(form, "comboBoxZpClass").SelectedValue = classId;
+                Field<Button>(form, "buttonDocAdd").PerformClick();
+                Field<TextBox>(form, "textBoxDocName").Text = "重修族谱序";
+                Field<Button>(form, "buttonDocUpdate").PerformClick();
+                string docId = DbEngine.GetFieldValue("DocId", "DocName='重修族谱序' and EditId < 32", "zp_Doc", 2, true);
+                Assert.False(string.IsNullOrEmpty(docId));
+
+                tabs.SelectedTab = Field<TabPage>(form, "tabPagePart");
+                Field<Button>(form, "buttonPartAdd").PerformClick();
+                Field<TextBox>(form, "textBoxTitle").Text = "吾族自始祖迁居于此，历数百年，子孙繁衍。";
+                Field<Button>(form, "buttonPartUpdate").PerformClick();
+                Assert.Equal(2, DbEngine.GetCount("EditId < 32 and DocId='" + docId + "'", "zp_DocPart", 2, true));
+
+                int pages = 0;
+                Field<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
+                tabs.SelectedTab = Field<TabPage>(form, "tabPageDoc");
+                Field<ComboBox>(form, "comboBoxDocPageBoxMargin").SelectedItem = "5";
+                Field<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "55";
+                Field<Button>(form, "buttonDocView").PerformClick();
+
+                Assert.Empty(ui.Messages);
+                Assert.True(pages > 0);
+                form.Close();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal windows a user would answer while a handler runs: accepts the print
+    /// dialog, lets the print preview draw its pages before closing it, hands other dialogs to
+    /// OnDialog, and closes message boxes, keeping their text in Messages.
+    /// </summary>
+    internal sealed class UiDriver : IDisposable
+    {
+        public readonly List<string> Messages = new List<string>();
+        public Func<Form, bool> OnDialog;
+        private readonly Timer timer = new Timer();
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        private int previewTicks;
+
+        public UiDriver()
+        {
+            timer.Interval = 200;
+            timer.Tick += Tick;
+            timer.Start();
+        }
+
+        private void Tick(object sender, EventArgs e)
+        {
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+            {
+                if (!f.Modal || f.IsDisposed) continue;
+                if (f is PrintPreviewDialog)
+                {
+                    // The preview draws its pages when it is first painted.
+                    if (++previewTicks >= 5) { previewTicks = 0; f.Close(); }
+                    continue;
+                }
+                if (f.GetType().FullName.IndexOf("PrintDialog", StringComparison.Ordinal) >= 0)
+                {
+                    f.DialogResult = DialogResult.OK;
+                    continue;
+                }
+                if (OnDialog != null && !seen.Contains(f) && OnDialog(f))
+                {
+                    seen.Add(f);
+                    continue;
+                }
+                if (f.GetType().Name.IndexOf("MessageBox", StringComparison.Ordinal) >= 0)
+                {
+                    Messages.Add(MessageText(f));
+                    f.Close();
+                }
+            }
+        }
+
+        private static string MessageText(Form f)
+        {
+            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return fi != null ? (string)fi.GetValue(f) : f.Text;
+        }
+
+        public void Dispose()
+        {
+            timer.Stop();
+            timer.Dispose();
+        }
+    }
+
+    internal static class FormsExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form f in forms) yield return f;
+        }
+    }
+}
