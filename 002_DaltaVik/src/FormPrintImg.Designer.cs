@@ -6409,6 +6409,7 @@ namespace DaltaVik
             this.radioButtonzypx.Text = "自动长幼排序";
             this.radioButtonzypx.UseVisualStyleBackColor = true;
             this.radioButtonzypx.TabIndex = 0;
+            this.radioButtonzypx.Checked = true;
             // 
             // radioButton1
             // 
@@ -6604,6 +6605,7 @@ namespace DaltaVik
             this.radioButtonAccess.Text = "本机数据";
             this.radioButtonAccess.UseVisualStyleBackColor = true;
             this.radioButtonAccess.TabIndex = 6;
+            this.radioButtonAccess.Checked = true;
             // 
             // radioButtonSql
             // 
