@@ -12,7 +12,6 @@ using System.Web.UI.HtmlControls;
 using System.Text;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using BrivaTo;
 
 namespace BriveNex
 {

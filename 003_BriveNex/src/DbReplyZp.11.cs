@@ -1,6 +1,4 @@
 using DbHelper;
-using DbHelperSQL_NameSpace;
-using PSTable;
 using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;

@@ -1,6 +1,3 @@
-using DbHelper.Engine;
-using DbHelper.Interface;
-using Business;
 using System;
 using System.Text;
 using System.Data;
@@ -9,7 +6,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Management;
 using System.Web.Security;
-using DbHelper.Base;
 using DbHelper;
 
 namespace BriveNex {

@@ -363,13 +363,13 @@ namespace BriveNex
             // Single quotes are doubled so a value such as O'Neil becomes 'O''Neil' and stays one
             // literal. A null PartId is turned into an empty string, so the filter becomes
             // PartId='' rather than failing.
-            DbHelper.DbEngine.Delete("PartId='" + (PartId ?? "").Replace("'", "''") + "'", "Zp_DocPart", 2);
+            DbEngine.Delete("PartId='" + (PartId ?? "").Replace("'", "''") + "'", "Zp_DocPart", 2);
         }
 
         public static void DelZpDocPart(int EntityId)
         {
             // EntityId is an int, so it can be joined into the filter text without quoting.
-            DbHelper.DbEngine.Delete("EntityId=" + EntityId, "Zp_DocPart", 2);
+            DbEngine.Delete("EntityId=" + EntityId, "Zp_DocPart", 2);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace BriveNex
             // EntityId is an int, so the concatenated filter cannot carry extra SQL text.
             strSql.Append(" where [EntityId]= " + EntityId);
 
-            DataTable dt = DbHelper.DbEngine.GetList(strSql.ToString(), 2).Tables[0];
+            DataTable dt = DbEngine.GetList(strSql.ToString(), 2).Tables[0];
 
             if (dt.Rows.Count > 0)
                 item = GetZpCssClassSingle(dt);
@@ -413,7 +413,7 @@ namespace BriveNex
             strSql.Append(" from Zp_CssClass ");
             strSql.Append(" where [ClassId]=" + classId);
 
-            DataTable dt = DbHelper.DbEngine.GetList(strSql.ToString(), 2).Tables[0];
+            DataTable dt = DbEngine.GetList(strSql.ToString(), 2).Tables[0];
 
             if (dt.Rows.Count > 0)
                 item = GetZpCssClassSingle(dt);
@@ -443,7 +443,7 @@ namespace BriveNex
             // concerns.
             strSql.Append(" where [ClassId]=" + classId + " and WebId =" + webId);
 
-            DataTable dt = DbHelper.DbEngine.GetList(strSql.ToString(), 2).Tables[0];
+            DataTable dt = DbEngine.GetList(strSql.ToString(), 2).Tables[0];
 
             if (dt.Rows.Count > 0)
                 item = GetZpCssClassSingle(dt);
@@ -503,7 +503,7 @@ namespace BriveNex
             // are left out.
             strSql.Append("EditId < 32 and WebId=" + WebId);
 
-            DataTable dt = DbHelper.DbEngine.GetList("select * from Zp_CssClass Where " + strSql.ToString(), 2).Tables[0];
+            DataTable dt = DbEngine.GetList("select * from Zp_CssClass Where " + strSql.ToString(), 2).Tables[0];
 
             // When nothing matches, the empty list created above is returned rather than null.
             if (dt.Rows.Count > 0)

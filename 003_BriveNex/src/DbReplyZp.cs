@@ -10,7 +10,7 @@ namespace BriveNex
 	/// Holds the data-access methods for Zp_info. Every method is static, but row mapping goes
 	/// through the shared Instance because ZpZpInfoItem is an instance method.
 	/// </summary>
-	public class DbReplyZp
+	public partial class DbReplyZp
 	{
 		private static DbReplyZp _Instance=null;
         /// <summary>

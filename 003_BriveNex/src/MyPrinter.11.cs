@@ -206,7 +206,7 @@ namespace BriveNex
 		/// <param name="Textwidth">一行可打印字符的宽度</param>
 		/// <param name="boolH">是否只打印汉字</param>
 		/// <returns>图片宽度</returns>
-		private float GetImgMemoWidth(string var,float Textwidth,bool boolH)
+		private float GetImgMemoWidth(string var,float Textwidth,bool boolH = false)
 		{
 			float imgMemoWidth = 0;
 			if(string.IsNullOrEmpty(var.Trim()) || Textwidth <= 0)
@@ -220,7 +220,7 @@ namespace BriveNex
 			return imgMemoWidth;
 		}
 		
-		private float GetImgNameWidth(string NameCode,float Textwidth,bool boolH)
+		private float GetImgNameWidth(string NameCode,float Textwidth,bool boolH = false)
 		{
 			float imgNameWidth = 0;
 			if(string.IsNullOrEmpty(NameCode) || Textwidth <= 0)
@@ -234,7 +234,7 @@ namespace BriveNex
 		/// <summary>
 		/// 获取框体的宽度
 		/// </summary>
-		private float GetBoxWidth(string var,float AFontWidth,bool boolH)
+		private float GetBoxWidth(string var,float AFontWidth,bool boolH = false)
 		{
 			float boxWidth = 0;
 			if (SymbolToNull > 0) {

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.IO.Ports;
 using System.Net.Sockets;
-using JRO;
 using System.Management;
 namespace BriveNex
 {

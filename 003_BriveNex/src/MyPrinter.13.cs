@@ -553,7 +553,7 @@ namespace BriveNex
 
                     // In free layout the notes start after the name's measured width plus one
                     // character and BoxMargin.
-                    float strMzWidth = (float)(GetBoxWidth(strMz, (ManNameFontWidth * ManFontMargin), false) + ManNameFontWidth * ManFontMargin + BoxMargin);
+                    float strMzWidth = (float)(GetBoxWidth(strMz, (float)(ManNameFontWidth * ManFontMargin), false) + ManNameFontWidth * ManFontMargin + BoxMargin);
 
                     wValue = (float)((ManNameFontWidth * ManFontMargin) * (strMz.Length + 1));
 

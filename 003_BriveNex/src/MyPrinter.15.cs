@@ -1,13 +1,9 @@
-using BLL.Utility;
-using DBUtility;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Web;
 using System.Windows.Forms;
-using ZpOut;
-using Generation;
 namespace BriveNex
 {
     public partial class MyPrinter

@@ -196,7 +196,7 @@ namespace BriveNex
                         // second half counts as the next page.
                         if (this.IsDifferent)
                         {
-                            PageNumber++; this.PageChinaNumber++;
+                            PageNumber++; PageChinaNumber++;
                         }
                         // With BoxStyle 9, StrBranchB is set from this row's branch and StrBranch
                         // from the previous row's branch. This lets a half-sheet show both branch
@@ -329,7 +329,7 @@ namespace BriveNex
                         strDataMemo = string.Empty;
                         if (this.IsDifferent)
                         {
-                            PageNumber++; this.PageChinaNumber++;
+                            PageNumber++; PageChinaNumber++;
                         }
                         if (this.IsDifferent && this.BoxStyle.Equals(9))
                         {
@@ -526,7 +526,7 @@ namespace BriveNex
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
                                 {
-                                    PageNumber++; this.PageChinaNumber++;
+                                    PageNumber++; PageChinaNumber++;
                                 }
                                 if (this.IsDifferent && this.BoxStyle.Equals(9))
                                 {
@@ -625,7 +625,7 @@ namespace BriveNex
                                         strDataMemo = string.Empty;
                                         if (this.IsDifferent)
                                         {
-                                            PageNumber++; this.PageChinaNumber++;
+                                            PageNumber++; PageChinaNumber++;
                                         }
                                         if (this.IsDifferent && this.BoxStyle.Equals(9))
                                         {
@@ -676,7 +676,7 @@ namespace BriveNex
                                         strDataMemo = string.Empty;
                                         if (this.IsDifferent)
                                         {
-                                            PageNumber++; this.PageChinaNumber++;
+                                            PageNumber++; PageChinaNumber++;
                                         }
                                         if (this.IsDifferent && this.BoxStyle.Equals(9))
                                         {
@@ -737,7 +737,7 @@ namespace BriveNex
                         strDataMemo = string.Empty;
                         if (this.IsDifferent)
                         {
-                            PageNumber++; this.PageChinaNumber++;
+                            PageNumber++; PageChinaNumber++;
                         }
                         if (this.IsDifferent && this.BoxStyle.Equals(9))
                         {
@@ -932,7 +932,7 @@ namespace BriveNex
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
                                 {
-                                    PageNumber++; this.PageChinaNumber++;
+                                    PageNumber++; PageChinaNumber++;
                                 }
                                 if (this.IsDifferent && this.BoxStyle.Equals(9))
                                 {
@@ -1048,7 +1048,7 @@ namespace BriveNex
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
                                 {
-                                    PageNumber++; this.PageChinaNumber++;
+                                    PageNumber++; PageChinaNumber++;
                                 }
                                 if (this.IsDifferent && this.BoxStyle.Equals(9))
                                 {
@@ -1480,7 +1480,7 @@ namespace BriveNex
                             strDataMemo = string.Empty;
                             if (this.IsDifferent)
                             {
-                                PageNumber++; this.PageChinaNumber++;
+                                PageNumber++; PageChinaNumber++;
                             }
                             if (this.IsDifferent && this.BoxStyle.Equals(9))
                             {

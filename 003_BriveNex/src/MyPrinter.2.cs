@@ -40,21 +40,21 @@ namespace BriveNex
         /// 高
         /// </summary>
         private double FontH = 1.1;
-        private double Font_H = 0.9;
-        private double FontSizeParameters = 0.95;
+        private float Font_H = 0.9f;
+        private float FontSizeParameters = 0.95f;
         /// <summary>
         /// 行距参数
         /// </summary>
-        private double FontMargin = 0.85;
+        private float FontMargin = 0.85f;
         private double FontMarginParameters = 0.8;
         /// <summary>
         /// 单行间距
         /// </summary>
-        private double RowMargin = 1;
+        private float RowMargin = 1;
         /// <summary>
         /// 图谱行间距
         /// </summary>
-        private double RowMarginT = 1;
+        private float RowMarginT = 1;
         /// <summary>
         /// 文档行间距
         /// </summary>
@@ -663,7 +663,7 @@ namespace BriveNex
             IsObiitZP = (StrList[29].Equals("1") ? true : false);
             IsThisPagePrint = (StrList[30].Equals("1") ? true : false);
             // The row spacing entry is stored in tenths; for example 12 gives 1.2.
-            RowMarginT = int.Parse(StrList[31]) * 0.1;
+            RowMarginT = (float)(int.Parse(StrList[31]) * 0.1);
             IsVerticalZpClass = (StrList[32].Equals("1") ? true : false);
             DocColumnNumber = int.Parse(StrList[33]);
             StrSurname = StrList[34];
@@ -772,10 +772,10 @@ namespace BriveNex
             ImgAddSpaceBool = (StrList[88].Equals("1") ? true : false);
             FamilyTypeBool = (StrList[89].Equals("1") ? true : false);
             IsTwoAlian = (StrList[90].Equals("1") ? true : false);
-            RowMargin = int.Parse(StrList[91]) * 0.1;
+            RowMargin = (float)(int.Parse(StrList[91]) * 0.1);
             // The line-spacing factor is 0.8 plus hundredths from the setting; for example 5 gives
             // 0.85, the field's default.
-            FontMargin = FontMarginParameters + int.Parse(StrList[92]) * 0.01;
+            FontMargin = (float)(FontMarginParameters + int.Parse(StrList[92]) * 0.01);
             JSFont = int.Parse(StrList[93]);
             BoxMargin = int.Parse(StrList[94]);
             StrLineMemoA = StrList[95];

@@ -3,7 +3,6 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Data;
-using DBHelper;
 namespace BriveNex
 {
     public partial class MyPrinter
@@ -41,11 +40,11 @@ namespace BriveNex
             // Remembers, per column, the NameCode of the last person drawn with an open line (line
             // 2 or 6). Page-end closing uses it to find the remaining siblings that need a line
             // carried down.
-            string[] ArrayLastSingleRecord = new string[this.BoxNumber + 1];
+            string[] ArrayLastSingleRecord = new string[BoxNumber + 1];
             int ii;
             // Inclusive bound, because there are BoxNumber + 1 columns. Every per-page column
             // position is cleared so nothing from the previous page leaks in.
-            for (ii = 0; ii <= this.BoxNumber; ii++)
+            for (ii = 0; ii <= BoxNumber; ii++)
             {
                 this.CurrentX[ii] = 0;
                 this.StartX[ii] = 0;
@@ -139,7 +138,7 @@ namespace BriveNex
                     {
                         ZpPrintPage TheZPN = new ZpPrintPage();
                         TheZPN.ClassId.Value = dt.Rows[i1]["ZpClassId"].ToString();
-                        TheZPN.ClassTreeCode.Value = this.PageNumber.ToString();
+                        TheZPN.ClassTreeCode.Value = PageNumber.ToString();
                         this._ClassTreeCode.Add(TheZPN);
                         if (IsPrintClassDoc)
                         {
@@ -199,7 +198,7 @@ namespace BriveNex
                     float FloatH = 0;
                     // Finds the tallest name + memo block among the row's people. The header is
                     // only drawn when at least that much room remains beneath it.
-                    for (int ImgMemo = 0; ImgMemo <= this.BoxNumber; ImgMemo++)
+                    for (int ImgMemo = 0; ImgMemo <= BoxNumber; ImgMemo++)
                     {
                         if (!string.IsNullOrEmpty(dt.Rows[i]["nameCode" + ImgMemo.ToString()].ToString()))
                         {
@@ -300,7 +299,7 @@ namespace BriveNex
                 }
                 // Carried-over memo text from the previous page is drawn first, at the top of each
                 // column.
-                for (int ImgMemo2 = 0; ImgMemo2 <= this.BoxNumber; ImgMemo2++)
+                for (int ImgMemo2 = 0; ImgMemo2 <= BoxNumber; ImgMemo2++)
                 {
                     if (!string.IsNullOrEmpty(this.ArrayHangMemo[ImgMemo2]))
                     {
@@ -328,7 +327,7 @@ namespace BriveNex
                             }
                             // A memo that spilled into the next column pushes that column down to
                             // the same Y, so the two cannot overlap.
-                            if (ImgMemo2 < this.BoxNumber && this.CurrentX[ImgMemo2] > this.CurrentX[ImgMemo2 + 1] && dt.Rows[i][string.Concat("line", ImgMemo2 + 1)].ToString().Equals("0") && GetBoxWidth > BoxH)
+                            if (ImgMemo2 < BoxNumber && this.CurrentX[ImgMemo2] > this.CurrentX[ImgMemo2 + 1] && dt.Rows[i][string.Concat("line", ImgMemo2 + 1)].ToString().Equals("0") && GetBoxWidth > BoxH)
                             {
                                 this.CurrentX[ImgMemo2 + 1] = this.CurrentX[ImgMemo2];
                             }
@@ -349,7 +348,7 @@ namespace BriveNex
                     // ListLastSingleRecord and are skipped here.
                     if (this.ListLastSingleRecord.IndexOf(dt.Rows[i]["Id"].ToString()) == -1)
                     {
-                        for (int x = 0; x <= this.BoxNumber; x++)
+                        for (int x = 0; x <= BoxNumber; x++)
                         {
                             if (!string.IsNullOrEmpty(dt.Rows[i]["NameCode" + x.ToString()].ToString()))
                             {
@@ -362,10 +361,10 @@ namespace BriveNex
                                         // below. With IsImgInlay on, it stops at the next
                                         // unconnected column. Mode 3 stops one column earlier for
                                         // a connected person.
-                                        int TheEnd = this.BoxNumber;
-                                        if (x < this.BoxNumber && IsImgInlay > 0)
+                                        int TheEnd = BoxNumber;
+                                        if (x < BoxNumber && IsImgInlay > 0)
                                         {
-                                            for (int j = x + 1; j <= this.BoxNumber; j++)
+                                            for (int j = x + 1; j <= BoxNumber; j++)
                                             {
                                                 if (dt.Rows[i]["line" + j.ToString()].ToString().Equals("0"))
                                                 {
@@ -392,7 +391,7 @@ namespace BriveNex
                                     float ImgMemoF = 0;
                                     // Height needed for this person and the people after them in
                                     // the row, used to decide whether the row still fits.
-                                    for (int ImgMemo = x; ImgMemo <= this.BoxNumber; ImgMemo++)
+                                    for (int ImgMemo = x; ImgMemo <= BoxNumber; ImgMemo++)
                                     {
                                         if (!string.IsNullOrEmpty(dt.Rows[i]["nameCode" + ImgMemo.ToString()].ToString()))
                                         {
@@ -421,7 +420,7 @@ namespace BriveNex
                                     // 设置最大图腾宽度
                                     ImgMemoF = ImgMemoF > PageHeight * 0.3 ? 0 : ImgMemoF;
                                     // 增加页码宽度
-                                    ImgMemoF += this.PrintModePageCode ? this.BoxNumber < 8 ? (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin) : (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;// 显示页码 便利页码间距
+                                    ImgMemoF += this.PrintModePageCode ? BoxNumber < 8 ? (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin) : (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;// 显示页码 便利页码间距
 
                                     // The row no longer fits. Before the page ends, each column's
                                     // open line is finished by drawing the remaining siblings that
@@ -737,7 +736,7 @@ namespace BriveNex
                                             {
                                                 ZpPrintPage TheZPN = new ZpPrintPage();
                                                 TheZPN.NameCode.Value = dt.Rows[i]["NameCode" + x.ToString()].ToString();
-                                                TheZPN.TreeCode.Value = this.PageNumber.ToString();
+                                                TheZPN.TreeCode.Value = PageNumber.ToString();
                                                 this._TreeCode.Add(TheZPN);
                                             }
                                             if (x > 0)

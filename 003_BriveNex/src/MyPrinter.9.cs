@@ -117,7 +117,7 @@ namespace BriveNex
             catch { }
             return RStr;
         }
-        private void GetTitleTextE(string cName)
+        private string GetTitleTextE(string cName)
         {
             // PrintTitleE 1 puts TitleTextE before the name and 3 puts it after. Any other value
             // uses TitleTextE alone.
@@ -126,14 +126,16 @@ namespace BriveNex
             else if (PrintTitleE.Equals(3))
                 StrBranch = cName + TitleTextE;
             else StrBranch = TitleTextE;
+            return StrBranch;
         }
-        private void GetTitleTextEB(string cName)
+        private string GetTitleTextEB(string cName)
         {
             if (PrintTitleE.Equals(1))
                 StrBranchB = TitleTextE + cName;
             else if (PrintTitleE.Equals(3))
                 StrBranchB = cName + TitleTextE;
             else StrBranchB = TitleTextE;
+            return StrBranchB;
         }
         private string GetSubMemo(string namecode, string StrZpClassId)
         {

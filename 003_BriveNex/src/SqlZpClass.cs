@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Text; 
 using System.Collections.Generic;
 using DbHelper;
-using DbHelper.mode.empty;
 using System.Collections;
 namespace BriveNex
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
-using Sam.Common;
 using System.Data;
 using System.IO;
 
