@@ -17,6 +17,14 @@ namespace BriveNex
 {
     public class DbEngine
     {
+        /// <summary>
+        /// 连接串序号（connStrEnum）：SERVER_MODE 为族谱数据库 2
+        /// </summary>
+        public static class EntMode
+        {
+            public const int SERVER_MODE = 2;
+        }
+
         private static DbEngine instance = null;
 
         public static DbEngine Instance
