@@ -48,11 +48,11 @@ namespace DaltaVik.Tests
             Assert.Equal(102, (int)dt.Rows[0]["classid"]);
             Assert.Equal(new DateTime(2024, 5, 6, 7, 8, 9), (DateTime)dt.Rows[0]["gDate"]);
             Assert.Equal("族谱乙", DbEngine.GetFieldValue("cName", "classid=101", "zp_class", 2, true));
-            Assert.Equal(2, DbEngine.GetCount("EditId<32", "zp_class", 2, true));
+            Assert.Equal(2, DbEngine.GetCount("EditId<32 and classid<200", "zp_class", 2, true));
 
             DbEngine.Update("EditId=32", "classid=102", "zp_class", 2, true);
-            Assert.Equal(1, DbEngine.GetCount("EditId<32", "zp_class", 2, true));
-            Assert.Equal(103, DbEngine.GetMaxClassId("zp_class", 2, true));
+            Assert.Equal(1, DbEngine.GetCount("EditId<32 and classid<200", "zp_class", 2, true));
+            Assert.Equal(103, DbEngine.GetMaxClassId("zp_class", 100, 200, 2, true));
         }
 
         [Fact]
@@ -80,13 +80,13 @@ namespace DaltaVik.Tests
                 "update ZpPrintTree set [Line0]='乙' where [Id]=1;",
                 "select [Id],[Line0] from ZpPrintTree where [ZpClassId]=7"
             };
-            DataSet ds = DBAccess.QueryTran(list, ConnString.Instance.ConnStringZpAccess);
+            DataSet ds = DbHelper.DBAccess.QueryTran(list, ConnString.Instance.ConnStringZpAccess);
             Assert.Single(ds.Tables);
             Assert.Equal("乙", ds.Tables[0].Rows[0]["Line0"]);
 
             list[0] = "insert into ZpPrintTree ([Id],[ZpClassId]) values (2,7)";
             list[1] = "insert into NoSuchTable ([Id]) values (3)";
-            Assert.ThrowsAny<Exception>(() => DBAccess.QueryTran(list, ConnString.Instance.ConnStringZpAccess));
+            Assert.ThrowsAny<Exception>(() => DbHelper.DBAccess.QueryTran(list, ConnString.Instance.ConnStringZpAccess));
             Assert.Equal(1, DbEngine.GetCount("", "ZpPrintTree", 2, true));
         }
     }
