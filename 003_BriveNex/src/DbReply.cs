@@ -548,7 +548,7 @@ namespace BriveNex
             {
                 DBAccess.QueryTran(userlist, ConnString.Instance.ConnStringZpAccess);
                 //判断是否存在备份库
-                if (ConnString.Instance.ExistsZpAccess)
+                if (ConnString.Instance.ExistsZpAccessBak)
                 {
                     DBAccess.QueryTran(userlist, ConnString.Instance.ConnStringZpAccessBak);
                 }

@@ -692,7 +692,7 @@ namespace BriveNex
                 // BY makes the lowest id the "first row" used below.
                 strSql = strSql + " where zpClassID in(" + SqlZpClass.getAllclassid(sur, "zp_class") + ") ORDER BY zpClassID";
             }
-            DataTable dt1 = DBAccess.Query(strSql, DbHelper.ConnString.Instance.ConnStringZpSql).Tables[0];
+            DataTable dt1 = DBAccess.Query(strSql, DbHelper.ConnString.Instance.ConnStringZpAccess).Tables[0];
             // When there are no rows, result stays empty and only passes through getReplaceStr.
             if (dt1.Rows.Count > 0)
             {
