@@ -10,8 +10,6 @@ namespace System.Data.OleDb
     {
         readonly OleDbParameterCollection parameters = new OleDbParameterCollection();
 
-        public OleDbCommand() { }
-        public OleDbCommand(string cmdText) { CommandText = cmdText; }
         public OleDbCommand(string cmdText, OleDbConnection connection) { CommandText = cmdText; Connection = connection; }
         public OleDbCommand(string cmdText, OleDbConnection connection, OleDbTransaction transaction) { CommandText = cmdText; Connection = connection; Transaction = transaction; }
 
@@ -65,12 +63,7 @@ namespace System.Data.OleDb
 
     public sealed class OleDbDataAdapter : IDisposable
     {
-        public OleDbDataAdapter() { }
         public OleDbDataAdapter(OleDbCommand selectCommand) { SelectCommand = selectCommand; }
-        public OleDbDataAdapter(string selectCommandText, string selectConnectionString)
-        {
-            SelectCommand = new OleDbCommand(selectCommandText, new OleDbConnection(selectConnectionString));
-        }
 
         public OleDbCommand SelectCommand { get; set; }
 

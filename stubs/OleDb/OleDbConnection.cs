@@ -11,7 +11,6 @@ namespace System.Data.OleDb
     {
         internal SqliteConnection inner;
 
-        public OleDbConnection() { }
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
         public string ConnectionString { get; set; }
@@ -40,15 +39,14 @@ namespace System.Data.OleDb
         public OleDbTransaction BeginTransaction()
         {
             if (inner == null) throw new InvalidOperationException("The connection is not open.");
-            return new OleDbTransaction(this, inner.BeginTransaction());
+            return new OleDbTransaction(inner.BeginTransaction());
         }
     }
 
     public sealed class OleDbTransaction : IDisposable
     {
         internal SqliteTransaction inner;
-        internal OleDbTransaction(OleDbConnection c, SqliteTransaction t) { Connection = c; inner = t; }
-        public OleDbConnection Connection { get; private set; }
+        internal OleDbTransaction(SqliteTransaction t) { inner = t; }
         public void Commit() { inner.Commit(); }
         public void Rollback() { inner.Rollback(); }
         public void Dispose() { inner.Dispose(); }

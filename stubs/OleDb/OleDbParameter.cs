@@ -17,7 +17,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbParameter
     {
-        public OleDbParameter() { }
         public OleDbParameter(string name, OleDbType dataType) { ParameterName = name; OleDbType = dataType; }
         public OleDbParameter(string name, OleDbType dataType, int size) { ParameterName = name; OleDbType = dataType; Size = size; }
         public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
@@ -33,9 +32,6 @@ namespace System.Data.OleDb
     {
         internal readonly List<OleDbParameter> items = new List<OleDbParameter>();
 
-        public int Count { get { return items.Count; } }
-        public OleDbParameter this[int index] { get { return items[index]; } }
-
         public OleDbParameter Add(OleDbParameter value)
         {
             if (value.Owner != null) throw new ArgumentException("The OleDbParameter is already contained by another OleDbParameterCollection.");
@@ -43,8 +39,6 @@ namespace System.Data.OleDb
             items.Add(value);
             return value;
         }
-
-        public void AddRange(OleDbParameter[] values) { foreach (OleDbParameter p in values) Add(p); }
 
         public void Clear()
         {

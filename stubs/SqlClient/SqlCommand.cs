@@ -9,8 +9,6 @@ namespace System.Data.SqlClient
     {
         readonly SqlParameterCollection parameters = new SqlParameterCollection();
 
-        public SqlCommand() { }
-        public SqlCommand(string cmdText) { CommandText = cmdText; }
         public SqlCommand(string cmdText, SqlConnection connection) { CommandText = cmdText; Connection = connection; }
         public SqlCommand(string cmdText, SqlConnection connection, SqlTransaction transaction) { CommandText = cmdText; Connection = connection; Transaction = transaction; }
 
@@ -60,12 +58,7 @@ namespace System.Data.SqlClient
 
     public sealed class SqlDataAdapter : IDisposable
     {
-        public SqlDataAdapter() { }
         public SqlDataAdapter(SqlCommand selectCommand) { SelectCommand = selectCommand; }
-        public SqlDataAdapter(string selectCommandText, string selectConnectionString)
-        {
-            SelectCommand = new SqlCommand(selectCommandText, new SqlConnection(selectConnectionString));
-        }
 
         public SqlCommand SelectCommand { get; set; }
 

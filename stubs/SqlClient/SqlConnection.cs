@@ -14,7 +14,6 @@ namespace System.Data.SqlClient
     {
         internal SqliteConnection inner;
 
-        public SqlConnection() { }
         public SqlConnection(string connectionString) { ConnectionString = connectionString; }
 
         public string ConnectionString { get; set; }
@@ -43,15 +42,14 @@ namespace System.Data.SqlClient
         public SqlTransaction BeginTransaction()
         {
             if (inner == null) throw new InvalidOperationException("The connection is not open.");
-            return new SqlTransaction(this, inner.BeginTransaction());
+            return new SqlTransaction(inner.BeginTransaction());
         }
     }
 
     public sealed class SqlTransaction : IDisposable
     {
         internal SqliteTransaction inner;
-        internal SqlTransaction(SqlConnection c, SqliteTransaction t) { Connection = c; inner = t; }
-        public SqlConnection Connection { get; private set; }
+        internal SqlTransaction(SqliteTransaction t) { inner = t; }
         public void Commit() { inner.Commit(); }
         public void Rollback() { inner.Rollback(); }
         public void Dispose() { inner.Dispose(); }
@@ -60,10 +58,7 @@ namespace System.Data.SqlClient
     public sealed class SqlParameterCollection
     {
         internal readonly List<SqlParameter> items = new List<SqlParameter>();
-        public int Count { get { return items.Count; } }
-        public SqlParameter this[int index] { get { return items[index]; } }
         public SqlParameter Add(SqlParameter value) { items.Add(value); return value; }
-        public void AddRange(SqlParameter[] values) { items.AddRange(values); }
         public void Clear() { items.Clear(); }
         internal List<string> Names() { return items.ConvertAll(p => p.ParameterName); }
         internal List<object> Values() { return items.ConvertAll(p => p.Value); }
