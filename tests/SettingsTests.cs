@@ -44,7 +44,7 @@ namespace DaltaVik.Tests
         private static void AddPerson(string id, string name, int eraNumber, int printId, int zpClassId, int editId)
         {
             DbEngine.Add("[id],[Name],[father],[EraNumber],[PrintId],[FamilyId],[ZpClassId],[EditId]",
-                "'" + id + "','" + name + "','',"  + eraNumber + "," + printId + ",1," + zpClassId + "," + editId, "zp_zupuA", 2, true);
+                "'" + id + "','" + name + "',''," + eraNumber + "," + printId + ",1," + zpClassId + "," + editId, "zp_zupuA", 2, true);
         }
 
         [Fact]
