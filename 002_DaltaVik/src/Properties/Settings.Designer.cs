@@ -2186,7 +2186,7 @@ namespace DaltaVik.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("姓")]
+        [global::System.Configuration.DefaultSettingValueAttribute("姓名|父或夫名|学历|毕业学校、工作单位、职称、职务")]
         public string ManTableHead {
             get {
                 return ((string)(this["ManTableHead"]));
