@@ -13,11 +13,15 @@ namespace DaltaVik.Tests
     /// Issue 10: 排版打印 (FormPrintImg with FormPrintGroup) and 编辑文档 (FormZpDocEdit), driven
     /// through their controls on a small genealogy in the local database.
     /// </summary>
-    public class Issue10FormsTests
+    public class Issue10FormsTests : IDisposable
     {
+        private readonly TempDataFolder folder = new TempDataFolder();
+
+        public void Dispose() { folder.Dispose(); }
+
         public Issue10FormsTests()
         {
-            TestDb.Fresh("Issue10FormsTests");
+            folder.Use();
             GlobalParams.Instance.UserMemberId = "m1";
             GlobalParams.Instance.UserName = "tester";
             GlobalParams.Instance.SysUser = 256;
@@ -48,6 +52,25 @@ namespace DaltaVik.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>
+        /// The forms read their layout lists from AppData beside the program's exe; under the test
+        /// host that is the host's own folder, so the lists shipped beside the tests are loaded the
+        /// way zpClass loads them.
+        /// </summary>
+        private static void LoadLayoutLists(Form form, string filter)
+        {
+            string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppData");
+            DataTable modes = DbEngine.GetDataTable(filter, "", NewsCode.XmlGet(System.IO.Path.Combine(dir, "PrintCoreMode.xml")).Tables[0], "");
+            form.GetType().GetField("dtpmo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, modes);
+            dbComboBox.Instance.DropDownListAddTree(Field<ComboBox>(form, "comboBoxPrintCoreMode"), modes, "");
+            if (form is FormPrintImg)
+            {
+                DataTable frames = NewsCode.XmlGet(System.IO.Path.Combine(dir, "PrintFrame.xml")).Tables[0];
+                form.GetType().GetField("dtpf", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, frames);
+                dbComboBox.Instance.DropDownListAddTree(Field<ComboBox>(form, "comboBoxPrintFrame"), frames, "请选择");
+            }
+        }
+
         [Fact]
         public void PrintRunDrawsPagesAndSavesPageCodes()
         {
@@ -55,6 +78,7 @@ namespace DaltaVik.Tests
             {
                 FormPrintImg form = new FormPrintImg();
                 form.Show();
+                LoadLayoutLists(form, "cParentid >3 or classid in (4,5)");
                 Field<ComboBox>(form, "comboBoxZpClass").SelectedValue = "10";
                 Field<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "51";
                 Field<ComboBox>(form, "comboBoxPrintFrame").SelectedValue = "2";
@@ -106,8 +130,12 @@ namespace DaltaVik.Tests
         {
             using (UiDriver ui = new UiDriver())
             {
+                // The template chapter (ClassId 1, WebId 0) comes with the parameter tables.
+                DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId],[WebId]", "1,'模板页',0,1,1,1,0", "zp_DocClass", 2, false);
+                DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId],[WebId]", "1,'模板页',0,1,1,1,0", "zp_DocClass", 2, true);
                 FormZpDocEdit form = new FormZpDocEdit();
                 form.Show();
+                LoadLayoutLists(form, "cParentId=3");
                 TabControl tabs = Field<TabControl>(form, "tabControl1");
 
                 tabs.SelectedTab = Field<TabPage>(form, "tabPageClass");
@@ -178,9 +206,10 @@ namespace DaltaVik.Tests
                     if (++previewTicks >= 5) { previewTicks = 0; f.Close(); }
                     continue;
                 }
-                if (f.GetType().FullName.IndexOf("PrintDialog", StringComparison.Ordinal) >= 0)
+                if (f.Text == "Print" && f.AcceptButton != null)
                 {
-                    f.DialogResult = DialogResult.OK;
+                    // The print dialog: OK on the default printer.
+                    f.AcceptButton.PerformClick();
                     continue;
                 }
                 if (OnDialog != null && !seen.Contains(f) && OnDialog(f))
