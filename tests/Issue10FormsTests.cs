@@ -235,6 +235,13 @@ namespace DaltaVik.Tests
         {
             timer.Stop();
             timer.Dispose();
+            // Mono's "Printing" status windows can outlive the print run; no window of this test
+            // stays open for the next one.
+            foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+            {
+                f.Close();
+            }
+            Application.DoEvents();
         }
     }
 
