@@ -467,6 +467,9 @@ namespace DaltaVik
 			{
 				if (this.SetupThePrinting())
 				{
+					// The page-code previews leave their preview controller on the document under
+					// Mono, so the printer's controller is set again before printing.
+					this.MyPrintDocument.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
 					this.MyPrintDocument.Print();
 				}
 			}

@@ -96,7 +96,6 @@ namespace BriveNex
 		                // job.
 		                if (TranPrintNO >= dtgroup.Rows.Count)
 		                {
-		                    g.Dispose();
 		                    return tBo;
 		                }
 		                // The group settings are loaded only once per group. TranPrintNOB
@@ -553,7 +552,6 @@ namespace BriveNex
 		                PrintFrame(g);
 		            }
 		        }
-		        g.Dispose();
 		        return tBo;
 		    }
 		    catch (Exception)
@@ -561,7 +559,6 @@ namespace BriveNex
 		        // Any failure, such as a missing group row or an empty table, is shown as missing
 		        // family data and stops printing.
 		        MessageBox.Show("失败，无族谱数据！", "提示 - Error1", MessageBoxButtons.OK, MessageBoxIcon.Error);
-		        g.Dispose();
 		        return false;
 		    }
 		}
@@ -680,7 +677,6 @@ namespace BriveNex
 		    catch (Exception ex)
 		    {
 		        MessageBox.Show("失败" + ex.Message.ToString(), "提示 - Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-		        g.Dispose();
 		        return false;
 		    }
 		}
