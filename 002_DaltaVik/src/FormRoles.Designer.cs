@@ -126,7 +126,25 @@ namespace DaltaVik
             this.ColumnEntityId.ReadOnly = true;
             this.ColumnEntityId.Visible = false;
             // 
-            // buttonDel
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 415);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(65, 12);
+            this.label2.TabIndex = 3;
+            this.label2.Text = "阅读权限：";
+            // 
+            // comboBoxRole
+            // 
+            this.comboBoxRole.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxRole.FormattingEnabled = true;
+            this.comboBoxRole.Location = new System.Drawing.Point(83, 412);
+            this.comboBoxRole.Name = "comboBoxRole";
+            this.comboBoxRole.Size = new System.Drawing.Size(150, 20);
+            this.comboBoxRole.TabIndex = 4;
+            // 
+            // buttonSave
             // 
             this.buttonSave.Location = new System.Drawing.Point(397, 410);
             this.buttonSave.Name = "buttonSave";
