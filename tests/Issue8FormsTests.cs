@@ -285,7 +285,6 @@ namespace DaltaVik.Tests
         private static void SetText(string field, string text, string namecode)
         {
             ZpzupuA item = DbReplyZp.GetZpzupuASingle(namecode);
-            typeof(ZpzupuA).GetProperty(field).GetValue(item).GetType();
             ((StringType)typeof(ZpzupuA).GetProperty(field).GetValue(item)).Value = text;
             DbReplyZp.UpdateZpzupuA(item, false, 2, true);
         }
