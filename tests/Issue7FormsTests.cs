@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using BriveNex;
+using Xunit;
+
+namespace DaltaVik.Tests
+{
+    /// <summary>
+    /// Issue 7: FormZpAdd, FormKFA and FormHelp driven through their controls, checked in the
+    /// local database through DbEngine/DbReplyZp.
+    /// </summary>
+    public class Issue7FormsTests
+    {
+        private const int ClassId = 7;
+
+        public Issue7FormsTests()
+        {
+            TestDb.Fresh("Issue7FormsTests");
+            DbEngine.Add("[ClassId],[cName],[cParentId],[cOrder],[cShows],[EditId]", "7,'张氏族谱',0,1,1,1", "zp_class", 2, true);
+            GlobalParams.Instance.allclassId = ClassId.ToString();
+            GlobalParams.Instance.ZpCurrClassId = ClassId.ToString();
+            GlobalParams.Instance.MaxNumber = 1000;
+            GlobalParams.Instance.UserName = "tester";
+        }
+
+        [Fact]
+        public void ZpAddSavesPersonAndSon()
+        {
+            using (FormZpAdd f = new FormZpAdd())
+            {
+                f.Show();
+                Click(f, "buttonAdd");
+                Ctl<TextBox>(f, "textBoxName").Text = "张一";
+                Click(f, "buttonSave");
+                Click(f, "buttonAddSon");
+                Ctl<TextBox>(f, "textBoxName").Text = "张二";
+                Click(f, "buttonSave");
+            }
+            DataTable dt = DbEngine.GetList("select * from zp_zupuA where EditId < 32 and zpClassId=" + ClassId + " order by EraNumber", 2, true).Tables[0];
+            TEntityList<ZpzupuA> persons = DbReplyZp.GetZpzupuA(dt);
+            Assert.Equal(2, persons.Count);
+            Assert.Equal("张一", persons[0].Name.Value);
+            Assert.Equal(1, persons[0].EraNumber.Value);
+            Assert.Equal("张二", persons[1].Name.Value);
+            Assert.Equal(2, persons[1].EraNumber.Value);
+            Assert.Equal("张一", persons[1].Father.Value);
+            Assert.Equal(persons[0].NameCode.Value, persons[1].FatherCode.Value);
+            Assert.Equal(2, DbEngine.GetCount("ZpClassId=" + ClassId, "zp_ZupuLog", 2, true));
+        }
+
+        [Fact]
+        public void ZpAddRefusesEmptyName()
+        {
+            List<string> messages;
+            using (FormZpAdd f = new FormZpAdd())
+            {
+                f.Show();
+                Click(f, "buttonAdd");
+                Ctl<TextBox>(f, "textBoxName").Text = " ";
+                messages = WithMessageBoxes(() => Click(f, "buttonSave"));
+            }
+            Assert.Equal(new[] { "姓名不能为空！" }, messages.ToArray());
+            Assert.Equal(0, DbEngine.GetCount("zpClassId=" + ClassId, "zp_zupuA", 2, true));
+        }
+
+        [Fact]
+        public void KfaFindsSonLineBackToFather()
+        {
+            ZpzupuA father = Person("李父", "F1", "", 1);
+            ZpzupuA son = Person("李子", "S1", "F1", 2);
+            DbReplyZp.UpdateZpzupuA(father, true, 2, true);
+            DbReplyZp.UpdateZpzupuA(son, true, 2, true);
+            using (FormKFA f = new FormKFA())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "textBoxName").Text = "李子";
+                Click(f, "buttonQuery");
+                DataGridView grid = Ctl<DataGridView>(f, "dataGridViewKFA");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("李子", grid.Rows[0].Cells["ColumnName"].Value);
+                Assert.Equal("李父", grid.Rows[1].Cells["ColumnName"].Value);
+                Assert.Equal("张氏族谱", grid.Rows[1].Cells["ColumncName"].Value);
+            }
+        }
+
+        [Fact]
+        public void HelpLooksUpYearInEraTable()
+        {
+            ZpChineseEra era = new ZpChineseEra();
+            era.DateYear.Value = 1644;
+            era.Dynasty.Value = "清";
+            era.ChineseEra.Value = "顺治";
+            era.CalendarJ.Value = "顺治元年";
+            era.CalendarF.Value = "順治元年";
+            era.ParYearJ.Value = "甲申";
+            era.ParYearF.Value = "甲申";
+            era.gDate.Value = DateTime.Now;
+            DbReplyZp.UpdateZpChineseEra(era, true, 2, true);
+            using (FormHelp f = new FormHelp())
+            {
+                f.Show();
+                Ctl<TextBox>(f, "textBoxYear").Text = "1644";
+                Click(f, "buttonEra");
+                string text = Ctl<Label>(f, "labelEra").Text;
+                Assert.Contains("顺治元年", text);
+                Assert.Contains("清", text);
+                Ctl<TextBox>(f, "textBoxYear").Text = "1645";
+                Click(f, "buttonEra");
+                Assert.Contains("未找到", Ctl<Label>(f, "labelEra").Text);
+            }
+        }
+
+        private static ZpzupuA Person(string name, string nameCode, string fatherCode, int eraNumber)
+        {
+            DataTable dt = DbEngine.GetList("select * from zp_zupuA where 1=0", 2, true).Tables[0];
+            dt.Rows.Add(dt.NewRow());
+            ZpzupuA item = DbReplyZp.GetZpzupuASingle(dt);
+            item.Id.Value = Guid.NewGuid().ToString();
+            item.Name.Value = name;
+            item.NameCode.Value = nameCode;
+            item.FatherCode.Value = fatherCode;
+            item.EraNumber.Value = eraNumber;
+            item.ZpClassId.Value = ClassId;
+            item.EditId.Value = 1;
+            return item;
+        }
+
+        private static T Ctl<T>(Form f, string name) where T : class
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        private static void Click(Form f, string name)
+        {
+            Ctl<Button>(f, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action, closing every message box it opens and returning their texts.
+        /// </summary>
+        private static List<string> WithMessageBoxes(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null)
+                        {
+                            texts.Add((string)text.GetValue(open));
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
