@@ -19,7 +19,17 @@ namespace DaltaVik.Tests
         public Issue7FormsTests()
         {
             TestDb.Fresh("Issue7FormsTests");
-            DbEngine.Add("[ClassId],[cName],[cParentId],[cOrder],[cShows],[EditId]", "7,'张氏族谱',0,1,1,1", "zp_class", 2, true);
+            ClassDrop genealogy = new ClassDrop();
+            genealogy.ClassId.Value = ClassId;
+            genealogy.cName.Value = "张氏族谱";
+            genealogy.Title.Value = "";
+            genealogy.cOtherUrl.Value = "";
+            genealogy.cLogo.Value = "";
+            genealogy.cOrder.Value = 1;
+            genealogy.cShows.Value = 1;
+            genealogy.EditId.Value = 1;
+            genealogy.gDate.Value = DateTime.Now;
+            DbReply.UpdateClassDrop(genealogy, "zp_class", true, 2, true);
             GlobalParams.Instance.allclassId = ClassId.ToString();
             GlobalParams.Instance.ZpCurrClassId = ClassId.ToString();
             GlobalParams.Instance.MaxNumber = 1000;
