@@ -12,15 +12,22 @@ namespace DaltaVik.Tests
     /// Issue 7: FormZpAdd, FormKFA and FormHelp driven through their controls, checked in the
     /// local database through DbEngine/DbReplyZp.
     /// </summary>
-    public class Issue7FormsTests
+    public class Issue7FormsTests : IClassFixture<TempDataFolder>
     {
-        private const int ClassId = 7;
-
-        public Issue7FormsTests()
+        public Issue7FormsTests(TempDataFolder folder)
         {
-            TestDb.Fresh("Issue7FormsTests");
+            folder.Use();
+            GlobalParams.Instance.MaxNumber = 1000;
+            GlobalParams.Instance.UserName = "tester";
+        }
+
+        /// <summary>
+        /// One genealogy per test, made current as FormMDI.GetRole does.
+        /// </summary>
+        private static void Genealogy(int classId)
+        {
             ClassDrop genealogy = new ClassDrop();
-            genealogy.ClassId.Value = ClassId;
+            genealogy.ClassId.Value = classId;
             genealogy.cName.Value = "张氏族谱";
             genealogy.Title.Value = "";
             genealogy.cOtherUrl.Value = "";
@@ -30,15 +37,15 @@ namespace DaltaVik.Tests
             genealogy.EditId.Value = 1;
             genealogy.gDate.Value = DateTime.Now;
             DbReply.UpdateClassDrop(genealogy, "zp_class", true, 2, true);
-            GlobalParams.Instance.allclassId = ClassId.ToString();
-            GlobalParams.Instance.ZpCurrClassId = ClassId.ToString();
-            GlobalParams.Instance.MaxNumber = 1000;
-            GlobalParams.Instance.UserName = "tester";
+            GlobalParams.Instance.allclassId = classId.ToString();
+            GlobalParams.Instance.ZpCurrClassId = classId.ToString();
         }
 
         [Fact]
         public void ZpAddSavesPersonAndSon()
         {
+            const int ClassId = 71;
+            Genealogy(ClassId);
             using (FormZpAdd f = new FormZpAdd())
             {
                 f.Show();
@@ -64,6 +71,8 @@ namespace DaltaVik.Tests
         [Fact]
         public void ZpAddRefusesEmptyName()
         {
+            const int ClassId = 72;
+            Genealogy(ClassId);
             List<string> messages;
             using (FormZpAdd f = new FormZpAdd())
             {
@@ -79,8 +88,9 @@ namespace DaltaVik.Tests
         [Fact]
         public void KfaFindsSonLineBackToFather()
         {
-            ZpzupuA father = Person("李父", "F1", "", 1);
-            ZpzupuA son = Person("李子", "S1", "F1", 2);
+            Genealogy(73);
+            ZpzupuA father = Person("李父", "F1", "", 1, 73);
+            ZpzupuA son = Person("李子", "S1", "F1", 2, 73);
             DbReplyZp.UpdateZpzupuA(father, true, 2, true);
             DbReplyZp.UpdateZpzupuA(son, true, 2, true);
             using (FormKFA f = new FormKFA())
@@ -112,6 +122,7 @@ namespace DaltaVik.Tests
             using (FormHelp f = new FormHelp())
             {
                 f.Show();
+                Ctl<TabControl>(f, "tabControlHelp").SelectedTab = Ctl<TabPage>(f, "tabPageEra");
                 Ctl<TextBox>(f, "textBoxYear").Text = "1644";
                 Click(f, "buttonEra");
                 string text = Ctl<Label>(f, "labelEra").Text;
@@ -123,7 +134,7 @@ namespace DaltaVik.Tests
             }
         }
 
-        private static ZpzupuA Person(string name, string nameCode, string fatherCode, int eraNumber)
+        private static ZpzupuA Person(string name, string nameCode, string fatherCode, int eraNumber, int classId)
         {
             DataTable dt = DbEngine.GetList("select * from zp_zupuA where 1=0", 2, true).Tables[0];
             dt.Rows.Add(dt.NewRow());
@@ -133,7 +144,7 @@ namespace DaltaVik.Tests
             item.NameCode.Value = nameCode;
             item.FatherCode.Value = fatherCode;
             item.EraNumber.Value = eraNumber;
-            item.ZpClassId.Value = ClassId;
+            item.ZpClassId.Value = classId;
             item.EditId.Value = 1;
             return item;
         }
