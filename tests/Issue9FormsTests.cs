@@ -15,18 +15,23 @@ namespace DaltaVik.Tests
     /// <summary>
     /// Issue 9: 导出PGV, PGV导入 and Excel导入, driven through their forms.
     /// </summary>
-    public class Issue9FormsTests
+    public class Issue9FormsTests : IDisposable
     {
+        private readonly TempDataFolder folder = new TempDataFolder();
         private readonly string dir;
 
         public Issue9FormsTests()
         {
-            dir = Path.Combine(Path.GetTempPath(), "issue9-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            TestDb.Fresh();
+            folder.Use();
+            dir = folder.Dir;
             GlobalParams.Instance.allclassId = "1,2";
-            AddBranch(1, "甲支");
-            AddBranch(2, "乙支");
+            DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId]", "1,'甲支',0,1,1,0", "zp_class", 2, true);
+            DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId]", "2,'乙支',0,1,2,0", "zp_class", 2, true);
+        }
+
+        public void Dispose()
+        {
+            folder.Dispose();
         }
 
         [Fact]
@@ -83,20 +88,6 @@ namespace DaltaVik.Tests
         }
 
         // ---- data made through the program's own code ----
-
-        private static void AddBranch(int classId, string name)
-        {
-            OleDbZpClass c = new OleDbZpClass();
-            c.classid = classId;
-            c.cName = name;
-            c.cLogo = "";
-            c.cOtherUrl = "";
-            c.cParentID = 0;
-            c.cOrder = 1;
-            c.cshows = classId;
-            c.gDate = DateTime.Now;
-            c.Add();
-        }
 
         private static ZpzupuA AddPerson(string name, string fatherCode, int classId)
         {
