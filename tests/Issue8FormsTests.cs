@@ -10,21 +10,17 @@ using Xunit;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 8: the data-maintenance forms, driven through their controls under xvfb. Each test
-    /// works in its own branch ids of one fresh database.
+    /// Issue 8: the data-maintenance forms, driven through their controls under xvfb. The class
+    /// has one fresh data folder; each test works in branch ids of its own.
     /// </summary>
-    public class Issue8FormsTests : IDisposable
+    public class Issue8FormsTests : IClassFixture<TempDataFolder>
     {
-        public Issue8FormsTests()
+        public Issue8FormsTests(TempDataFolder folder)
         {
-            TESTDB_SETUP;
+            folder.Use();
             GlobalParams.Instance.IsWeb = true;
             GlobalParams.Instance.ZpUserRole = 1;
             GlobalParams.Instance.SysUser = 1;
-        }
-
-        public void Dispose()
-        {
         }
 
         [Fact]
