@@ -1,4 +1,7 @@
+using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
 using BriveNex;
 using Xunit;
 
@@ -53,7 +56,7 @@ namespace DaltaVik.Tests
                 tree.SetLeafData("ZpDoc", "DocName", "DocId", 9, 10);
                 tree.DataSource = dt.DefaultView;
                 tree.AddGroup("ZpDocClass", "DocClassId", "cName", "DocClassId", 11, 12);
-                Assert.Equal(0, tree.Nodes.Count);
+                Assert.Empty(tree.Nodes);
                 tree.BuildTree();
 
                 Assert.Equal(2, tree.Nodes.Count);
@@ -68,6 +71,163 @@ namespace DaltaVik.Tests
                 Assert.Single(tree.Nodes[1].Nodes);
                 Assert.Same(first, tree.SelectedNode);
             }
+        }
+    }
+
+    /// <summary>A fresh data folder holding a small genealogy: one branch, a father with his wife and two sons,
+    /// a catalogue print group and a pedigree (世系表) print group.</summary>
+    public class GenealogyDataFolder : TempDataFolder
+    {
+        public GenealogyDataFolder()
+        {
+            Use();
+            DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[PrintcShows],[PageCode],[EditId],[WebId]", "1,'长房',0,1,1,1,'2',0,0", "zp_class", 2, true);
+            AddPerson("A1", "李大", "", "", 1, 1);
+            AddPerson("A2", "李二", "A1", "李大", 2, 1);
+            AddPerson("A3", "李三", "A1", "李大", 2, 2);
+            ZpzupuC wife = new ZpzupuC();
+            wife.Id.Value = "c1";
+            wife.NameCode.Value = "C1";
+            wife.Name.Value = "王氏";
+            wife.HusbandCode.Value = "A1";
+            wife.ZpClassId.Value = 1;
+            wife.WifeTypeId.Value = 1;
+            DbReplyZp.UpdateZpzupuC(wife, true, 2, true);
+            AddGroup("g1", "目录", 1, 2, 5);
+            AddGroup("g2", "世系", 2, 5, 0);
+        }
+
+        static void AddPerson(string nameCode, string name, string fatherCode, string father, int eraNumber, int printId)
+        {
+            ZpzupuA person = new ZpzupuA();
+            person.Id.Value = nameCode.ToLower();
+            person.NameCode.Value = nameCode;
+            person.Name.Value = name;
+            person.FatherCode.Value = fatherCode;
+            person.Father.Value = father;
+            person.EraNumber.Value = eraNumber;
+            person.FamilyId.Value = 100;
+            person.PrintId.Value = printId;
+            person.ZpClassId.Value = 1;
+            if (nameCode == "A1") person.Wife.Value = "王氏";
+            DbReplyZp.UpdateZpzupuA(person, true, 2, true);
+        }
+
+        static void AddGroup(string id, string cName, int cShows, int printType, int pageNumber)
+        {
+            ZpPrintGroup group = new ZpPrintGroup();
+            group.Id.Value = id;
+            group.cName.Value = cName;
+            group.cShows.Value = cShows;
+            group.PrintType.Value = printType;
+            group.PrintCoreMode.Value = 51;
+            group.ClassId.Value = 1;
+            group.ZpClassId.Value = 1;
+            group.IsNPage.Value = 1;
+            group.PageNumber.Value = pageNumber;
+            group.IntA.Value = 1;
+            DbReplyZp.UpdateZpPrintGroup(group, true, 2, true);
+        }
+    }
+
+    public class MyPrinterTests : IClassFixture<GenealogyDataFolder>
+    {
+        public MyPrinterTests(GenealogyDataFolder folder) { folder.Use(); }
+
+        /// <summary>Builds the printer the way FormPrintImg does: tables read from the local file with the form's
+        /// queries, the print-mode and frame lists of its XML files, and the positional settings.</summary>
+        static MyPrinter NewPrinter(string groupWhere)
+        {
+            DataTable dtCAll = DbEngine.GetList("select * from zp_class where EditId < 32 and classid in (1) order by PrintcShows", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtp = DbEngine.GetList("select zp_zupuA.*,zp_class.PrintcShows as cShows,zp_familytype.cname as Familytype,zp_familytype.cShows as PcShows from (( Zp_zupuA " +
+                "LEFT OUTER JOIN zp_class ON Zp_zupuA.zpClassID = zp_class.ClassId ) LEFT OUTER JOIN zp_familytype ON Zp_zupuA.familyID = zp_familytype.ClassId ) " +
+                "where zp_zupuA.EditId < 32 and zp_zupuA.zpClassId in(1) order by zp_class.PrintcShows,zp_zupuA.printId", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtW = DbEngine.GetList("select Zp_zupuC.*,zp_wifetype.cShows,zp_wifetype.cname as wifetype from Zp_zupuC LEFT OUTER JOIN zp_wifetype ON Zp_zupuC.wifetypeID = zp_wifetype.ClassId " +
+                "where Zp_zupuC.editId < 32 and Zp_zupuC.husbandcode in (select zp_zupuA.namecode from zp_zupuA where zp_zupuA.editid < 32 and zp_zupuA.zpclassId in (1))", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtImg = DbEngine.GetList("select * from Zp_img where editId < 32 and namecode in (select namecode from zp_zupuA where editid < 32 and zpclassId in (1))", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtEra = DbEngine.GetList("select * from zp_era where editid < 32 and zpclassid in (1)", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtMan = DbEngine.GetList("select * from Degree_class where EditId < 32", DbEngine.EntMode.SERVER_MODE).Tables[0];
+            DataTable dtgroup = DbEngine.GetList("select * from print_group where editid < 16 and ZpClassId=1" + groupWhere + " order by cshows", DbEngine.EntMode.SERVER_MODE, true).Tables[0];
+
+            DataTable dtpf = new DataTable();
+            dtpf.Columns.Add("classid", typeof(int));
+            dtpf.Columns.Add("cParentId", typeof(int));
+            DataTable dtpmo = new DataTable();
+            dtpmo.Columns.Add("classid", typeof(int));
+            dtpmo.Columns.Add("BoxNumber");
+            dtpmo.Columns.Add("IsXML");
+            dtpmo.Rows.Add(51, "5", "0");
+
+            string[] s = new string[161];
+            for (int i = 0; i < s.Length; i++) s[i] = "0";
+            s[0] = "1"; s[1] = "李氏族谱"; s[10] = "51"; s[11] = "5"; s[17] = "1"; s[19] = "20"; s[20] = "1"; s[23] = "1";
+            s[31] = "10"; s[33] = "1"; s[36] = "1"; s[43] = "1"; s[67] = "1"; s[80] = "1"; s[91] = "10"; s[92] = "5"; s[94] = "5";
+            s[98] = "目录"; s[99] = "…"; s[101] = "1"; s[102] = "1"; s[103] = "1"; s[104] = "1"; s[106] = "世系图"; s[107] = "世传谱"; s[108] = "检索";
+            s[111] = "1"; s[112] = "1"; s[113] = "1"; s[115] = "10"; s[116] = "5"; s[126] = "20"; s[128] = "1"; s[129] = "1";
+            s[145] = "4"; s[146] = "5"; s[147] = "2"; s[149] = "1";
+            string[] isFont = new string[31];
+            Font[] fonts = new Font[31];
+            for (int i = 0; i < 31; i++) { isFont[i] = "0"; fonts[i] = new Font("宋体", 12); }
+            Color[] colors = new Color[37];
+            for (int i = 0; i < colors.Length; i++) colors[i] = Color.Black;
+
+            PrintDocument doc = new PrintDocument();
+            doc.DefaultPageSettings.PaperSize = new PaperSize("A4", 827, 1169);
+            doc.DefaultPageSettings.Margins = new Margins(50, 50, 50, 50);
+            DataTable empty = new DataTable();
+            return new MyPrinter(doc, dtpf, dtpmo, dtp.Copy(), dtp, dtCAll, dtW, dtEra, dtImg, empty, empty, empty, empty, dtgroup, dtMan, s, isFont, fonts, colors);
+        }
+
+        /// <summary>Calls DrawDocument page by page as the PrintPage handler does, until it returns false;
+        /// returns the number of calls and whether the first page has ink on it.</summary>
+        static int PrintAll(MyPrinter mp, out bool firstPageInked)
+        {
+            firstPageInked = false;
+            int calls = 0;
+            bool more = true;
+            while (more && calls < 20)
+            {
+                using (Bitmap bmp = new Bitmap(827, 1169))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    more = mp.DrawDocument(g);
+                    calls++;
+                    if (calls == 1)
+                        firstPageInked = Inked(bmp);
+                }
+            }
+            Assert.False(more);
+            return calls;
+        }
+
+        static bool Inked(Bitmap bmp)
+        {
+            for (int y = 0; y < bmp.Height; y += 2)
+                for (int x = 0; x < bmp.Width; x += 2)
+                    if (bmp.GetPixel(x, y).R < 128) return true;
+            return false;
+        }
+
+        [Fact]
+        public void PedigreeGroupPrintsItsPageAndEnds()
+        {
+            MyPrinter mp = NewPrinter(" and PrintType=5");
+            bool inked;
+            int calls = PrintAll(mp, out inked);
+            Assert.True(inked);
+            Assert.Equal(2, calls);
+        }
+
+        [Fact]
+        public void CatalogueGroupPrintsItsPageAndRecordsWhereItStarts()
+        {
+            MyPrinter mp = NewPrinter("");
+            bool inked;
+            int calls = PrintAll(mp, out inked);
+            Assert.True(inked);
+            Assert.Equal(3, calls);
+            Assert.Equal("5", mp.CatalogPageNumber);
         }
     }
 }
