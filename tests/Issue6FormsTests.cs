@@ -13,7 +13,7 @@ namespace DaltaVik.Tests
     /// Issue 6: register, log in, change the password and change a user's level, each through the
     /// forms' own controls under xvfb, on one fresh data folder (each test has its own user).
     /// </summary>
-    public class Issue6FormsTests : IClassFixture<TempDataFolder>
+    public class Issue6FormsTests : IClassFixture<TempDataFolder>, IDisposable
     {
         /// <summary>Texts of the message boxes answered while a UI action ran.</summary>
         private readonly List<string> messages = new List<string>();
@@ -23,6 +23,13 @@ namespace DaltaVik.Tests
             folder.Use();
             GlobalParams.Instance.IsWeb = true;
             GlobalParams.Instance.SysUser = 1;
+        }
+
+        public void Dispose()
+        {
+            GlobalParams.Instance.IsWeb = true;
+            GlobalParams.Instance.SysUser = 1;
+            GlobalParams.Instance.UserMemberId = GlobalParams.Instance.UserName = "";
         }
 
         [Fact]
