@@ -162,6 +162,7 @@ namespace DaltaVik
             this.textBoxAuditSoso = new System.Windows.Forms.TextBox();
             this.label76 = new System.Windows.Forms.Label();
             this.textBoxAuditUserName = new System.Windows.Forms.TextBox();
+            this.radioButtonAuditSosoA = new System.Windows.Forms.RadioButton();
             this.radioButtonAuditSosoB = new System.Windows.Forms.RadioButton();
             this.radioButtonAuditSosoC = new System.Windows.Forms.RadioButton();
             this.checkBoxNoAudit = new System.Windows.Forms.CheckBox();
@@ -1905,6 +1906,7 @@ namespace DaltaVik
             this.groupBox6.Controls.Add(this.checkBoxNoAudit);
             this.groupBox6.Controls.Add(this.radioButtonAuditSosoC);
             this.groupBox6.Controls.Add(this.radioButtonAuditSosoB);
+            this.groupBox6.Controls.Add(this.radioButtonAuditSosoA);
             this.groupBox6.Controls.Add(this.textBoxAuditUserName);
             this.groupBox6.Controls.Add(this.label76);
             this.groupBox6.Controls.Add(this.textBoxAuditSoso);
@@ -1967,6 +1969,18 @@ namespace DaltaVik
             this.textBoxAuditUserName.Name = "textBoxAuditUserName";
             this.textBoxAuditUserName.Size = new System.Drawing.Size(130, 21);
             this.textBoxAuditUserName.TabIndex = 5;
+            // 
+            // radioButtonAuditSosoA
+            // 
+            this.radioButtonAuditSosoA.AutoSize = true;
+            this.radioButtonAuditSosoA.Checked = true;
+            this.radioButtonAuditSosoA.Location = new System.Drawing.Point(216, 46);
+            this.radioButtonAuditSosoA.Name = "radioButtonAuditSosoA";
+            this.radioButtonAuditSosoA.Size = new System.Drawing.Size(68, 16);
+            this.radioButtonAuditSosoA.TabIndex = 5;
+            this.radioButtonAuditSosoA.TabStop = true;
+            this.radioButtonAuditSosoA.Text = "按用户名";
+            this.radioButtonAuditSosoA.UseVisualStyleBackColor = true;
             // 
             // radioButtonAuditSosoB
             // 
@@ -2767,5 +2781,6 @@ namespace DaltaVik
         private System.Windows.Forms.Button buttonNewApplyOk;
         private System.Windows.Forms.Button buttonZpinfoOk;
         private System.Windows.Forms.Button buttonAudit;
+        private System.Windows.Forms.RadioButton radioButtonAuditSosoA;
     }
 }
