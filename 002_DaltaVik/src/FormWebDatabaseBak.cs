@@ -13,13 +13,12 @@ namespace DaltaVik
         /// 表名,比较字段A,比较字段B,源库,目标库
         /// </summary>
         private static readonly string[] BakTables = {
-            "zp_Class,,,2,5", "zp_ClassLink,,,2,5", "zp_zupuA,,,2,5", "zp_zupuB,Namecode,,2,5", "zp_zupuC,Id,,2,5",
+            "zp_Class,,,2,5", "zp_ClassLink,,,2,5", "zp_zupuA,Namecode,,2,5", "zp_zupuB,Namecode,,2,5", "zp_zupuC,Id,,2,5",
             "zp_Era,,,2,5", "zp_img,,,2,5", "zp_UserClass,,,2,5", "zp_info,ZpInfoId,,2,5", "zp_group,ZpInfoId,ForGroupId,2,5",
             "zp_infomty,ZpInfoId,,2,5", "zp_doc,DocId,,2,5", "zp_docpart,PartId,,2,5", "zp_CssClass,ClassId,WebId,2,5",
-            "zp_docimg,Namecode,,2,5", "zp_infoimg,Namecode,,2,5", "zp_oldimg,OldImgId,,2,5", "zp_pdfimg,OldImgId,,2,5",
+            "zp_docimg,Namecode,,2,5", "zp_oldimg,OldImgId,,2,5", "zp_pdfimg,OldImgId,,2,5",
             "Print_Group,Id,,2,5", "zp_ChineseEra,DateYear,,2,5",
-            "tb_Users,MemberId,,1,4", "web_group,ClassId,WebId,1,4", "news,NewsId,,1,4", "news_group,NewsId,ForGroupId,1,4",
-            "new_showsimg,OldImgId,,1,4", "web_img,ClassId,Namecode,1,4" };
+            "tb_Users,MemberId,,1,4", "web_group,ClassId,WebId,1,4", "news,NewsId,,1,4", "news_group,NewsId,ForGroupId,1,4" };
 
         public FormWebDatabaseBak()
         {
@@ -44,9 +43,8 @@ namespace DaltaVik
                 {
                     switch (t[0])
                     {
-                        case "zp_Class": result = CopyDatabase.CopyClass(t[0], "", source, false, target, false); break;
+                        case "zp_Class": result = CopyDatabaseToBak.CopyClass(t[0], "", source, false, target, false); break;
                         case "zp_ClassLink": result = CopyDatabase.CopyClassLink("", source, false, target, false); break;
-                        case "zp_zupuA": result = CopyDatabase.CopyZupuA("", source, false, target, false); break;
                         case "zp_Era": result = CopyDatabase.CopyZpEra("", source, false, target, false); break;
                         case "zp_img": result = CopyDatabase.CopyZpImg("", source, false, target, false); break;
                         case "zp_UserClass": result = CopyDatabase.CopyZpUserClass("", source, false, target, false); break;
