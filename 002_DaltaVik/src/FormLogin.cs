@@ -52,6 +52,14 @@ namespace DaltaVik
                 GlobalParams.Instance.UserName = user.UserName.Value;
                 GlobalParams.Instance.SysUser = user.Jibie.Value;
                 DaltaVik.Properties.Settings.Default.DiskVolume = NewsCode.GetDiskVolumeSerialNumber();
+                // 用户可编修的族谱，供“选择族谱”菜单
+                System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+                foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(user.MemberId.Value, !isWeb))
+                {
+                    string name = userClass.EditId.Value < 16 ? DbEngine.GetFieldValue("cName", "classid=" + userClass.ClassId.Value, "zp_class", 2, !isWeb) : "";
+                    if (!string.IsNullOrEmpty(name) && !names.Contains(name)) names.Add(name);
+                }
+                DaltaVik.Properties.Settings.Default.KFAGenealName = string.Join(",", names.ToArray());
                 DaltaVik.Properties.Settings.Default.Save();
                 this.DialogResult = DialogResult.OK;
                 this.Close();
