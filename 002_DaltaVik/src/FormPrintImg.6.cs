@@ -7,9 +7,6 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using DaltaVik.Forms;
-using TreeGenerator;
-using DaltaVik.Cmd;
 using DaltaVik;
 using BriveNex;
 
@@ -432,16 +429,6 @@ namespace DaltaVik
             {
                 DbEngine.GetList(Tt, DbEngine.EntMode.SERVER_MODE, true);//修改
             }
-        }
-
-        /// <summary>
-        /// Doubles single quotes so a value can sit inside a quoted SQL literal; for example,
-        /// O'Neil becomes O''Neil. Null stays null, and when concatenated into the statement it
-        /// gives an empty literal ''.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
         }
 
         private void comboBoxPrintType_SelectedIndexChanged(object sender, EventArgs e)
