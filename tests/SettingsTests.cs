@@ -60,12 +60,13 @@ namespace DaltaVik.Tests
 
             // Every message box the form opens is closed at once and its caption kept.
             List<string> boxes = new List<string>();
+            List<Form> before = new List<Form>(Application.OpenForms.Cast<Form>());  // left open by other tests
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
                 {
-                    if (!(open is FormNewPrintShows)) { boxes.Add(open.Text); open.Close(); }
+                    if (!(open is FormNewPrintShows) && !before.Contains(open)) { boxes.Add(open.Text); open.Close(); }
                 }
             };
             timer.Start();
