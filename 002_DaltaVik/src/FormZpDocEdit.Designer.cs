@@ -1194,12 +1194,10 @@ namespace DaltaVik
             // 
             // labelStaff
             // 
-            this.labelStaff.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.labelStaff.Cursor = System.Windows.Forms.Cursors.Hand;
             this.labelStaff.Location = new System.Drawing.Point(8, 59);
             this.labelStaff.Name = "labelStaff";
             this.labelStaff.Size = new System.Drawing.Size(120, 20);
-            this.labelStaff.Text = "■ 音谱字符";
+            this.labelStaff.Text = "音谱字符";
             this.labelStaff.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.labelStaff.TabIndex = 3;
             // 
@@ -2976,7 +2974,7 @@ namespace DaltaVik
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1200, 720);
+            this.ClientSize = new System.Drawing.Size(1360, 720);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.groupBox4);
             this.Name = "FormZpDocEdit";
