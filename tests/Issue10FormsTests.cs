@@ -130,9 +130,7 @@ namespace DaltaVik.Tests
         {
             using (UiDriver ui = new UiDriver())
             {
-                // The template chapter (ClassId 1, WebId 0) comes with the parameter tables.
-                DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId],[WebId]", "1,'模板页',0,1,1,1,0", "zp_DocClass", 2, false);
-                DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[EditId],[WebId]", "1,'模板页',0,1,1,1,0", "zp_DocClass", 2, true);
+                // The template chapter (ClassId 1, WebId 0) comes with the schema (AppData\DaltaVik.sql).
                 FormZpDocEdit form = new FormZpDocEdit();
                 form.Show();
                 LoadLayoutLists(form, "cParentId=3");
