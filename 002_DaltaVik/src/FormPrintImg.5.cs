@@ -111,6 +111,9 @@ namespace DaltaVik
 					int num4 = (this.comboBoxEranumberC.SelectedItem == null) ? 0 : int.Parse(this.comboBoxEranumberC.SelectedItem.ToString());
 					this.MyPrintDocument.DocumentName = text3;
 					this.MyPrintDocument.PrinterSettings = printDialog.PrinterSettings;
+					// Mono's preview keeps drawing into the controller an earlier preview left on the
+					// document (its new preview then stays empty), so each run starts without one.
+					this.MyPrintDocument.PrintController = null;
 					// The chosen settings are stored back so the next run starts from the same
 					// printer.
 					Settings.Default.PrinterSetting = printDialog.PrinterSettings;

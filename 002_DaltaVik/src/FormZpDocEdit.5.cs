@@ -45,6 +45,9 @@ namespace DaltaVik
 
                 MyPrintDocument.DocumentName = "文档预览";
                 MyPrintDocument.PrinterSettings = dlgPrint.PrinterSettings;
+                // Mono's preview keeps drawing into the controller an earlier preview left on the
+                // document (its new preview then stays empty), so each run starts without one.
+                MyPrintDocument.PrintController = null;
                 // The chosen printer settings are stored back into the settings so the next dialog
                 // opens with them. Nothing is saved to disk here.
                 DaltaVik.Properties.Settings.Default.PrinterSetting = dlgPrint.PrinterSettings;
