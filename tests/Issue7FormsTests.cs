@@ -109,16 +109,7 @@ namespace DaltaVik.Tests
         [Fact]
         public void HelpLooksUpYearInEraTable()
         {
-            ZpChineseEra era = new ZpChineseEra();
-            era.DateYear.Value = 1644;
-            era.Dynasty.Value = "清";
-            era.ChineseEra.Value = "顺治";
-            era.CalendarJ.Value = "顺治元年";
-            era.CalendarF.Value = "順治元年";
-            era.ParYearJ.Value = "甲申";
-            era.ParYearF.Value = "甲申";
-            era.gDate.Value = DateTime.Now;
-            DbReplyZp.UpdateZpChineseEra(era, true, 2, true);
+            // the era table ships with the schema (Qing eras and the Republic)
             using (FormHelp f = new FormHelp())
             {
                 f.Show();
@@ -128,7 +119,7 @@ namespace DaltaVik.Tests
                 string text = Ctl<Label>(f, "labelEra").Text;
                 Assert.Contains("顺治元年", text);
                 Assert.Contains("清", text);
-                Ctl<TextBox>(f, "textBoxYear").Text = "1645";
+                Ctl<TextBox>(f, "textBoxYear").Text = "1600";
                 Click(f, "buttonEra");
                 Assert.Contains("未找到", Ctl<Label>(f, "labelEra").Text);
             }
