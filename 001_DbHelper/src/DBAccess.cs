@@ -54,7 +54,7 @@ namespace DbHelper
 
         public static DataSet Query(string sql, params OleDbParameter[] p) { return Query(sql, DefaultConn, p); }
 
-        static DataSet Query(string sql, string conn, OleDbParameter[] p)
+        public static DataSet Query(string sql, string conn, params OleDbParameter[] p)
         {
             using (OleDbConnection connection = new OleDbConnection(conn))
             using (OleDbCommand cmd = PrepareCommand(connection, null, sql, p))

@@ -40,20 +40,20 @@ namespace DaltaVik
             try
             {
                 string allId = GlobalParams.Instance.allclassId;
-                DataTable dtCAll = DbEngine.GetList("select * from zp_class where EditId < 32 and classid in (" + allId + ") order by corder,cshows", 2, true).Tables[0];
-                DataTable dtp = DbEngine.GetList("select zp_zupuA.*,zp_class.PrintcShows as cShows,zp_familytype.cname as Familytype,zp_familytype.cShows as PcShows from (( Zp_zupuA " +
+                DataTable dtCAll = LocalSql.Query("select * from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", allId);
+                DataTable dtp = LocalSql.Query("select zp_zupuA.*,zp_class.PrintcShows as cShows,zp_familytype.cname as Familytype,zp_familytype.cShows as PcShows from (( Zp_zupuA " +
                     "LEFT OUTER JOIN zp_class ON Zp_zupuA.zpClassID = zp_class.ClassId ) " +
                     "LEFT OUTER JOIN zp_familytype ON Zp_zupuA.familyID = zp_familytype.ClassId ) " +
-                    "where zp_zupuA.EditId < 32 and zp_zupuA.printid > 0 and zp_zupuA.zpClassId in(" + allId + ") order by zp_zupuA.eranumber,zp_zupuA.printId", 2, true).Tables[0];
+                    "where zp_zupuA.EditId < 32 and zp_zupuA.printid > 0 and zp_zupuA.zpClassId in(@ids) order by zp_zupuA.eranumber,zp_zupuA.printId", allId);
                 if (dtp.Rows.Count == 0)
                 {
                     MessageBox.Show("当前族谱没有人物！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                DataTable dtW = DbEngine.GetList("select Zp_zupuC.*,zp_wifetype.cShows,zp_wifetype.cname as wifetype from Zp_zupuC "
+                DataTable dtW = LocalSql.Query("select Zp_zupuC.*,zp_wifetype.cShows,zp_wifetype.cname as wifetype from Zp_zupuC "
                     + "LEFT OUTER JOIN zp_wifetype ON Zp_zupuC.wifetypeID = zp_wifetype.ClassId where Zp_zupuC.editId < 32 " +
-                    "and Zp_zupuC.husbandcode in (select zp_zupuA.namecode from zp_zupuA where zp_zupuA.editid < 32 and zp_zupuA.zpclassId in (" + allId + "))", 2, true).Tables[0];
-                DataTable dtEra = DbEngine.GetList("select * from zp_era where editid < 32 and zpclassid in (" + allId + ")", 2, true).Tables[0];
+                    "and Zp_zupuC.husbandcode in (select zp_zupuA.namecode from zp_zupuA where zp_zupuA.editid < 32 and zp_zupuA.zpclassId in (@ids))", allId);
+                DataTable dtEra = LocalSql.Query("select * from zp_era where editid < 32 and zpclassid in (@ids)", allId);
                 DataTable dtImg = DbEngine.GetList("select * from Zp_img where 1=0", 2, true).Tables[0];
                 DataTable dtMan = DbEngine.GetList("select * from Degree_class where EditId < 32", 2, true).Tables[0];
                 DataTable dtpf = new DataTable();

@@ -23,7 +23,7 @@ namespace DaltaVik
         {
             try
             {
-                dtKFA = DbEngine.GetList("select a.NameCode,a.FatherCode,a.EraNumber,a.zpClassID,a.Name,c.cName from zp_zupuA a left join zp_class c on a.zpClassId=c.classid where a.EditId < 32 and a.zpClassId in (" + GlobalParams.Instance.allclassId + ") order by a.EraNumber", 2, true).Tables[0];
+                dtKFA = LocalSql.Query("select a.NameCode,a.FatherCode,a.EraNumber,a.zpClassID,a.Name,c.cName from zp_zupuA a left join zp_class c on a.zpClassId=c.classid where a.EditId < 32 and a.zpClassId in (@ids) order by a.EraNumber", GlobalParams.Instance.allclassId);
             }
             catch (Exception ey)
             {

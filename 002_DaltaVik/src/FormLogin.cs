@@ -56,7 +56,7 @@ namespace DaltaVik
                 System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
                 foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(user.MemberId.Value, !isWeb))
                 {
-                    string name = userClass.EditId.Value < 16 ? DbEngine.GetFieldValue("cName", "classid=" + userClass.ClassId.Value, "zp_class", 2, !isWeb) : "";
+                    string name = userClass.EditId.Value < 16 ? GetClassName(userClass.ClassId.Value, isWeb) : "";
                     if (!string.IsNullOrEmpty(name) && !names.Contains(name)) names.Add(name);
                 }
                 DaltaVik.Properties.Settings.Default.KFAGenealName = string.Join(",", names.ToArray());
@@ -68,6 +68,25 @@ namespace DaltaVik
             {
                 MessageBox.Show("登陆失败！\n\n" + ex.Message.ToString().Trim(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+        }
+
+        /// <summary>
+        /// 族谱名称（zp_class 的 cName），网站或本地
+        /// </summary>
+        private static string GetClassName(int classId, bool isWeb)
+        {
+            string strSql = "select top 1 cName FROM zp_class Where classid=@classid";
+            if (isWeb)
+            {
+                SqlParameter parameter = new SqlParameter("@classid", SqlDbType.Int);
+                parameter.Value = classId;
+                object obj = DbHelperSQL.GetSingle(strSql, DbHelper.ConnString.Instance.GetSqlConnStr(2), parameter);
+                return obj == null ? string.Empty : obj.ToString();
+            }
+            OleDbParameter oleParameter = new OleDbParameter("@classid", OleDbType.Integer);
+            oleParameter.Value = classId;
+            DataTable dt = DBAccess.Query(strSql, DbHelper.ConnString.Instance.GetAccessConnStr(2), oleParameter).Tables[0];
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : string.Empty;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OleDb;
 using System.Windows.Forms;
 using BriveNex;
 
@@ -24,9 +25,11 @@ namespace DaltaVik
             try
             {
                 // Branches, document classes and the two layout lists, as FormPrintImg fills them.
-                DataTable dt = DbEngine.GetList("select classid,cname,cParentid,corder,cshows from zp_class where editId < 32 and cShows > 0 and  cParentId <>3 and classid in (" + GlobalParams.Instance.allclassId + ") order by corder,cshows", 2, true).Tables[0];
+                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where editId < 32 and cShows > 0 and  cParentId <>3 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
                 dbComboBox.Instance.DropDownListAddTree(comboBoxClassId, dt, "请选择");
-                dt = DbEngine.GetList("select classid,cname from zp_DocClass where EditId < 32 and WebId =" + GlobalParams.Instance.ZpCurrClassId + " order by cShows", 2, true).Tables[0];
+                OleDbParameter[] parameters = { new OleDbParameter("@WebId", OleDbType.Integer) };
+                parameters[0].Value = int.Parse(GlobalParams.Instance.ZpCurrClassId);
+                dt = DBAccess.Query("select classid,cname from zp_DocClass where EditId < 32 and WebId =@WebId order by cShows", DbHelper.ConnString.Instance.GetAccessConnStr(2), parameters).Tables[0];
                 dbComboBox.Instance.DropDownListAdd(comboBoxDocClassId, dt, "请选择");
                 string filename = Application.StartupPath + "\\AppData\\PrintFrame.xml";
                 if (System.IO.File.Exists(filename))
@@ -104,7 +107,9 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = DbEngine.GetList("select DocId,DocName from zp_Doc where EditId < 32 and DocClassId =" + Value(comboBoxDocClassId) + " order by cShows", 2, true).Tables[0];
+                OleDbParameter[] parameters = { new OleDbParameter("@DocClassId", OleDbType.Integer) };
+                parameters[0].Value = Value(comboBoxDocClassId);
+                DataTable dt = DBAccess.Query("select DocId,DocName from zp_Doc where EditId < 32 and DocClassId =@DocClassId order by cShows", DbHelper.ConnString.Instance.GetAccessConnStr(2), parameters).Tables[0];
                 dbComboBox.Instance.DropDownListAdd(comboBoxDocId, dt, "请选择");
             }
             catch (Exception ex)

@@ -20,7 +20,7 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = DbEngine.GetList("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (" + GlobalParams.Instance.allclassId + ") order by corder,cshows", 2, true).Tables[0];
+                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
                 dbComboBox.Instance.DropDownListAddTree(comboBoxZpClass, dt, "");
             }
             catch (Exception ex)

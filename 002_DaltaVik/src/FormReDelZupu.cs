@@ -27,7 +27,7 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = DbEngine.GetList("select EntityId,NameCode,Name,EraNumber,Father,gDate from zp_zupuA where EditId >= 32 and zpClassId in (" + GlobalParams.Instance.allclassId + ") order by gDate desc", 2, true).Tables[0];
+                DataTable dt = LocalSql.Query("select EntityId,NameCode,Name,EraNumber,Father,gDate from zp_zupuA where EditId >= 32 and zpClassId in (@ids) order by gDate desc", GlobalParams.Instance.allclassId);
                 dataGridViewZupu.DataSource = dt;
             }
             catch (Exception ex)

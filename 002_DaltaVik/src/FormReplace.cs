@@ -40,7 +40,7 @@ namespace DaltaVik
         private DataTable FindRows()
         {
             string field = comboBoxField.SelectedValue.ToString();
-            DataTable dt = DbEngine.GetList("select EntityId,Name,[" + field + "] as FieldText from zp_zupuA where EditId < 32 and zpClassId in (" + GlobalParams.Instance.allclassId + ") order by EraNumber", 2, true).Tables[0];
+            DataTable dt = LocalSql.Query("select EntityId,Name,[" + field + "] as FieldText from zp_zupuA where EditId < 32 and zpClassId in (@ids) order by EraNumber", GlobalParams.Instance.allclassId);
             DataTable dtFind = dt.Clone();
             foreach (DataRow dr in dt.Rows)
             {

@@ -31,7 +31,7 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = DbEngine.GetList("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (" + GlobalParams.Instance.allclassId + ") order by corder,cshows", 2, true).Tables[0];
+                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
                 dbComboBox.Instance.DropDownListAddTree(comboBoxZpClass, dt, "");
                 dbComboBox.Instance.DropDownListAddTree(comboBoxZpClassTo, dt, "");
             }
@@ -57,7 +57,9 @@ namespace DaltaVik
             }
             try
             {
-                DataTable dt = DbEngine.GetList("select EntityId,NameCode,Name,EraNumber,Father from zp_zupuA where EditId < 32 and zpClassId=" + int.Parse(comboBoxZpClass.SelectedValue.ToString()) + " order by EraNumber,PrintId", 2, true).Tables[0];
+                OleDbParameter[] parameters = { new OleDbParameter("@zpClassId", OleDbType.Integer) };
+                parameters[0].Value = int.Parse(comboBoxZpClass.SelectedValue.ToString());
+                DataTable dt = DBAccess.Query("select EntityId,NameCode,Name,EraNumber,Father from zp_zupuA where EditId < 32 and zpClassId=@zpClassId order by EraNumber,PrintId", DbHelper.ConnString.Instance.GetAccessConnStr(2), parameters).Tables[0];
                 dataGridViewZupu.DataSource = dt;
             }
             catch (Exception ex)
@@ -83,7 +85,7 @@ namespace DaltaVik
                 int zpClassIdTo = int.Parse(comboBoxZpClassTo.SelectedValue.ToString());
                 string namecode = dataGridViewZupu.CurrentRow.Cells["ColumnNameCode"].Value.ToString();
                 // Descendants are looked up over the whole genealogy, not only the source branch.
-                DataTable dt = DbEngine.GetList("select EntityId,namecode,fathercode from zp_zupuA where EditId < 32 and zpClassId in (" + GlobalParams.Instance.allclassId + ")", 2, true).Tables[0];
+                DataTable dt = LocalSql.Query("select EntityId,namecode,fathercode from zp_zupuA where EditId < 32 and zpClassId in (@ids)", GlobalParams.Instance.allclassId);
                 List<string> lstId = new List<string>();
                 if (checkBoxFamily.Checked)
                 {
