@@ -20,8 +20,7 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
-                dbComboBox.Instance.DropDownListAddTree(comboBoxZpClass, dt, "");
+                LocalSql.BindBranches(comboBoxZpClass);
             }
             catch (Exception ex)
             {

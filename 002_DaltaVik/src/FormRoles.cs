@@ -26,9 +26,8 @@ namespace DaltaVik
         {
             try
             {
-                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
-                dbComboBox.Instance.DropDownListAddTree(comboBoxZpClass, dt, "");
-                dt = DbEngine.GetList("select classid,cname from role order by corder,cshows", 2, true).Tables[0];
+                LocalSql.BindBranches(comboBoxZpClass);
+                DataTable dt = DbEngine.GetList("select classid,cname from role order by corder,cshows", 2, true).Tables[0];
                 dbComboBox.Instance.DropDownListAdd(comboBoxRole, dt, ""); // 阅读级别
             }
             catch (Exception ex)
@@ -44,16 +43,13 @@ namespace DaltaVik
 
         private void ViewDataGrid()
         {
-            if (comboBoxZpClass.SelectedValue == null || !PageValidate.IsNumber(comboBoxZpClass.SelectedValue.ToString()))
-            {
-                return;
-            }
             try
             {
-                OleDbParameter[] parameters = { new OleDbParameter("@zpClassId", OleDbType.Integer) };
-                parameters[0].Value = int.Parse(comboBoxZpClass.SelectedValue.ToString());
-                DataTable dt = DBAccess.Query("SELECT Zp_zupuA.EntityId,Zp_zupuA.Name,Zp_zupuA.EraNumber,Zp_zupuA.Father,role.cname as RoleName FROM Zp_zupuA LEFT OUTER JOIN role ON Zp_zupuA.RoleId = role.ClassId where Zp_zupuA.EditId < 32 and Zp_zupuA.zpClassId=@zpClassId order by Zp_zupuA.EraNumber,Zp_zupuA.PrintId", DbHelper.ConnString.Instance.GetAccessConnStr(2), parameters).Tables[0];
-                dataGridViewRoles.DataSource = dt;
+                DataTable dt = LocalSql.ForBranch("SELECT Zp_zupuA.EntityId,Zp_zupuA.Name,Zp_zupuA.EraNumber,Zp_zupuA.Father,role.cname as RoleName FROM Zp_zupuA LEFT OUTER JOIN role ON Zp_zupuA.RoleId = role.ClassId where Zp_zupuA.EditId < 32 and Zp_zupuA.zpClassId=@zpClassId order by Zp_zupuA.EraNumber,Zp_zupuA.PrintId", comboBoxZpClass);
+                if (dt != null)
+                {
+                    dataGridViewRoles.DataSource = dt;
+                }
             }
             catch (Exception ex)
             {

@@ -1,5 +1,7 @@
 using System.Data;
 using System.Data.OleDb;
+using System.Windows.Forms;
+using BriveNex;
 
 namespace DaltaVik
 {
@@ -22,6 +24,32 @@ namespace DaltaVik
                 p[i].Value = int.Parse(list[i]);
             }
             return DbHelper.DBAccess.Query(sql.Replace("@ids", string.Join(",", names)), DbHelper.ConnString.Instance.GetAccessConnStr(2), p).Tables[0];
+        }
+
+        /// <summary>
+        /// 支派绑定：当前族谱的支派 (the branches of GlobalParams.allclassId) into each combo box.
+        /// </summary>
+        internal static void BindBranches(params ComboBox[] boxes)
+        {
+            DataTable dt = Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
+            foreach (ComboBox box in boxes)
+            {
+                dbComboBox.Instance.DropDownListAddTree(box, dt, "");
+            }
+        }
+
+        /// <summary>
+        /// Runs sql on the local file with @zpClassId bound to the branch chosen in the combo box; null when none is chosen.
+        /// </summary>
+        internal static DataTable ForBranch(string sql, ComboBox zpClass)
+        {
+            if (zpClass.SelectedValue == null || !PageValidate.IsNumber(zpClass.SelectedValue.ToString()))
+            {
+                return null;
+            }
+            OleDbParameter[] parameters = { new OleDbParameter("@zpClassId", OleDbType.Integer) };
+            parameters[0].Value = int.Parse(zpClass.SelectedValue.ToString());
+            return DbHelper.DBAccess.Query(sql, DbHelper.ConnString.Instance.GetAccessConnStr(2), parameters).Tables[0];
         }
     }
 }
