@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -47,11 +48,6 @@ namespace DaltaVik.Tests
             DbEngine.GetList(new List<string> { sql }, 2, true);
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         /// <summary>
         /// The forms read their layout lists from AppData beside the program's exe; under the test
         /// host that is the host's own folder, so the lists shipped beside the tests are loaded the
@@ -62,12 +58,12 @@ namespace DaltaVik.Tests
             string dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "AppData");
             DataTable modes = DbEngine.GetDataTable(filter, "", NewsCode.XmlGet(System.IO.Path.Combine(dir, "PrintCoreMode.xml")).Tables[0], "");
             form.GetType().GetField("dtpmo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, modes);
-            dbComboBox.Instance.DropDownListAddTree(Field<ComboBox>(form, "comboBoxPrintCoreMode"), modes, "");
+            dbComboBox.Instance.DropDownListAddTree(Ctl<ComboBox>(form, "comboBoxPrintCoreMode"), modes, "");
             if (form is FormPrintImg)
             {
                 DataTable frames = NewsCode.XmlGet(System.IO.Path.Combine(dir, "PrintFrame.xml")).Tables[0];
                 form.GetType().GetField("dtpf", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, frames);
-                dbComboBox.Instance.DropDownListAddTree(Field<ComboBox>(form, "comboBoxPrintFrame"), frames, "请选择");
+                dbComboBox.Instance.DropDownListAddTree(Ctl<ComboBox>(form, "comboBoxPrintFrame"), frames, "请选择");
             }
         }
 
@@ -79,15 +75,15 @@ namespace DaltaVik.Tests
                 FormPrintImg form = new FormPrintImg();
                 form.Show();
                 LoadLayoutLists(form, "cParentid >3 or classid in (4,5)");
-                Field<ComboBox>(form, "comboBoxZpClass").SelectedValue = "10";
-                Field<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "51";
-                Field<ComboBox>(form, "comboBoxPrintFrame").SelectedValue = "2";
-                Field<RadioButton>(form, "radioButtonMsgNo").Checked = true;
-                Field<CheckBox>(form, "checkBoxPageCodePrint").Checked = true;
+                Ctl<ComboBox>(form, "comboBoxZpClass").SelectedValue = "10";
+                Ctl<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "51";
+                Ctl<ComboBox>(form, "comboBoxPrintFrame").SelectedValue = "2";
+                Ctl<RadioButton>(form, "radioButtonMsgNo").Checked = true;
+                Ctl<CheckBox>(form, "checkBoxPageCodePrint").Checked = true;
                 int pages = 0;
-                Field<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
+                Ctl<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
 
-                Field<Button>(form, "buttonPrintView").PerformClick();
+                Ctl<Button>(form, "buttonPrintView").PerformClick();
 
                 Assert.Empty(ui.Messages);
                 Assert.True(pages > 0);
@@ -107,17 +103,17 @@ namespace DaltaVik.Tests
                 ui.OnDialog = dlg =>
                 {
                     if (!(dlg is FormPrintGroup)) return false;
-                    Field<TextBox>(dlg, "textBoxcName").Text = "世系图一";
-                    Field<ComboBox>(dlg, "comboBoxClassId").SelectedValue = "10";
-                    Field<Button>(dlg, "buttonSave").PerformClick();
+                    Ctl<TextBox>(dlg, "textBoxcName").Text = "世系图一";
+                    Ctl<ComboBox>(dlg, "comboBoxClassId").SelectedValue = "10";
+                    Ctl<Button>(dlg, "buttonSave").PerformClick();
                     return true;
                 };
-                TabControl tabs = Field<TabControl>(form, "tabControlPrint");
-                tabs.SelectedTab = Field<TabPage>(form, "tabPageGroup");
-                Field<Button>(form, "buttonAddprintgroup").PerformClick();
+                TabControl tabs = Ctl<TabControl>(form, "tabControlPrint");
+                tabs.SelectedTab = Ctl<TabPage>(form, "tabPageGroup");
+                Ctl<Button>(form, "buttonAddprintgroup").PerformClick();
 
                 Assert.Empty(ui.Messages);
-                DataGridView grid = Field<DataGridView>(form, "dataGridViewPrintGroup");
+                DataGridView grid = Ctl<DataGridView>(form, "dataGridViewPrintGroup");
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("世系图一", grid.Rows[0].Cells["ColumnCName"].Value.ToString());
                 Assert.Equal("4", grid.Rows[0].Cells["ColumnPrintType"].Value.ToString());
@@ -134,37 +130,37 @@ namespace DaltaVik.Tests
                 FormZpDocEdit form = new FormZpDocEdit();
                 form.Show();
                 LoadLayoutLists(form, "cParentId=3");
-                TabControl tabs = Field<TabControl>(form, "tabControl1");
+                TabControl tabs = Ctl<TabControl>(form, "tabControl1");
 
-                tabs.SelectedTab = Field<TabPage>(form, "tabPageClass");
-                Field<Button>(form, "buttongenealAdd").PerformClick();
-                Field<TextBox>(form, "textBoxcName").Text = "序言";
-                Field<Button>(form, "buttongenealUpdate").PerformClick();
+                tabs.SelectedTab = Ctl<TabPage>(form, "tabPageClass");
+                Ctl<Button>(form, "buttongenealAdd").PerformClick();
+                Ctl<TextBox>(form, "textBoxcName").Text = "序言";
+                Ctl<Button>(form, "buttongenealUpdate").PerformClick();
                 Assert.Equal(new[] { "操作成功！" }, ui.Messages.ToArray());
                 ui.Messages.Clear();
                 string classId = DbEngine.GetFieldValue("ClassId", "cName='序言' and EditId < 32", "zp_DocClass", 2, true);
                 Assert.False(string.IsNullOrEmpty(classId));
 
-                tabs.SelectedTab = Field<TabPage>(form, "tabPageDoc");
-                Field<ComboBox>(form, "comboBoxZpClass").SelectedValue = classId;
-                Field<Button>(form, "buttonDocAdd").PerformClick();
-                Field<TextBox>(form, "textBoxDocName").Text = "重修族谱序";
-                Field<Button>(form, "buttonDocUpdate").PerformClick();
+                tabs.SelectedTab = Ctl<TabPage>(form, "tabPageDoc");
+                Ctl<ComboBox>(form, "comboBoxZpClass").SelectedValue = classId;
+                Ctl<Button>(form, "buttonDocAdd").PerformClick();
+                Ctl<TextBox>(form, "textBoxDocName").Text = "重修族谱序";
+                Ctl<Button>(form, "buttonDocUpdate").PerformClick();
                 string docId = DbEngine.GetFieldValue("DocId", "DocName='重修族谱序' and EditId < 32", "zp_Doc", 2, true);
                 Assert.False(string.IsNullOrEmpty(docId));
 
-                tabs.SelectedTab = Field<TabPage>(form, "tabPagePart");
-                Field<Button>(form, "buttonPartAdd").PerformClick();
-                Field<TextBox>(form, "textBoxTitle").Text = "吾族自始祖迁居于此，历数百年，子孙繁衍。";
-                Field<Button>(form, "buttonPartUpdate").PerformClick();
+                tabs.SelectedTab = Ctl<TabPage>(form, "tabPagePart");
+                Ctl<Button>(form, "buttonPartAdd").PerformClick();
+                Ctl<TextBox>(form, "textBoxTitle").Text = "吾族自始祖迁居于此，历数百年，子孙繁衍。";
+                Ctl<Button>(form, "buttonPartUpdate").PerformClick();
                 Assert.Equal(2, DbEngine.GetCount("EditId < 32 and DocId='" + docId + "'", "zp_DocPart", 2, true));
 
                 int pages = 0;
-                Field<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
-                tabs.SelectedTab = Field<TabPage>(form, "tabPageDoc");
-                Field<ComboBox>(form, "comboBoxDocPageBoxMargin").SelectedItem = "5";
-                Field<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "55";
-                Field<Button>(form, "buttonDocView").PerformClick();
+                Ctl<PrintDocument>(form, "MyPrintDocument").PrintPage += (s, e) => pages++;
+                tabs.SelectedTab = Ctl<TabPage>(form, "tabPageDoc");
+                Ctl<ComboBox>(form, "comboBoxDocPageBoxMargin").SelectedItem = "5";
+                Ctl<ComboBox>(form, "comboBoxPrintCoreMode").SelectedValue = "55";
+                Ctl<Button>(form, "buttonDocView").PerformClick();
 
                 Assert.Empty(ui.Messages);
                 Assert.True(pages > 0);
@@ -217,16 +213,10 @@ namespace DaltaVik.Tests
                 }
                 if (f.GetType().Name.IndexOf("MessageBox", StringComparison.Ordinal) >= 0)
                 {
-                    Messages.Add(MessageText(f));
+                    Messages.Add(FormControls.MessageText(f));
                     f.Close();
                 }
             }
-        }
-
-        private static string MessageText(Form f)
-        {
-            FieldInfo fi = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return fi != null ? (string)fi.GetValue(f) : f.Text;
         }
 
         public void Dispose()

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -42,22 +42,22 @@ namespace DaltaVik.Tests
         {
             WithMdi(128, "m1", mdi =>
             {
-                Assert.True(Item(mdi, "UserMToolStripMenuItem").Available);
-                Assert.False(Item(mdi, "toolStripMenuItemWebDataBak").Available);
-                Assert.True(Item(mdi, "EditzupuToolStripMenuItem").Available);
+                Assert.True(Ctl<ToolStripItem>(mdi, "UserMToolStripMenuItem").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "toolStripMenuItemWebDataBak").Available);
+                Assert.True(Ctl<ToolStripItem>(mdi, "EditzupuToolStripMenuItem").Available);
             });
             WithMdi(256, "m1", mdi =>
             {
-                Assert.True(Item(mdi, "UserMToolStripMenuItem").Available);
-                Assert.True(Item(mdi, "toolStripMenuItemWebDataBak").Available);
+                Assert.True(Ctl<ToolStripItem>(mdi, "UserMToolStripMenuItem").Available);
+                Assert.True(Ctl<ToolStripItem>(mdi, "toolStripMenuItemWebDataBak").Available);
             });
             WithMdi(1, "no", mdi =>
             {
-                Assert.False(Item(mdi, "UserMToolStripMenuItem").Available);
-                Assert.False(Item(mdi, "EditzupuToolStripMenuItem").Available);
-                Assert.False(Item(mdi, "toolStripButtonEditzupu").Available);
-                Assert.False(Item(mdi, "DatAToolStripMenuItem").Available);
-                Assert.False(Item(mdi, "toolStripButtonDocEdit").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "UserMToolStripMenuItem").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "EditzupuToolStripMenuItem").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "toolStripButtonEditzupu").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "DatAToolStripMenuItem").Available);
+                Assert.False(Ctl<ToolStripItem>(mdi, "toolStripButtonDocEdit").Available);
             });
         }
 
@@ -69,7 +69,7 @@ namespace DaltaVik.Tests
                 Assert.Equal("501", GlobalParams.Instance.ZpCurrClassId);
                 Assert.Equal(new[] { "501", "502" }, GlobalParams.Instance.allclassId.Split(',').OrderBy(s => s).ToArray());
 
-                ToolStripMenuItem geneal = (ToolStripMenuItem)Item(mdi, "ToolStripMenuItemGeneal");
+                ToolStripMenuItem geneal = Ctl<ToolStripMenuItem>(mdi, "ToolStripMenuItemGeneal");
                 Assert.Equal(new[] { "甲谱", "乙谱" }, geneal.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray());
                 geneal.DropDownItems[1].PerformClick();
 
@@ -83,25 +83,14 @@ namespace DaltaVik.Tests
         {
             GlobalParams.Instance.SysUser = sysUser;
             GlobalParams.Instance.UserMemberId = memberId;
-            using (Timer timer = new Timer { Interval = 50 })
+            using (new DialogDriver())
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                        if (f.GetType().Name == "MessageBoxForm" && f.Visible) f.DialogResult = DialogResult.Yes;
-                };
-                timer.Start();
                 FormMDI mdi = new FormMDI();
                 mdi.Show();
                 Application.DoEvents();
                 try { check(mdi); }
                 finally { mdi.Close(); mdi.Dispose(); }
             }
-        }
-
-        private static ToolStripItem Item(FormMDI mdi, string name)
-        {
-            return (ToolStripItem)typeof(FormMDI).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mdi);
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -114,10 +113,10 @@ namespace DaltaVik.Tests
                     f.Show();
                     Set(f, "textBoxSoso", "zhaoliu");
                     Click(f, "buttonSoso");
-                    DataGridView grid = Get<DataGridView>(f, "dataGridViewUser");
+                    DataGridView grid = Ctl<DataGridView>(f, "dataGridViewUser");
                     Assert.Equal(1, grid.Rows.Count);
                     grid.CurrentCell = grid.Rows[0].Cells["ColumnUserName"];
-                    Get<ComboBox>(f, "comboBoxJibie").SelectedValue = "128";
+                    Ctl<ComboBox>(f, "comboBoxJibie").SelectedValue = "128";
                     Click(f, "buttonSave");
                 }
             });
@@ -159,7 +158,7 @@ namespace DaltaVik.Tests
                     f.Show();
                     Set(f, "textBoxUserName", userName);
                     Set(f, "textBoxPassword", password);
-                    Get<CheckBox>(f, "checkBoxWeb").Checked = web;
+                    Ctl<CheckBox>(f, "checkBoxWeb").Checked = web;
                     Click(f, "buttonLogin");
                     ok = f.DialogResult == DialogResult.OK;
                 }
@@ -174,39 +173,14 @@ namespace DaltaVik.Tests
             return dt.Rows[0];
         }
 
-        /// <summary>Runs a UI action while a timer answers every message box (Yes/OK) and keeps its text.</summary>
+        /// <summary>Runs a UI action while every message box is answered (Yes/OK) and its text kept.</summary>
         private void Ui(Action action)
         {
-            using (Timer timer = new Timer { Interval = 50 })
+            using (DialogDriver dialogs = new DialogDriver())
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f.GetType().Name != "MessageBoxForm" || !f.Visible || f.DialogResult != DialogResult.None) continue;
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                };
-                timer.Start();
                 action();
+                messages.AddRange(dialogs.Messages);
             }
-        }
-
-        private static T Get<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        private static void Set(Form form, string name, string text)
-        {
-            Get<Control>(form, name).Text = text;
-        }
-
-        private static void Click(Form form, string name)
-        {
-            Get<Button>(form, name).PerformClick();
         }
     }
 }

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -75,11 +75,13 @@ namespace DaltaVik.Tests
             Genealogy(ClassId);
             List<string> messages;
             using (FormZpAdd f = new FormZpAdd())
+            using (DialogDriver dialogs = new DialogDriver())
             {
                 f.Show();
                 Click(f, "buttonAdd");
                 Ctl<TextBox>(f, "textBoxName").Text = " ";
-                messages = WithMessageBoxes(() => Click(f, "buttonSave"));
+                Click(f, "buttonSave");
+                messages = dialogs.Messages;
             }
             Assert.Equal(new[] { "姓名不能为空！" }, messages.ToArray());
             Assert.Equal(0, DbEngine.GetCount("zpClassId=" + ClassId, "zp_zupuA", 2, true));
@@ -138,44 +140,6 @@ namespace DaltaVik.Tests
             item.ZpClassId.Value = classId;
             item.EditId.Value = 1;
             return item;
-        }
-
-        private static T Ctl<T>(Form f, string name) where T : class
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        private static void Click(Form f, string name)
-        {
-            Ctl<Button>(f, name).PerformClick();
-        }
-
-        /// <summary>
-        /// Runs the action, closing every message box it opens and returning their texts.
-        /// </summary>
-        private static List<string> WithMessageBoxes(Action action)
-        {
-            List<string> texts = new List<string>();
-            using (Timer timer = new Timer())
-            {
-                timer.Interval = 100;
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null)
-                        {
-                            texts.Add((string)text.GetValue(open));
-                            open.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -202,11 +201,6 @@ namespace DaltaVik.Tests
 
         // ---- helpers ----
 
-        private static T Ctl<T>(Form form, string name) where T : class
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         private static string Field(string field, string where)
         {
             return DbEngine.GetFieldValue(field, where, "zp_zupuA", 2, true);
@@ -283,62 +277,6 @@ namespace DaltaVik.Tests
             ZpzupuA item = DbReplyZp.GetZpzupuASingle(namecode);
             ((StringType)typeof(ZpzupuA).GetProperty(field).GetValue(item)).Value = text;
             DbReplyZp.UpdateZpzupuA(item, false, 2, true);
-        }
-
-        /// <summary>
-        /// Answers the modal dialogs a form opens while a test drives it: every message box is
-        /// answered Yes (its text is kept in Messages), and a form with the given name gets the
-        /// given action once, posted to the message loop.
-        /// </summary>
-        private sealed class DialogDriver : IDisposable
-        {
-            private readonly Timer timer = new Timer();
-            private readonly HashSet<Form> done = new HashSet<Form>();
-            private readonly string formName;
-            private readonly Action<Form> action;
-            public readonly List<string> Messages = new List<string>();
-
-            public DialogDriver() : this(null, null)
-            {
-            }
-
-            public DialogDriver(string formName, Action<Form> action)
-            {
-                this.formName = formName;
-                this.action = action;
-                timer.Interval = 100;
-                timer.Tick += Tick;
-                timer.Start();
-            }
-
-            private void Tick(object sender, EventArgs e)
-            {
-                foreach (Form o in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (done.Contains(o) || !o.Visible)
-                    {
-                        continue;
-                    }
-                    if (o.GetType().Name == "MessageBoxForm")
-                    {
-                        done.Add(o);
-                        FieldInfo text = o.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        Messages.Add(text != null ? (string)text.GetValue(o) : o.Text);
-                        o.DialogResult = DialogResult.Yes;
-                    }
-                    else if (o.Name == formName)
-                    {
-                        done.Add(o);
-                        o.BeginInvoke(action, o);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                timer.Stop();
-                timer.Dispose();
-            }
         }
     }
 }

@@ -4,11 +4,11 @@ using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using BriveNex;
 using Xunit;
+using static DaltaVik.Tests.FormControls;
 
 namespace DaltaVik.Tests
 {
@@ -126,55 +126,25 @@ namespace DaltaVik.Tests
         /// </summary>
         private static List<string> Drive(Form form, Action<Form> steps)
         {
-            List<string> shown = new List<string>();
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += delegate
+            using (DialogDriver dialogs = new DialogDriver())
             {
-                foreach (Form open in Application.OpenForms)
+                try
                 {
-                    if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        shown.Add(text != null ? (string)text.GetValue(open) : open.Text);
-                        open.Close();
-                        break;
-                    }
+                    form.Show();
+                    Application.DoEvents();
+                    steps(form);
                 }
-            };
-            timer.Start();
-            try
-            {
-                form.Show();
-                Application.DoEvents();
-                steps(form);
+                finally
+                {
+                    form.Close();
+                }
+                return dialogs.Messages;
             }
-            finally
-            {
-                timer.Stop();
-                form.Close();
-            }
-            return shown;
-        }
-
-        private static T Control<T>(Form f, string name)
-        {
-            return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-        }
-
-        private static void Set(Form f, string name, string text)
-        {
-            Control<TextBox>(f, name).Text = text;
-        }
-
-        private static void Click(Form f, string name)
-        {
-            Control<Button>(f, name).PerformClick();
         }
 
         private static void Branch(Form f, int classId)
         {
-            ComboBox combo = Control<ComboBox>(f, "comboBoxZpClass");
+            ComboBox combo = Ctl<ComboBox>(f, "comboBoxZpClass");
             combo.SelectedValue = classId.ToString();
             Assert.Equal(classId.ToString(), combo.SelectedValue);
         }
