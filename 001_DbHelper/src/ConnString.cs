@@ -46,16 +46,22 @@ namespace DbHelper
             return s.Length > 0 ? s : fallback.Replace("|DataDirectory|", DataDirectory.TrimEnd('\\', '/'));
         }
 
-        static bool AccessFileExists(string conn)
+        /// <summary>The file an Access connection string names (its Data Source); "" when it names none.</summary>
+        static string AccessFile(string conn)
         {
-            if (conn.Length == 0) return false;
             foreach (string part in conn.Split(';'))
             {
                 int eq = part.IndexOf('=');
                 if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-                    return File.Exists(part.Substring(eq + 1).Trim().Replace('\\', Path.DirectorySeparatorChar));
+                    return part.Substring(eq + 1).Trim();
             }
-            return false;
+            return "";
+        }
+
+        static bool AccessFileExists(string conn)
+        {
+            string file = AccessFile(conn);
+            return file.Length > 0 && File.Exists(file.Replace('\\', Path.DirectorySeparatorChar));
         }
 
         /// <summary>true: Access 数据库 (DBAccess); false: SQL Server (DbHelperSQL). appSettings SetOleDb, default true.</summary>
@@ -158,13 +164,8 @@ namespace DbHelper
         /// <summary>压缩数据库: compacts the local zupu file (AppData\DaltaVik.KFA).</summary>
         public static void CompactZpAccess()
         {
-            string conn = Instance.ConnStringZpAccess;
-            foreach (string part in conn.Split(';'))
-            {
-                int eq = part.IndexOf('=');
-                if (eq > 0 && part.Substring(0, eq).Trim().Equals("Data Source", StringComparison.OrdinalIgnoreCase))
-                    DBAccess.compactAccessDB(part.Substring(eq + 1).Trim(), "");
-            }
+            string file = AccessFile(Instance.ConnStringZpAccess);
+            if (file.Length > 0) DBAccess.compactAccessDB(file, "");
         }
     }
 }
