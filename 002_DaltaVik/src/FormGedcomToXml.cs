@@ -36,8 +36,7 @@ namespace DaltaVik
             try
             {
                 //当前族谱的支派
-                DataTable dt = DbEngine.GetList("select classid,cname,cParentid,corder,cshows from zp_class where editId < 32 and cShows > 0 and cParentId <>3 order by corder,cshows", 2, true).Tables[0];
-                dt = DbEngine.GetDataTable("classid in (" + GlobalParams.Instance.allclassId + ")", "", dt, "");
+                DataTable dt = LocalSql.ShownBranches();
                 dbComboBox.Instance.DropDownListAddTree(this.comboBoxZpClass, dt, "");
             }
             catch (Exception Exp)

@@ -73,9 +73,11 @@ namespace DaltaVik
                 while (more && pages.Count < MaxPages)
                 {
                     Bitmap page = new Bitmap(pageWidth, pageHeight);
-                    Graphics g = Graphics.FromImage(page);
-                    g.Clear(Color.White);
-                    more = mp.DrawDocument(g);
+                    using (Graphics g = Graphics.FromImage(page))
+                    {
+                        g.Clear(Color.White);
+                        more = mp.DrawDocument(g);
+                    }
                     pages.Add(page);
                 }
                 Bitmap img = new Bitmap(pageWidth, pageHeight * pages.Count);

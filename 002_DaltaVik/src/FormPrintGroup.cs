@@ -25,7 +25,7 @@ namespace DaltaVik
             try
             {
                 // Branches, document classes and the two layout lists, as FormPrintImg fills them.
-                DataTable dt = LocalSql.Query("select classid,cname,cParentid,corder,cshows from zp_class where editId < 32 and cShows > 0 and  cParentId <>3 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
+                DataTable dt = LocalSql.ShownBranches();
                 dbComboBox.Instance.DropDownListAddTree(comboBoxClassId, dt, "请选择");
                 OleDbParameter[] parameters = { new OleDbParameter("@WebId", OleDbType.Integer) };
                 parameters[0].Value = int.Parse(GlobalParams.Instance.ZpCurrClassId);

@@ -27,15 +27,24 @@ namespace DaltaVik
         }
 
         /// <summary>
-        /// 支派绑定：当前族谱的支派 (the branches of GlobalParams.allclassId) into each combo box.
+        /// 支派绑定：当前族谱的支派 (the branches of GlobalParams.allclassId) into each combo box; returns them.
         /// </summary>
-        internal static void BindBranches(params ComboBox[] boxes)
+        internal static DataTable BindBranches(params ComboBox[] boxes)
         {
             DataTable dt = Query("select classid,cname,cParentid,corder,cshows from zp_class where EditId < 32 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
             foreach (ComboBox box in boxes)
             {
                 dbComboBox.Instance.DropDownListAddTree(box, dt, "");
             }
+            return dt;
+        }
+
+        /// <summary>
+        /// The shown branches of the current genealogy, as FormPrintImg lists them (cShows > 0, not under cParentId 3).
+        /// </summary>
+        internal static DataTable ShownBranches()
+        {
+            return Query("select classid,cname,cParentid,corder,cshows from zp_class where editId < 32 and cShows > 0 and cParentId <>3 and classid in (@ids) order by corder,cshows", GlobalParams.Instance.allclassId);
         }
 
         /// <summary>
