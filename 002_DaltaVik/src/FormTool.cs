@@ -33,14 +33,23 @@ namespace DaltaVik
         }
 
         /// <summary>
-        /// 更新支系房派（网络→本机）
+        /// 更新支系房派（网络→本机）: the branches of the genealogies the user may edit on the web
+        /// (the 选择族谱 list of the login), and the user's own editing rights (zp_UserClass).
         /// </summary>
         private void buttonZpClass_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
             try
             {
-                ShowResult(buttonZpClass.Text, WebDataUpdate.WebDataUpdateZpClass(GlobalParams.Instance.allclassId, true));
+                string memberId = GlobalParams.Instance.UserMemberId;
+                System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+                foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(memberId, false))
+                {
+                    if (userClass.EditId.Value < 16) ids.Add(userClass.ClassId.Value.ToString());
+                }
+                string allclassId = ids.Count > 0 ? DbEngine.GetAllClassId(string.Join(",", ids.ToArray()), "zp_class", 2, false) : "0";
+                ShowResult(buttonZpClass.Text, WebDataUpdate.WebDataUpdateZpClass(allclassId, true)
+                    + "\n\n" + CopyDatabase.CopyZpUserClass("MemberId='" + memberId.Replace("'", "''") + "'", 2, false, 2, true));
             }
             catch (Exception ex)
             {
