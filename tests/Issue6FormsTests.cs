@@ -126,6 +126,33 @@ namespace DaltaVik.Tests
             Assert.Equal(128, Convert.ToInt32(web["Jibie"]));
         }
 
+        [Fact]
+        public void FormUserDeletesTheUserOnTheWebAndLocally()
+        {
+            Register("linger", "secret5");
+            GlobalParams.Instance.SysUser = 256;
+            int listed = -1;
+
+            Ui(() =>
+            {
+                using (FormUser f = new FormUser())
+                {
+                    f.Show();
+                    Set(f, "textBoxSoso", "linger");
+                    Click(f, "buttonSoso");
+                    DataGridView grid = Ctl<DataGridView>(f, "dataGridViewUser");
+                    grid.CurrentCell = grid.Rows[0].Cells["ColumnUserName"];
+                    Click(f, "buttonDel");
+                    listed = grid.Rows.Count;
+                }
+            });
+
+            Assert.Contains("操作成功！", messages);
+            Assert.Equal(0, listed);
+            Assert.False(Login("linger", "secret5", true));
+            Assert.False(Login("linger", "secret5", false));
+        }
+
         /// <summary>Registers a new user through FormRegister and returns its MemberId.</summary>
         private string Register(string userName, string password)
         {
