@@ -803,6 +803,7 @@ namespace DaltaVik
 
 		private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			MonoPrint.PageSetup(sender, e.Graphics);
 			// DrawDocument returns true while pages are left to draw.
 			e.HasMorePages = mp.DrawDocument(e.Graphics);
 		}

@@ -29,6 +29,7 @@ namespace DaltaVik
 
         private void MyPrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            MonoPrint.PageSetup(sender, e.Graphics);
             // DrawDocument reports whether content is left over. HasMorePages starts false for
             // each page, so it is only raised here, and printing stops on the first page that
             // returns false.

@@ -52,6 +52,9 @@ namespace DaltaVik
 
     static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
     {
+      // The wait window (FormGifMsg, SleepT) is ended by aborting its thread; under Mono an abort that lands while
+      // the window paints or loads comes here, though it is the end that was meant, not an error.
+      if (e.Exception is System.Threading.ThreadAbortException) return;
       string errorMsg = GetExceptionMsg(e.Exception, e.ToString());
 
       //友好提示

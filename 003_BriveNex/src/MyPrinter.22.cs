@@ -199,6 +199,8 @@ namespace BriveNex
             sf.Alignment = StringAlignment.Near;
             RectangleF R;
             R = new RectangleF();
+            // Each turned glyph returns to the caller's transform (under Mono a printer page's, MonoPrint).
+            System.Drawing.Drawing2D.Matrix T = g.Transform;
             //计算绘制固定长度的字体高度
             float FontWidthH = g.MeasureString("字宽", AFont).Height;         //由于只画一个字所以W单位值无用
             float V = yValue;
@@ -433,7 +435,7 @@ namespace BriveNex
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
                         // The transform is reset after each glyph so later glyphs and the caller's
                         // drawing are not left rotated.
-                        g.ResetTransform();
+                        g.Transform = T;
                         // Half-width glyphs take half a step, so mixed text keeps its proportions.
                         if (NewsCode.GetSemiangleList().IndexOf(a) != -1)
                         {
@@ -456,7 +458,7 @@ namespace BriveNex
                         g.TranslateTransform((float)(HXY - FontWidthH * 0.18), ff, System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(270));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
-                        g.ResetTransform();
+                        g.Transform = T;
                         if (NewsCode.GetSemiangleList().IndexOf(a) != -1)
                         {
                             V = V + (float)(FLWidth * 0.5);
@@ -471,7 +473,7 @@ namespace BriveNex
                         g.TranslateTransform((float)(HXY + FontWidthH * 0.95), (float)(V - FontWidthH * 0.18), System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(90));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
-                        g.ResetTransform();
+                        g.Transform = T;
                         V = V + (float)(FLWidth * 0.5);
                     }
                     else
@@ -519,14 +521,14 @@ namespace BriveNex
                         g.TranslateTransform(ff, (float)(V + FontWidthH * 0.95), System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(180));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
-                        g.ResetTransform();
+                        g.Transform = T;
                     }
                     else if (RotationLR.Equals(5) && NewsCode.GetSemiangleList().IndexOf(a) == -1)
                     {
                         g.TranslateTransform((float)(HXY + FontWidthH * 0.18), (float)V + FontWidthH * 0.95f, System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(270));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
-                        g.ResetTransform();
+                        g.Transform = T;
                     }
                     else
                     {
