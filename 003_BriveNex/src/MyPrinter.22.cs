@@ -433,7 +433,7 @@ namespace BriveNex
                         g.TranslateTransform((float)(HXY + FontWidthH * 0.95), (float)(V - FontWidthH * 0.18), System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(90));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
-                        // The transform is reset after each glyph so later glyphs and the caller's
+                        // The caller's transform is restored after each glyph so later glyphs and the caller's
                         // drawing are not left rotated.
                         g.Transform = T;
                         // Half-width glyphs take half a step, so mixed text keeps its proportions.
