@@ -54,9 +54,9 @@ namespace DaltaVik
                 DaltaVik.Properties.Settings.Default.DiskVolume = NewsCode.GetDiskVolumeSerialNumber();
                 // 用户可编修的族谱，供“选择族谱”菜单
                 System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
-                foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(user.MemberId.Value, !isWeb))
+                foreach (string classId in EditableClassIds(user.MemberId.Value, isWeb))
                 {
-                    string name = userClass.EditId.Value < 16 ? GetClassName(userClass.ClassId.Value, isWeb) : "";
+                    string name = GetClassName(int.Parse(classId), isWeb);
                     if (!string.IsNullOrEmpty(name) && !names.Contains(name)) names.Add(name);
                 }
                 DaltaVik.Properties.Settings.Default.KFAGenealName = string.Join(",", names.ToArray());
@@ -68,6 +68,19 @@ namespace DaltaVik
             {
                 MessageBox.Show("登陆失败！\n\n" + ex.Message.ToString().Trim(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+        }
+
+        /// <summary>
+        /// 用户可编修的族谱（zp_UserClass，EditId < 16）的编号，网站或本地
+        /// </summary>
+        internal static System.Collections.Generic.List<string> EditableClassIds(string memberId, bool isWeb)
+        {
+            System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
+            foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(memberId, !isWeb))
+            {
+                if (userClass.EditId.Value < 16) ids.Add(userClass.ClassId.Value.ToString());
+            }
+            return ids;
         }
 
         /// <summary>

@@ -42,11 +42,7 @@ namespace DaltaVik
             try
             {
                 string memberId = GlobalParams.Instance.UserMemberId;
-                System.Collections.Generic.List<string> ids = new System.Collections.Generic.List<string>();
-                foreach (ZpUserClass userClass in DbReplyZp.GetZpUserClass(memberId, false))
-                {
-                    if (userClass.EditId.Value < 16) ids.Add(userClass.ClassId.Value.ToString());
-                }
+                System.Collections.Generic.List<string> ids = FormLogin.EditableClassIds(memberId, true);
                 string allclassId = ids.Count > 0 ? DbEngine.GetAllClassId(string.Join(",", ids.ToArray()), "zp_class", 2, false) : "0";
                 ShowResult(buttonZpClass.Text, WebDataUpdate.WebDataUpdateZpClass(allclassId, true)
                     + "\n\n" + CopyDatabase.CopyZpUserClass("MemberId='" + memberId.Replace("'", "''") + "'", 2, false, 2, true));
