@@ -119,16 +119,8 @@ namespace DaltaVik
                 DbReply.DelAllUserByMemberId(this.memberId);
                 DbReply.DelAllZpUserByMemberId(this.memberId);
                 // The list is the web database's: the user goes there too, with its backup.
-                SqlUsers.DeleteMembers(this.memberId);
-                List<string> conns = new List<string> { DbHelper.ConnString.Instance.ConnStringZpSql };
-                if (DbHelper.ConnString.Instance.ExistsZpSqlBak) conns.Add(DbHelper.ConnString.Instance.ConnStringZpBak);
-                foreach (string conn in conns)
-                {
-                    foreach (string table in new string[] { "zp_UserClass", "zp_UserZpInfo" })
-                    {
-                        DbHelperSQL.ExecuteSql("delete from " + table + " where MemberId=@MemberId", conn, new System.Data.SqlClient.SqlParameter("@MemberId", this.memberId));
-                    }
-                }
+                DbReply.DelAllUserByMemberId(this.memberId, false);
+                DbReply.DelAllZpUserByMemberId(this.memberId, false);
                 this.memberId = this.labelUser.Text = string.Empty;
                 MessageBox.Show("操作成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 ViewUser();

@@ -503,6 +503,11 @@ namespace BriveNex
             DbEngine.Delete("EntityId=" + EntityId, "tb_users", 1);
         }
 		public static void DelAllUserByMemberId(string MemberId)
+		{
+            DelAllUserByMemberId(MemberId, ConnString.Instance.SetOleDb);
+        }
+        /// <param name="SetOleDb">true:为Access数据库;false:Sqlserver数据库</param>
+		public static void DelAllUserByMemberId(string MemberId, bool SetOleDb)
 		{            		            
             string strIn = DbEngine.GetNumberToString(MemberId);           
 
@@ -517,7 +522,7 @@ namespace BriveNex
             userlist.Add(sqlw);
             userlist.Add(sqln);
             userlist.Add(sqlc);
-            if (ConnString.Instance.SetOleDb)
+            if (SetOleDb)
             {
                 DBAccess.QueryTran(userlist, ConnString.Instance.ConnStringNewsAccess);
                 //判断是否存在备份库
@@ -537,6 +542,11 @@ namespace BriveNex
 		}
         public static void DelAllZpUserByMemberId(string MemberId)
         {
+            DelAllZpUserByMemberId(MemberId, ConnString.Instance.SetOleDb);
+        }
+        /// <param name="SetOleDb">true:为Access数据库;false:Sqlserver数据库</param>
+        public static void DelAllZpUserByMemberId(string MemberId, bool SetOleDb)
+        {
             string strIn = DbEngine.GetNumberToString(MemberId);
 
             string sql = "delete from zp_userclass where MemberId in(" + strIn + ")";
@@ -544,7 +554,7 @@ namespace BriveNex
             List<string> userlist = new List<string>();
             userlist.Add(sql);
             userlist.Add(sqlt);
-            if (ConnString.Instance.SetOleDb)
+            if (SetOleDb)
             {
                 DBAccess.QueryTran(userlist, ConnString.Instance.ConnStringZpAccess);
                 //判断是否存在备份库
