@@ -45,7 +45,7 @@ namespace DbHelper
         {
             result = "无法访问目标主机";
         }
-        else if (returnStr.IndexOf("(0%") != -1)
+        else if (returnStr.IndexOf("(0%") != -1 && returnStr.IndexOf("Destination host unreachable.") == -1)
         {
             // The "(0%" text matches a zero loss figure in the summary line; the Chinese match on
             // 无法 is checked first.
