@@ -572,6 +572,7 @@ namespace DaltaVik
                                 if (!string.IsNullOrEmpty(dtpbreak.Rows[i]["NameCode" + ij.ToString()].ToString()))
                                 {
                                     TLhs = ucls = 0;
+                                    break;
                                 }
                             }
                         }
