@@ -11,8 +11,9 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 10: 排版打印 (FormPrintImg with FormPrintGroup) and 编辑文档 (FormZpDocEdit), driven
-    /// through their controls on a small genealogy in the local database.
+    /// Issue 10: 排版打印 (FormPrintImg with FormPrintGroup), 编辑文档 (FormZpDocEdit) and the PDF
+    /// entries (FormZpReadAdd), driven through their controls on a small genealogy in the local
+    /// database.
     /// </summary>
     public class Issue10FormsTests : IDisposable
     {
@@ -164,6 +165,29 @@ namespace DaltaVik.Tests
 
                 Assert.Empty(ui.Messages);
                 Assert.True(pages > 0);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void PdfEntryTitleEditSavesWithoutANewSourceFile()
+        {
+            // The save folder "/" is the program's own folder, so the save creates no folder there.
+            Exec("insert into zp_Pdf ([ZpInfoId],[ZpClassId],[Name],[FilePath],[RoleId],[cShows],[FileClassId],[EditId],[gDate]) values ('pdf-1',10,'旧谱','/',16,1,4,1,#2020/01/01#)");
+            using (UiDriver ui = new UiDriver())
+            {
+                FormZpReadAdd form = new FormZpReadAdd();
+                form.Show();
+                DataGridView grid = Ctl<DataGridView>(form, "dataGridViewBanner");
+                grid.CurrentCell = grid.Rows[0].Cells["ColumnTitle"];
+                Ctl<Button>(form, "buttonEdit").PerformClick();
+                Ctl<TextBox>(form, "textBoxTitle").Text = "新谱";
+                Ctl<Button>(form, "buttonEdit").PerformClick();
+
+                // Under Mono the result box right after the wait window's thread is aborted closes
+                // before the driver sees it, so the saved title is what shows the save went through.
+                Assert.DoesNotContain(ui.Messages, m => m.StartsWith("操作失败"));
+                Assert.Equal("新谱", DbEngine.GetFieldValue("Name", "ZpInfoId='pdf-1'", "zp_Pdf", 2, true));
                 form.Close();
             }
         }

@@ -149,8 +149,8 @@ namespace DaltaVik
             {
                 txtReadOnly(false);
                 maskedTextBoxcShows.Text = "1";
-                // A new entry gets its GUID now, and that GUID also names the copied file.
-                textBoxId.Text = Guid.NewGuid().ToString().Trim();
+                // A new entry gets its GUID when it is saved, and that GUID also names the copied file.
+                textBoxId.Text = string.Empty;
                 textBoxcOtherurl.Text = string.Empty;
                 textBoxSoufile.Text = string.Empty;
                 textBoxTitle.Text = string.Empty;
@@ -286,9 +286,10 @@ namespace DaltaVik
                 Thread dataRunThread = new Thread(new ThreadStart(SleepT));
                 try
                 {
-                    // The target name comes from textBoxId, so an entry's file always follows its
+                    string strId = !string.IsNullOrEmpty(textBoxId.Text) ? textBoxId.Text : Guid.NewGuid().ToString().Trim(); ;
+                    // The target name comes from the entry id, so an entry's file always follows its
                     // id, not its title.
-                    string strOtherurl = Application.StartupPath + textBoxcOtherurl.Text + textBoxId.Text + ".pdf";
+                    string strOtherurl = Application.StartupPath + textBoxcOtherurl.Text + strId + ".pdf";
                     // Answering No leaves the existing file and the database unchanged, and
                     // returns to edit mode.
                     if (File.Exists(strOtherurl) && MessageBox.Show("文件名[ " + Path.GetFileName(strOtherurl) + " ]已存在，是否替换？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
@@ -318,7 +319,10 @@ namespace DaltaVik
                         Directory.CreateDirectory(Path.GetDirectoryName(strOtherurl));
                     }
                     // Overwrite is true, so an accepted replace prompt replaces the file in place.
-                    File.Copy(textBoxSoufile.Text, strOtherurl, true);
+                    if (!string.IsNullOrEmpty(textBoxSoufile.Text))
+                    {
+                        File.Copy(textBoxSoufile.Text, strOtherurl, true);
+                    }
 
                     // The fallbacks are class 0, sort order 1, role 16 and file class 4 when
                     // nothing is selected. The sort mask "99999" holds at most five digits, so
@@ -326,7 +330,6 @@ namespace DaltaVik
                     int intZpClass = comboBoxZpClass.SelectedValue != null ? int.Parse(comboBoxZpClass.SelectedValue.ToString().Trim()) : 0;
                     int intcShows = !string.IsNullOrEmpty(maskedTextBoxcShows.Text) ? int.Parse(maskedTextBoxcShows.Text) : 1;
                     int introle = comboBoxRole.SelectedValue != null && !string.IsNullOrEmpty(comboBoxRole.SelectedValue.ToString().Trim()) ? int.Parse(comboBoxRole.SelectedValue.ToString().Trim()) : 16;
-                    string strId = !string.IsNullOrEmpty(textBoxId.Text) ? textBoxId.Text : Guid.NewGuid().ToString().Trim(); ;
                     string strname = textBoxTitle.Text;
                     string strAuthor = textBoxAuthor.Text;
                     string strEditDate = textBoxEditDate.Text;
