@@ -165,6 +165,8 @@ namespace DaltaVik.Tests
 
                 Assert.Empty(ui.Messages);
                 Assert.True(pages > 0);
+                // Closing asks for confirmation; the user answers OK.
+                ui.OnDialog = dlg => { if (MessageText(dlg) != "确定退出族谱文档编辑吗？") return false; dlg.DialogResult = DialogResult.OK; return true; };
                 form.Close();
             }
         }

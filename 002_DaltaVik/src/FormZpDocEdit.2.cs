@@ -55,10 +55,10 @@ namespace DaltaVik
         {
             try
             {
-                // Nothing here sets e.Cancel, so the form closes whichever button is pressed. The
-                // answer only decides whether this handler returns early.
+                // Any answer other than OK sets e.Cancel, so the form stays open.
                 if (MessageBox.Show("确定退出族谱文档编辑吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) != DialogResult.OK)
                 {
+                    e.Cancel = true;
                     return;
                 }
             }
