@@ -316,7 +316,7 @@ namespace DaltaVik
                 classDrop.gDate.Value = DateTime.Now;
                 //step 2，如果文章类排序发生变化，后继同级同步排序
                 if (!classDrop.cShows.Value.Equals(IntcShows))//排序变化时，后继同级排序同步加1
-                    DbEngine.Update("[cShows] =[cShows] + 1,[gDate]=getdate()", "EditId < 32 and cParentId =" + classDrop.cParentId.Value + " and cShows >=" + classDrop.cShows.Value, "zp_DocClass", 2,false);
+                    DbEngine.Update("[cShows] =[cShows] + 1,[gDate]=getdate()", "EditId < 32 and WebId = " + GlobalParams.Instance.ZpCurrClassId + " and cParentId =" + classDrop.cParentId.Value + " and cShows >=" + classDrop.cShows.Value, "zp_DocClass", 2,false);
                 if (string.IsNullOrEmpty(this.textBoxclassid.Text))
                 {
                     //添加
