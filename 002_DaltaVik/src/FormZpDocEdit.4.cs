@@ -97,9 +97,8 @@ namespace DaltaVik
                 this.textBoxCssClassId.Text = zpCssClass.ClassId.Value.ToString();
                 this.maskedTextBoxCssClasscShows.Text = zpCssClass.cShows.Value.ToString();
                 this.textBoxCssClassTitle.Text = zpCssClass.Title.Value;
-                // Colour.FromName gives an unknown colour rather than an exception when the stored
-                // name does not match a known colour.
-                this.labelCssClassFontColor.ForeColor = System.Drawing.Color.FromName(zpCssClass.FontColor.Value);
+                // A custom colour is stored as hex digits and read back as that colour.
+                this.labelCssClassFontColor.ForeColor = NewsCode.ColorFromStoredName(zpCssClass.FontColor.Value);
 
                 this.comboBoxCssFontSize.SelectedValue = zpCssClass.FontSize.Value.ToString();
                 this.comboBoxCssFonts.SelectedItem = zpCssClass.Fonts.Value.ToString();

@@ -45,7 +45,7 @@ namespace DaltaVik
                 {
                     zpDocPartInfo = DbReplyZp.GetZpDocPartSingle(textBoxPartId.Text);
                 }
-                zpDocPartInfo.DocId.Value = (!string.IsNullOrEmpty(comboBoxDocId.SelectedValue.ToString())) ? comboBoxDocId.SelectedValue.ToString() : this.textBoxDocId.Text;
+                zpDocPartInfo.DocId.Value = (comboBoxDocId.SelectedValue != null && !string.IsNullOrEmpty(comboBoxDocId.SelectedValue.ToString())) ? comboBoxDocId.SelectedValue.ToString() : this.textBoxDocId.Text;
                 zpDocPartInfo.PartName.Value = textBoxPartName.Text; ;
                 // 16 and 1 are the two editable states. Do not use 32 here, because it is the
                 // deleted marker.
@@ -94,8 +94,8 @@ namespace DaltaVik
 
                 zpDocPartInfo.Before.Value = comboBoxBefore.SelectedItem != null ? double.Parse(comboBoxBefore.SelectedItem.ToString()) : 0.00;
                 zpDocPartInfo.After.Value = comboBoxAfter.SelectedItem != null ? double.Parse(comboBoxAfter.SelectedItem.ToString()) : 0.00;
-                // The colour is stored by name and PartLoad reads it back with Color.FromName. An
-                // empty name loads as black.
+                // The colour is stored by name (hex digits for a custom colour) and PartLoad reads
+                // it back with NewsCode.ColorFromStoredName. An empty name loads as black.
                 zpDocPartInfo.FontColor.Value = labelLineFontColor.ForeColor.Name.ToString();
                 zpDocPartInfo.BoxMargin.Value = 0.00;
 
@@ -337,7 +337,7 @@ namespace DaltaVik
                 this.textBoxTitle.Text = zpDocPartInfo.Title.Value;
                 this.textBoxPartDocId.Text = zpDocPartInfo.DocId.Value;
                 //labelLineFontColor
-                labelLineFontColor.ForeColor = !string.IsNullOrEmpty(zpDocPartInfo.FontColor.Value) ? System.Drawing.Color.FromName(zpDocPartInfo.FontColor.Value) : System.Drawing.Color.Black;
+                labelLineFontColor.ForeColor = !string.IsNullOrEmpty(zpDocPartInfo.FontColor.Value) ? NewsCode.ColorFromStoredName(zpDocPartInfo.FontColor.Value) : System.Drawing.Color.Black;
                 //comboBoxFontSize
                 this.comboBoxFontSize.SelectedValue = zpDocPartInfo.FontSize.Value.ToString();
                 //comboBoxFonts

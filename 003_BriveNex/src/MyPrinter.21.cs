@@ -766,7 +766,7 @@ namespace BriveNex
 					font = new Font(font, FontStyle.Bold | FontStyle.Italic | FontStyle.Underline);
 				}
 				DocFont = font;
-				ColorDocFont = Color.FromName(colorName);
+				ColorDocFont = NewsCode.ColorFromStoredName(colorName);
 				fontHeight = g.MeasureString("字宽", DocFont).Height;
 				float pairFontHeight = g.MeasureString("字宽", pairFont).Height;
 				lineHeight = ((fontHeight < pairFontHeight) ? pairFontHeight : fontHeight);

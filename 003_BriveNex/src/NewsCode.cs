@@ -15,6 +15,20 @@ namespace BriveNex
     /// </summary>
     public class NewsCode
     {
+        /// <summary>
+        /// 按保存的颜色名取颜色：自定义颜色保存为十六进制的 ARGB。
+        /// </summary>
+        public static Color ColorFromStoredName(string name)
+        {
+            Color color = Color.FromName(name);
+            int argb;
+            if (!color.IsKnownColor && int.TryParse(name, System.Globalization.NumberStyles.HexNumber, null, out argb))
+            {
+                return Color.FromArgb(argb);
+            }
+            return color;
+        }
+
         private static NewsCode instance = null;
         public  static NewsCode Instance
         {
