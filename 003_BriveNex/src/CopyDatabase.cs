@@ -284,9 +284,9 @@ namespace BriveNex
                 List<string> List = new List<string>();
                 int numCount = 0;
                 DataTable dtA = new DataTable();
-                DataTable dt = DbEngine.GetList("select Id,gdate from zp_zupuA " + strWhere1, connStrEnum, SetOleDb).Tables[0];
+                DataTable dt = DbEngine.GetList("select Id,Namecode,gdate from zp_zupuA " + strWhere1, connStrEnum, SetOleDb).Tables[0];
                 DataTable dtSource = DbEngine.GetList("select EntityId,Id,gdate from zp_zupuA " + strWhere1, connStrEnumSource, SetOleDbSource).Tables[0];
-                DataTable dtHusband = DbEngine.GetList("select distinct Husbandcode from zp_zupuC " + strWhere1, connStrEnum, !SetOleDb).Tables[0];
+                DataTable dtHusband = DbEngine.GetList("select distinct Husbandcode from zp_zupuC " + strWhere1, connStrEnum, SetOleDb).Tables[0];
                 DataRow[] drSource = dtSource.Select("");
                 if (dt.Rows.Count > 0)
                 {
@@ -313,7 +313,7 @@ namespace BriveNex
                         if (List.Count > 10000)
                         {
                             dtA = DbEngine.GetList("select * from zp_zupuA where EntityId in (" + string.Join(",", List.ToArray()) + ")", connStrEnumSource, SetOleDbSource).Tables[0];
-                            UpdateZupuA(dtA, dt, connStrEnumSource, SetOleDb);
+                            UpdateZupuA(dtA, dt, connStrEnum, SetOleDb);
                             numCount += 10000;
                             List.Clear();
                         }
@@ -329,7 +329,7 @@ namespace BriveNex
                 }
                 if (dtA.Rows.Count > 0)
                 {
-                    return "CopyZupuA更新[" + numCount.ToString().Trim() + "]条。+ " + UpdateZupuA(dtA, dt, connStrEnumSource, SetOleDb);
+                    return "CopyZupuA更新[" + numCount.ToString().Trim() + "]条。+ " + UpdateZupuA(dtA, dt, connStrEnum, SetOleDb);
                 }
                 else
                 {
@@ -524,7 +524,7 @@ namespace BriveNex
                             if (List.Count > 10000)
                             {
                                 dtA = DbEngine.GetList("select * from zp_UserClass where EntityId in (" + string.Join(",", List.ToArray()) + ")", connStrEnumSource, SetOleDbSource).Tables[0];
-                                UpdateZpUserClass(dtA, dt, SetOleDb);
+                                UpdateZpUserClass(dtA, dt, connStrEnum, SetOleDb);
                                 strMsgCount += "已更新1万条，";
                                 List.Clear();
                             }
@@ -538,7 +538,7 @@ namespace BriveNex
                     {
                         dtA = DbEngine.GetList("select * from zp_UserClass where " + strWhere1, connStrEnumSource, SetOleDbSource).Tables[0];
                     }
-                    return strMsgCount + UpdateZpUserClass(dtA, dt, SetOleDb) + "zpUserClass目标数据比源数据新未更新[" + numNew.ToString().Trim() + "]条记录。\n\n" + CompareData("zp_UserClass", "MemberId", "ClassId", strWhere1, connStrEnum, SetOleDb);
+                    return strMsgCount + UpdateZpUserClass(dtA, dt, connStrEnum, SetOleDb) + "zpUserClass目标数据比源数据新未更新[" + numNew.ToString().Trim() + "]条记录。\n\n" + CompareData("zp_UserClass", "MemberId", "ClassId", strWhere1, connStrEnum, SetOleDb);
                 }
                 else
                 {
@@ -552,6 +552,10 @@ namespace BriveNex
             
         }
         public static string UpdateZpUserClass(DataTable dt, DataTable dtA, bool SetOleDb)
+        {
+            return UpdateZpUserClass(dt, dtA, 2, SetOleDb);
+        }
+        private static string UpdateZpUserClass(DataTable dt, DataTable dtA, int connStrEnum, bool SetOleDb)
         {
             if (dt.Rows.Count <= 0)
             {
@@ -569,12 +573,12 @@ namespace BriveNex
                         drArray = dtA.Select("MemberId='" + ap1.MemberId.Value + "' and ClassId=" + ap1.ClassId.Value);
                         if (drArray.Length > 0)
                         {
-                            DbReplyZp.UpdateZpUserClass(ap1, false, 2, SetOleDb);
+                            DbReplyZp.UpdateZpUserClass(ap1, false, connStrEnum, SetOleDb);
                             UpdNum++;
                         }
                         else
                         {
-                            DbReplyZp.UpdateZpUserClass(ap1, true, 2, SetOleDb);
+                            DbReplyZp.UpdateZpUserClass(ap1, true, connStrEnum, SetOleDb);
                             AddNum++;
                         }
                     }
