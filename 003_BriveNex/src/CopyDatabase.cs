@@ -81,6 +81,7 @@ namespace BriveNex
                                 UpdateClass(strTable, dtA, dt, connStrEnum, SetOleDb);
                                 strMsgCount += "已更新1万条，";
                                 listAdd.Clear();
+                                dtA = new DataTable();
                             }
                         }
                         if (listAdd.Count > 0)
@@ -92,7 +93,7 @@ namespace BriveNex
                     {
                         dtA = DbEngine.GetList("select * from " + strTable + strWhere1, connStrEnumSource, SetOleDbSource).Tables[0];
                     }
-                    if (dtA.Rows.Count > 0)
+                    if (dtA.Rows.Count > 0 || strMsgCount.Length > 0)
                     {
                         return strMsgCount + UpdateClass(strTable, dtA, dt, connStrEnum, SetOleDb) + strTable.Replace("_", "") + "目标数据比源数据新未更新[" + newnum.ToString().Trim() + "]条记录。\n" + CompareData(strTable, "ClassId", strWhere, connStrEnum, SetOleDb);
                     }
@@ -316,6 +317,7 @@ namespace BriveNex
                             UpdateZupuA(dtA, dt, connStrEnum, SetOleDb);
                             numCount += 10000;
                             List.Clear();
+                            dtA = new DataTable();
                         }
                     }
                     if (List.Count > 0)
@@ -327,7 +329,7 @@ namespace BriveNex
                 {
                     dtA = DbEngine.GetList("select * from zp_zupuA " + strWhere1, connStrEnumSource, SetOleDbSource).Tables[0];
                 }
-                if (dtA.Rows.Count > 0)
+                if (dtA.Rows.Count > 0 || numCount > 0)
                 {
                     return "CopyZupuA更新[" + numCount.ToString().Trim() + "]条。+ " + UpdateZupuA(dtA, dt, connStrEnum, SetOleDb);
                 }
@@ -527,6 +529,7 @@ namespace BriveNex
                                 UpdateZpUserClass(dtA, dt, connStrEnum, SetOleDb);
                                 strMsgCount += "已更新1万条，";
                                 List.Clear();
+                                dtA = new DataTable();
                             }
                         }
                         if (List.Count > 0)

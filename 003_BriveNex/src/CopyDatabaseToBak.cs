@@ -124,6 +124,7 @@ namespace BriveNex
                                 k += "已更新1万条，";
                                 // Clearing the list lets the next batch start from zero.
                                 entityIdList.Clear();
+                                UpdateDt = new DataTable();
                             }
                         }
                         // The ids left after the last flush are fetched in full here. They are
@@ -139,7 +140,7 @@ namespace BriveNex
                         // so every filtered source row is treated as new.
                         UpdateDt = DbEngine.GetList("select * from " + strTable + Writere, connStrEnumSource, SetOleDbSource).Tables[0];
                     }
-                    if (UpdateDt.Rows.Count > 0)
+                    if (UpdateDt.Rows.Count > 0 || k.Length > 0)
                     {
                         // The message is built in this order: batch notes, the last UpdateTable
                         // summary, the not-updated count, then the CompareData result. CompareData
@@ -730,6 +731,7 @@ namespace BriveNex
                                 UpdateClass(strTable, UpdateDt, dtA, connStrEnum, SetOleDb);
                                 k += "已更新1万条，";
                                 entityIdList.Clear();
+                                UpdateDt = new DataTable();
                             }
                         }
                         if (entityIdList.Count > 0)
@@ -745,7 +747,7 @@ namespace BriveNex
                         // copied.
                         UpdateDt = DbEngine.GetList("select * from " + strTable + Writere, connStrEnumSource, SetOleDbSource).Tables[0];
                     }
-                    if (UpdateDt.Rows.Count > 0)
+                    if (UpdateDt.Rows.Count > 0 || k.Length > 0)
                     {
                         // Duplicate cleanup is keyed on ClassId alone. It runs on the target after
                         // the copy and needs an EntityId column in the class table.

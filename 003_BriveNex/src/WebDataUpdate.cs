@@ -460,6 +460,7 @@ namespace BriveNex
                                 UpdateEra(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -474,7 +475,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_Era where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "Era没有找到可更新数据！";
                     }
@@ -678,6 +679,7 @@ namespace BriveNex
                                 UpdateZpImg(dtD, dtC, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtD = new DataTable();
                             }
                         }
 
@@ -691,7 +693,7 @@ namespace BriveNex
                         dtD = DbEngine.GetList("select * from zp_img where " + strWhere, wTo, !SetOleDb).Tables[0];
                     }
 
-                    if (dtD.Rows.Count <= 0)
+                    if (dtD.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "照片没有找到可更新数据！";
                     }
@@ -838,6 +840,7 @@ namespace BriveNex
                                 UpdateZupuA(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -852,7 +855,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuA where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuA表没有找到可更新数据！";
                     }
@@ -994,6 +997,7 @@ namespace BriveNex
                                 UpdateZupuB(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1007,7 +1011,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuB where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuB表没有找到可更新数据！";
                     }
@@ -1169,6 +1173,7 @@ namespace BriveNex
                                 UpdateZupuC(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1182,7 +1187,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuC where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuC表没有找到可更新数据！";
                     }
@@ -1445,6 +1450,7 @@ namespace BriveNex
                                 UpdateZpInfo(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -1459,7 +1465,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_info where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpinfo没有找到可更新数据！";
                     }
@@ -1623,6 +1629,7 @@ namespace BriveNex
                                 UpdateZpOldImg(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1636,7 +1643,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_OldImg where " + strWhere, wTo, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "Oldimg没有找到可更新数据！";
                     }
@@ -1880,6 +1887,7 @@ namespace BriveNex
                                 UpdateZpPdf(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -1896,7 +1904,7 @@ namespace BriveNex
 
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpPdf没有找到可更新数据！";
                     }
@@ -2199,6 +2207,7 @@ namespace BriveNex
                                 UpdateZpPdfNew(dt, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dt = new DataTable();
                             }
 
                         }
@@ -2233,7 +2242,7 @@ namespace BriveNex
 
                     }
 
-                    if (dt.Rows.Count <= 0)
+                    if (dt.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpPdf没有找到可更新数据！";
                     }
@@ -2517,6 +2526,7 @@ namespace BriveNex
                                 UpdateZpCelebrity(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -2530,7 +2540,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_Celebrity where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpCelebrity没有找到可更新数据！";
                     }
