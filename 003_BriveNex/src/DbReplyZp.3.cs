@@ -80,12 +80,13 @@ namespace BriveNex
 			reval.RoleId.Value = !row.IsNull("RoleId") ? int.Parse(row["RoleId"].ToString()) : 0;
 			reval.gNameCode.Value = !row.IsNull("gNameCode") ? row["gNameCode"].ToString() : string.Empty;
 			reval.gIp.Value = !row.IsNull("gIp") ? row["gIp"].ToString() : string.Empty;
-			// NULL dates become the current time, not DateTime.MinValue, so a missing birth date
-			// reads like a real date. DateTime.Parse runs on the column's ToString() text and uses
+			// NULL birth and death dates become 1753-01-01, the DateTimeType default that a new
+			// person is saved with and the lowest date SQL Server's datetime takes; other NULL
+			// dates become the current time. DateTime.Parse runs on the column's ToString() text and uses
 			// the current culture both ways, so a culture change between formatting and parsing
 			// can make it throw FormatException.
-			reval.BirthNew.Value = !row.IsNull("BirthNew") ? DateTime.Parse(row["BirthNew"].ToString()) : DateTime.Now;
-			reval.ObiitNew.Value = !row.IsNull("ObiitNew") ? DateTime.Parse(row["ObiitNew"].ToString()) : DateTime.Now;
+			reval.BirthNew.Value = !row.IsNull("BirthNew") ? DateTime.Parse(row["BirthNew"].ToString()) : new DateTime(1753, 1, 1);
+			reval.ObiitNew.Value = !row.IsNull("ObiitNew") ? DateTime.Parse(row["ObiitNew"].ToString()) : new DateTime(1753, 1, 1);
 			reval.InDate.Value = !row.IsNull("InDate") ? DateTime.Parse(row["InDate"].ToString()) : DateTime.Now;
 			reval.gDate.Value = !row.IsNull("gDate") ? DateTime.Parse(row["gDate"].ToString()) : DateTime.Now;
 			reval.EditId.Value = !row.IsNull("EditId") ? int.Parse(row["EditId"].ToString()) : 0;
