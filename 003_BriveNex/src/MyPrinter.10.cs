@@ -148,7 +148,7 @@ namespace BriveNex
                                 // The father's page is referenced only when the page code is set,
                                 // not "0", differs from the current PageNumber, and PrintMode is
                                 // neither 11 nor 12.
-                                if (PrintModePageCode && drowmother.Length > 0 && IsPageBeNoPrint &&
+                                if (PrintModePageCode && fanDrow.Length > 0 && IsPageBeNoPrint &&
                                     !PrintMode.Equals(11) && !PrintMode.Equals(12)
                                     && !string.IsNullOrEmpty(fanDrow[0]["PageCode"].ToString()) && !fanDrow[0]["PageCode"].ToString().Equals("0")
                                     && !PageNumber.ToString().Equals(fanDrow[0]["PageCode"].ToString()))
@@ -168,7 +168,7 @@ namespace BriveNex
 
                             // Same 公 rule as 95, applied to the father row itself.
                             if (IsObiitZP && drowmother.Length > 0 && drowmother[0]["PId"].ToString().Equals("1") && drowmother[0]["IsObiit"].ToString().Equals("1")
-                                && !OutString.TrimEnd().Substring(OutString.TrimEnd().Length - 1, 1).Equals("公"))
+                                && OutString.TrimEnd().Length > 0 && !OutString.TrimEnd().Substring(OutString.TrimEnd().Length - 1, 1).Equals("公"))
                             {
                                 OutString += "公";
                             }
@@ -268,7 +268,7 @@ namespace BriveNex
                                 {
                                     OutString += GetTypeFont(drowf[0]["familytype"].ToString());
                                 }
-                                if (PrintModePageCode && drowmother.Length > 0 && IsPageBeNoPrint &&
+                                if (PrintModePageCode && fanDrow.Length > 0 && IsPageBeNoPrint &&
                                     !PrintMode.Equals(11) && !PrintMode.Equals(12)
                                     && !string.IsNullOrEmpty(fanDrow[0]["PageCode"].ToString()) && !fanDrow[0]["PageCode"].ToString().Equals("0")
                                     && !PageNumber.ToString().Equals(fanDrow[0]["PageCode"].ToString()))
@@ -285,7 +285,7 @@ namespace BriveNex
                                 OutString += drowmother[0]["Name"].ToString();
 
                             if (IsObiitZP && drowmother.Length > 0 && drowmother[0]["PId"].ToString().Equals("1") && drowmother[0]["IsObiit"].ToString().Equals("1")
-                                && !OutString.TrimEnd().Substring(OutString.TrimEnd().Length - 1, 1).Equals("公"))
+                                && OutString.TrimEnd().Length > 0 && !OutString.TrimEnd().Substring(OutString.TrimEnd().Length - 1, 1).Equals("公"))
                             {
                                 OutString += "公";
                             }
