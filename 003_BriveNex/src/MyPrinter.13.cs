@@ -101,7 +101,10 @@ namespace BriveNex
             }
             #endregion
 
-            CurrentXY = LeftPoint + BoxMargin;
+            if (!(IsVertical && IsRightPage))
+            {
+                CurrentXY = LeftPoint + BoxMargin;
+            }
             CurrentY = TopPoint + (BoxMargin * 2);
 
 
@@ -282,11 +285,14 @@ namespace BriveNex
                                 CurrentXY = LeftPoint + BoxMargin;
                                 CurrentY = TopPoint + BoxMargin;
 
+                                xValue = (float)(CurrentXY + ManNameWidth);
+                                yValue = (float)CurrentY;
+                                wValue = (RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin));
+                                LineEndY = (int)CurrentY;
+
                                 IsA3FirstBox = false;
-                                // Decrement i so the for loop comes back to this row once the
-                                // column switch is done. The remaining text is still in strMz, so
-                                // the while loop carries on in the new column.
-                                i--;
+                                // The remaining text is still in strMz, so the while loop carries
+                                // on in the new column and the row continues there.
                             }
                             else
                             {
@@ -730,8 +736,10 @@ namespace BriveNex
                                 CurrentXY = LeftPoint + BoxMargin;
                                 CurrentY = TopPoint + BoxMargin;
 
+                                yValue = (float)CurrentY;
+                                LineEndY = (int)CurrentY;
+
                                 IsA3FirstBox = false;
-                                i--;
                             }
                             else
                             {
