@@ -128,6 +128,15 @@ namespace BriveNex
                         // row when the head character changes, so a heading is never left alone at
                         // the foot of a column.
                         StrLinghtCatalog = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        if (strIndexing.Length > 5)
+                        {
+                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        }
+                        string strRest = strIndexing.Length > 5 ? strIndexing.Substring(5) : strIndexing;
+                        if (PrintModePageCode && !(IndexPagecode.Equals(0)) && (strRest.Length > 4 || (strRest.Length.Equals(3) && strLinage.Length + 1 > 4) || (strRest.Length.Equals(4) && strLinage.Length + 1 > 2)))
+                        {
+                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        }
 
                         strWordStr = PageValidate.GetHeadCharacter(strIndexing);
                         // A heading is drawn only when the head character differs from the
@@ -585,13 +594,12 @@ namespace BriveNex
                             }
                         }
 
-                        // These store the current group so the next row's heading test can see a
-                        // change. They are updated only for rows whose name passes the filter
-                        // above.
-                        StrEraNumber = dtZ.Rows[ir]["EraNumber"].ToString();
-                        StrZpClassId = dtZ.Rows[ir]["ZpClassId"].ToString();
-
                     }
+                    // These store the current group so the next row's heading test can see a
+                    // change. They are updated for every row, including rows whose name is
+                    // skipped by the filter above.
+                    StrEraNumber = dtZ.Rows[ir]["EraNumber"].ToString();
+                    StrZpClassId = dtZ.Rows[ir]["ZpClassId"].ToString();
                 }
             }
             // In translated-index mode the method always reports more to print, and TranPrintNO
