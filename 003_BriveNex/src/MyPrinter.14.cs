@@ -122,7 +122,7 @@ namespace BriveNex
                         // A familyId of 400 or more gets "♀" appended. The mark counts toward the
                         // length checks below, so a four-character name plus the mark is split at
                         // five.
-                        if (int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
+                        if (!string.IsNullOrEmpty(dtZ.Rows[ir]["familyId"].ToString()) && int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
 
                         // This predicts the bottom after this name is printed. It adds a heading
                         // row when the head character changes, so a heading is never left alone at
@@ -446,7 +446,7 @@ namespace BriveNex
                     strIndexing = dtZ.Rows[ir]["name"].ToString().Trim();//标准纯名字输出姓名
                     if (!string.IsNullOrEmpty(strIndexing) && !strIndexing.Equals("未详") && !strIndexing.Equals("待考") && !strIndexing.Equals("?") && !strIndexing.Equals("▽"))
                     {
-                        if (int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
+                        if (!string.IsNullOrEmpty(dtZ.Rows[ir]["familyId"].ToString()) && int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
                         // Each name cell is 3.5 indexing characters wide. Names flow left to right
                         // and wrap to a new line at RightPoint.
                         IndexingWidth = (float)(IndexingFontWidth * 3.5 * FontSizeParameters);

@@ -1111,7 +1111,7 @@ namespace BriveNex
                                                                     // Deceased men (IsObiit "1", PId "1") get "公"
                                                                     // appended unless the name already ends in it or is
                                                                     // the placeholder "▽".
-                                                                    if (IsObiit && IsRow["IsObiit"].ToString().Equals("1") && IsRow["PId"].ToString().Equals("1") && !TextPrintClassDoc.TrimEnd().Substring(TextPrintClassDoc.TrimEnd().Length - 1, 1).Equals("公") && !TextPrintClassDoc.Equals("▽"))
+                                                                    if (IsObiit && IsRow["IsObiit"].ToString().Equals("1") && IsRow["PId"].ToString().Equals("1") && TextPrintClassDoc.TrimEnd().Length > 0 && !TextPrintClassDoc.TrimEnd().Substring(TextPrintClassDoc.TrimEnd().Length - 1, 1).Equals("公") && !TextPrintClassDoc.Equals("▽"))
                                                                     {
                                                                         TextPrintClassDoc = TextPrintClassDoc + "公";
                                                                     }
@@ -1133,7 +1133,7 @@ namespace BriveNex
                                                                         // familyId 400 or above show the father's page code
                                                                         // instead of their own.
                                                                         if (IsNoDaughterPrintZP) 
-                                                                            if(int.Parse(IsRow["familyId"].ToString())>=400)
+                                                                            if(!string.IsNullOrEmpty(IsRow["familyId"].ToString()) && int.Parse(IsRow["familyId"].ToString())>=400)
                                                                         {
                                                                             IsclassDocPageCode= DbEngine.GetFieldName(      "PageCode", "namecode='" + IsRow["fathercode"].ToString() + "'",            dtp);
                                                                         }
@@ -1444,7 +1444,7 @@ namespace BriveNex
                                     //当 代代相连时  不打印世系             
                                     if (i <= 0 || dt.Rows[j]["line" + i.ToString()].ToString().Equals("0") || ListNamecode.IndexOf(dt.Rows[j]["nameCode" + i.ToString()].ToString()) == -1 )
                                     {
-                                        if (IsObiit && dr[0]["IsObiit"].ToString().Equals("1") && dr[0]["PId"].ToString().Equals("1") && !TextPrintClassDoc.TrimEnd().Substring(TextPrintClassDoc.TrimEnd().Length - 1, 1).Equals("公") && !TextPrintClassDoc.Equals("▽"))
+                                        if (IsObiit && dr[0]["IsObiit"].ToString().Equals("1") && dr[0]["PId"].ToString().Equals("1") && TextPrintClassDoc.TrimEnd().Length > 0 && !TextPrintClassDoc.TrimEnd().Substring(TextPrintClassDoc.TrimEnd().Length - 1, 1).Equals("公") && !TextPrintClassDoc.Equals("▽"))
                                         {
                                             TextPrintClassDoc = TextPrintClassDoc + "公";
                                         }
@@ -1605,7 +1605,7 @@ namespace BriveNex
                                                 {
 
                                                     string IsPageCode = IsPageDr[0]["PageCode"].ToString();
-                                                    if (IsNoDaughterPrintZP && int.Parse(dr[0]["familyId"].ToString()) >= 400)
+                                                    if (IsNoDaughterPrintZP && !string.IsNullOrEmpty(dr[0]["familyId"].ToString()) && int.Parse(dr[0]["familyId"].ToString()) >= 400)
                                                     {
                                                         IsPageCode = DbEngine.GetFieldName("PageCode", "namecode='" + dr[0]["fathercode"].ToString() + "'", dtp);
                                                     }

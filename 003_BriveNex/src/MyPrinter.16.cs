@@ -1344,7 +1344,7 @@ namespace BriveNex
                                                                             // Daughters (family id 400 and up) get no line when
                                                                             // daughters are not printed, and neither do siblings
                                                                             // in ListLoseFamily.
-                                                                            if ((IsNoDaughterPrintZP && int.Parse(ROW["familyId"].ToString()) >= 400) || ListLoseFamily.IndexOf(ROW["FamilyId"].ToString()) != -1)
+                                                                            if ((IsNoDaughterPrintZP && !string.IsNullOrEmpty(ROW["familyId"].ToString()) && int.Parse(ROW["familyId"].ToString()) >= 400) || ListLoseFamily.IndexOf(ROW["FamilyId"].ToString()) != -1)
                                                                             {       //不打印女
                                                                                 break;
                                                                             }
@@ -1511,7 +1511,7 @@ namespace BriveNex
                                                                             string StrCode = ROW["PageCode"].ToString();
                                                                             // When daughters are not printed, a daughter's page
                                                                             // code is taken from her father.
-                                                                            if (IsNoDaughterPrintZP && int.Parse(ROW["familyId"].ToString()) >= 400)
+                                                                            if (IsNoDaughterPrintZP && !string.IsNullOrEmpty(ROW["familyId"].ToString()) && int.Parse(ROW["familyId"].ToString()) >= 400)
                                                                             {
                                                                                 StrCode = DbEngine.GetFieldName("PageCode", "namecode='" + ROW["fathercode"].ToString() + "'", dtp);
                                                                             }
@@ -2530,7 +2530,7 @@ namespace BriveNex
                                             if (j > 0 && !IsLineAddZP && ArrayPcode.Length > 0 && ((!ArrayPcode[0]["PageCode"].ToString().Equals("0")) && !string.IsNullOrEmpty(ArrayPcode[0]["PageCode"].ToString())))
                                             {
                                                 StrCode = ArrayPcode[0]["PageCode"].ToString();
-                                                if (IsNoDaughterPrintZP && int.Parse(ArrayPerson[0]["familyId"].ToString()) >= 400)
+                                                if (IsNoDaughterPrintZP && !string.IsNullOrEmpty(ArrayPerson[0]["familyId"].ToString()) && int.Parse(ArrayPerson[0]["familyId"].ToString()) >= 400)
                                                 {
                                                     StrCode = DbEngine.GetFieldName("PageCode", "namecode='" + ArrayPerson[0]["fathercode"].ToString() + "'", dtp);
                                                 }
