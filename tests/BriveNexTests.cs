@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -74,8 +75,9 @@ namespace DaltaVik.Tests
         }
     }
 
-    /// <summary>A fresh data folder holding a small genealogy: one branch, a father with his wife and two sons,
-    /// a catalogue print group and a pedigree (世系表) print group.</summary>
+    /// <summary>A fresh data folder holding a small genealogy: one branch, a father with his wife, two sons and
+    /// two grandsons by the elder son; a catalogue, a pedigree (世系表) and a hanging-line (mode 43)
+    /// print group.</summary>
     public class GenealogyDataFolder : TempDataFolder
     {
         public GenealogyDataFolder()
@@ -84,7 +86,9 @@ namespace DaltaVik.Tests
             DbEngine.Add("[classid],[cName],[cParentID],[cOrder],[cShows],[PrintcShows],[PageCode],[EditId],[WebId]", "1,'长房',0,1,1,1,'2',0,0", "zp_class", 2, true);
             AddPerson("A1", "李大", "", "", 1, 1);
             AddPerson("A2", "李二", "A1", "李大", 2, 1);
-            AddPerson("A3", "李三", "A1", "李大", 2, 2);
+            AddPerson("S2", "李三", "A1", "李大", 2, 2);
+            AddPerson("A3", "李四", "A2", "李二", 3, 1);
+            AddPerson("S3", "李五", "A2", "李二", 3, 2);
             ZpzupuC wife = new ZpzupuC();
             wife.Id.Value = "c1";
             wife.NameCode.Value = "C1";
@@ -93,8 +97,9 @@ namespace DaltaVik.Tests
             wife.ZpClassId.Value = 1;
             wife.WifeTypeId.Value = 1;
             DbReplyZp.UpdateZpzupuC(wife, true, 2, true);
-            AddGroup("g1", "目录", 1, 2, 5);
-            AddGroup("g2", "世系", 2, 5, 0);
+            AddGroup("g1", "目录", 1, 2, 51, 5);
+            AddGroup("g2", "世系", 2, 5, 51, 0);
+            AddGroup("g3", "吊线", 3, 4, 43, 0);
         }
 
         static void AddPerson(string nameCode, string name, string fatherCode, string father, int eraNumber, int printId)
@@ -113,14 +118,14 @@ namespace DaltaVik.Tests
             DbReplyZp.UpdateZpzupuA(person, true, 2, true);
         }
 
-        static void AddGroup(string id, string cName, int cShows, int printType, int pageNumber)
+        static void AddGroup(string id, string cName, int cShows, int printType, int printMode, int pageNumber)
         {
             ZpPrintGroup group = new ZpPrintGroup();
             group.Id.Value = id;
             group.cName.Value = cName;
             group.cShows.Value = cShows;
             group.PrintType.Value = printType;
-            group.PrintCoreMode.Value = 51;
+            group.PrintCoreMode.Value = printMode;
             group.ClassId.Value = 1;
             group.ZpClassId.Value = 1;
             group.IsNPage.Value = 1;
@@ -157,10 +162,11 @@ namespace DaltaVik.Tests
             dtpmo.Columns.Add("BoxNumber");
             dtpmo.Columns.Add("IsXML");
             dtpmo.Rows.Add(51, "5", "0");
+            dtpmo.Rows.Add(43, "4", "1");
 
             string[] s = new string[161];
             for (int i = 0; i < s.Length; i++) s[i] = "0";
-            s[0] = "1"; s[1] = "李氏族谱"; s[10] = "51"; s[11] = "5"; s[17] = "1"; s[19] = "20"; s[20] = "1"; s[23] = "1";
+            s[0] = "1"; s[1] = "李氏族谱"; s[10] = "51"; s[11] = "5"; s[12] = "1"; s[17] = "1"; s[19] = "20"; s[20] = "1"; s[23] = "1";
             s[31] = "10"; s[33] = "1"; s[36] = "1"; s[43] = "1"; s[67] = "1"; s[80] = "1"; s[91] = "10"; s[92] = "5"; s[94] = "5";
             s[98] = "目录"; s[99] = "…"; s[101] = "1"; s[102] = "1"; s[103] = "1"; s[104] = "1"; s[106] = "世系图"; s[107] = "世传谱"; s[108] = "检索";
             s[111] = "1"; s[112] = "1"; s[113] = "1"; s[115] = "10"; s[116] = "5"; s[126] = "20"; s[128] = "1"; s[129] = "1";
@@ -222,12 +228,24 @@ namespace DaltaVik.Tests
         [Fact]
         public void CatalogueGroupPrintsItsPageAndRecordsWhereItStarts()
         {
-            MyPrinter mp = NewPrinter("");
+            MyPrinter mp = NewPrinter(" and PrintType in (2,5)");
             bool inked;
             int calls = PrintAll(mp, out inked);
             Assert.True(inked);
             Assert.Equal(3, calls);
             Assert.Equal("5", mp.CatalogPageNumber);
+        }
+
+        [Fact]
+        public void HangingLineGroupPrintsTheMembersOfLaterRows()
+        {
+            MyPrinter mp = NewPrinter(" and PrintType=4");
+            bool inked;
+            PrintAll(mp, out inked);
+            List<string> printed = new List<string>();
+            foreach (ZpPrintPage p in mp.TreeCode) printed.Add(p.NameCode.Value);
+            Assert.Contains("S2", printed);
+            Assert.Contains("S3", printed);
         }
     }
 }

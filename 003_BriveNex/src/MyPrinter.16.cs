@@ -557,6 +557,7 @@ namespace BriveNex
                             }
                         }
                     }
+                }
                     // After the final flush pass (IsPageEnd) nothing new is drawn once no
                     // carry-over is left.
                     if (IsPageEnd && string.IsNullOrEmpty(strt))//到达原纸高底退出
@@ -993,15 +994,9 @@ namespace BriveNex
                         }
                     }
                     //打印下页起始线
-                    if (i > 0 && BoxInt > 0 && !dt.Rows[i]["EraNumber"].ToString().Equals(dt.Rows[i - 1]["EraNumber"].ToString()))
-                    {
-                        i--;
-                        continue;
-                    }
- 
-                    // On the flush pass: if text overflowed again, another page is needed.
-                    // Otherwise printing stops here.
-                    if (IsPageEnd)
+                    // On the flush pass, or at a new era whose carried-over text overflowed
+                    // again: another page is needed. Otherwise the flush pass stops here.
+                    if (IsPageEnd || (i > 0 && BoxInt > 0 && !dt.Rows[i]["EraNumber"].ToString().Equals(dt.Rows[i - 1]["EraNumber"].ToString())))
                     {
                         if (BoxInt > 0)
                         {
@@ -1475,7 +1470,7 @@ namespace BriveNex
                                                                         // Adds "公" after the name of a deceased member with
                                                                         // PId 1, unless the name already ends with it or is
                                                                         // the "▽" placeholder.
-                                                                        if (IsObiit && ROW["IsObiit"].ToString().Equals("1") && ROW["PId"].ToString().Equals("1") && !rowname.TrimEnd().Substring(rowname.TrimEnd().Length - 1, 1).Equals("公") && !rowname.Equals("▽"))//宗无后不添
+                                                                        if (IsObiit && ROW["IsObiit"].ToString().Equals("1") && ROW["PId"].ToString().Equals("1") && rowname.TrimEnd().Length > 0 && !rowname.TrimEnd().Substring(rowname.TrimEnd().Length - 1, 1).Equals("公") && !rowname.Equals("▽"))//宗无后不添
                                                                         {
                                                                             rowname += "公";
                                                                         }
@@ -2235,7 +2230,7 @@ namespace BriveNex
                                     // applies.
                                     if (!(j > 0 && !dt.Rows[i]["line" + j.ToString()].ToString().Equals("0") && ListNamecode.IndexOf(dt.Rows[i]["nameCode" + j.ToString()].ToString()) != -1))
                                     {
-                                        if (IsObiit && ArrayPerson[0]["IsObiit"].ToString().Equals("1") && ArrayPerson[0]["PId"].ToString().Equals("1") && !imgname.TrimEnd().Substring(imgname.TrimEnd().Length - 1, 1).Equals("公") && !imgname.Equals("▽"))//宗无后不添
+                                        if (IsObiit && ArrayPerson[0]["IsObiit"].ToString().Equals("1") && ArrayPerson[0]["PId"].ToString().Equals("1") && imgname.TrimEnd().Length > 0 && !imgname.TrimEnd().Substring(imgname.TrimEnd().Length - 1, 1).Equals("公") && !imgname.Equals("▽"))//宗无后不添
                                         {
                                             imgname += "公";
                                         }
@@ -3182,7 +3177,6 @@ namespace BriveNex
                             }
                         }
                     }
-                }
             }
             //换纲社打印
             if (IsTranPrint)
