@@ -264,6 +264,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
+                        i--;
                     }
                     else
                     {
@@ -431,6 +432,7 @@ namespace BriveNex
                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                 }
                             }
+                            i--;
                         }
                         else
                         {
@@ -665,6 +667,7 @@ namespace BriveNex
                                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                             }
                                         }
+                                        i--;
                                         continue;
                                     }
                                     else
@@ -785,6 +788,7 @@ namespace BriveNex
                                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                     }
                                                 }
+                                                i--;
                                                 continue;
                                             }
                                             else
@@ -945,6 +949,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
+                                i--;
                                 continue;
                             }
                             else
@@ -975,12 +980,9 @@ namespace BriveNex
                             {
                                 break;
                             }
-                            // The row before left its photos taller than its text. The cursor is
-                            // moved to below them, measured from the photo height itself.
-                            if (ImgHeightMax > 0)//处理照片打印在本人名之下的计算
-                            {
-                                CurrentY = ImgHeightMax + BoxMargin * 2;
-                            }
+                            // Photo height still counted here belongs to a row that was skipped or
+                            // moved to the other half, so its photos are not on this half and the
+                            // cursor stays where it is.
                             ImgWidthto = 0;
                             ImgHeightMax = 0;
                             GraphS[0] = GraphS[1] = GraphS[2] = GraphS[3] = GraphS[4] = null;
@@ -1201,6 +1203,7 @@ namespace BriveNex
                                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                 }
                                             }
+                                            i--;
                                             continue;
                                         }
                                         else
@@ -1349,6 +1352,7 @@ namespace BriveNex
                                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                 }
                                             }
+                                            i--;
                                             continue;
                                         }
                                         else

@@ -173,8 +173,8 @@ namespace BriveNex
                     currentIndexZJ = i; StrNumber = string.Empty;
                     // This is the half-switch block that recurs after every overflow test below.
                     // Inside the first A3 half, the layout moves to the opposite half, resets the
-                    // cursor and frame top, and continues the loop. Otherwise it returns true to
-                    // end the page.
+                    // cursor and frame top, and lays out the same row again there. Otherwise it
+                    // returns true to end the page.
                     if (IsA3Page && IsA3FirstBox)
                     {
                         if (this.IsRightPage)
@@ -211,7 +211,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
@@ -341,7 +341,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
@@ -538,7 +538,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }
@@ -637,7 +637,7 @@ namespace BriveNex
                                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                             }
                                         }
-                                        continue;
+                                        i--; continue;
                                     }
                                     else { return true; }
                                 }
@@ -749,7 +749,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
@@ -944,7 +944,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }

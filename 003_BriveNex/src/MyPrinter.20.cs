@@ -486,6 +486,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
+                        i--;
                     }
                     else
                     {
@@ -882,6 +883,7 @@ namespace BriveNex
                                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                 }
                                             }
+                                            i--;
                                             continue;
                                         }
                                         return true;
