@@ -91,9 +91,9 @@ namespace BriveNex
                 CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin;
                 // The text column stops at the half's right edge. For the left half it stops at
                 // the page centre less half the gutter.
+                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
                 BoxTheWidth = IsRightPage ? RightPoint - BoxTheX : (float)(PageWidth * 0.5 - A3MidlWidth * 0.5 - BoxMargin - BoxTheX);
                 BoxH = RightPoint - LeftPoint;
-                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
             }
             // BoxStyle 13 appends the generation text of the first row on this page to the branch
             // title StrBranch.
@@ -218,7 +218,7 @@ namespace BriveNex
                 // From here on, the leftovers from the previous page are printed before any new
                 // row, in this order: description, wives, children, then zupumemo.
                 YesAddNullPage = false;
-                BoxInt = 0;
+                BoxInt = 0; codeText = string.Empty;
                 // Carried-over description text, printed line by line until it runs out or the
                 // page is full again.
                 strName = Arraynamememo[1].ToString();
@@ -769,7 +769,6 @@ namespace BriveNex
                 // IsPageEnd is set once the last row has been printed. Further calls print nothing
                 // more.
                 if (this.IsPageEnd) { break; }
-                if (BoxImgHeightMax > 0) { CurrentY = BoxImgHeightMax + BoxMargin * 2; }
                 // Photo state is reset for every row. Each row measures only its own photos.
                 BoxImgWidthSum = 0; BoxImgHeightMax = 0; drImage[0] = drImage[1] = drImage[2] = drImage[3] = drImage[4] = null;
                 if (IsPrintImg && this.dtImg.Rows.Count > 0)
@@ -1060,7 +1059,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }
