@@ -1524,7 +1524,7 @@ namespace BriveNex
                                             strTemp = tempFatherCode;
                                         }
                                         DataRow[] rrss = dtp.Select("EditId < 32 and Namecode='" + dtZ.Rows[i]["fatherCode"].ToString() + "'");
-                                        if (IsObiitZP && rrss.Length > 0 && rrss[0]["PId"].ToString().Equals("1") && rrss[0]["IsObiit"].ToString().Equals("1") && !strTemp.TrimEnd().Substring(strTemp.TrimEnd().Length - 1, 1).Equals("公") && !strTemp.Equals("▽")) //父名卒
+                                        if (IsObiitZP && rrss.Length > 0 && rrss[0]["PId"].ToString().Equals("1") && rrss[0]["IsObiit"].ToString().Equals("1") && strTemp.TrimEnd().Length > 0 && !strTemp.TrimEnd().Substring(strTemp.TrimEnd().Length - 1, 1).Equals("公") && !strTemp.Equals("▽")) //父名卒
                                         {
                                             strTemp += "公";
                                             fath += "公";

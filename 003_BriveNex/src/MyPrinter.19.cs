@@ -1219,7 +1219,7 @@ namespace BriveNex
                                 strName = ChilNameStr;
                             }
                             System.Data.DataRow[] _Row = dtp.Select("EditId < 32 and Namecode='" + dtZ.Rows[i]["fatherCode"].ToString() + "'");
-                            if (IsObiitZP && _Row.Length > 0 && _Row[0]["PId"].ToString().Equals("1") && _Row[0]["IsObiit"].ToString().Equals("1") && !strName.TrimEnd().Substring(strName.TrimEnd().Length - 1, 1).Equals("公") && !strName.Equals("▽"))
+                            if (IsObiitZP && _Row.Length > 0 && _Row[0]["PId"].ToString().Equals("1") && _Row[0]["IsObiit"].ToString().Equals("1") && strName.TrimEnd().Length > 0 && !strName.TrimEnd().Substring(strName.TrimEnd().Length - 1, 1).Equals("公") && !strName.Equals("▽"))
                             {
                                 strName += "公"; codeNameText += "公";
                             }

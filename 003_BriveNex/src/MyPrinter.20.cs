@@ -403,6 +403,7 @@ namespace BriveNex
                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                 }
                             }
+                            i--;
                             continue;
                         }
                         // The page is full and cannot move to another half, so the caller must
@@ -700,6 +701,7 @@ namespace BriveNex
                                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                             }
                                         }
+                                        i--;
                                         continue;
                                     }
                                     return true;
@@ -1039,6 +1041,8 @@ namespace BriveNex
                         }
                         // The portrait is loaded before the width check, so the space a person
                         // needs includes the portrait width.
+                        GsImg = null;
+                        imgValueWidth = 0.0F;
                         if (IsPrintImg && dtImg.Rows.Count > 0)
                         {
                             everyOneImg = dtImg.Select("NameCode='" + dtZ.Rows[i]["NameCode"].ToString() + "'");
@@ -1162,7 +1166,7 @@ namespace BriveNex
                                     }
                                     DataRow[] tempDrs = dtp.Select("EditId < 32 and Namecode='" + dtZ.Rows[i]["fatherCode"].ToString() + "'");
                                     //亡父修改后与亡父比较
-                                    if (IsObiitZP && tempDrs.Length > 0 && tempDrs[0]["PId"].ToString().Equals("1") && tempDrs[0]["IsObiit"].ToString().Equals("1") && !fatherValue.TrimEnd().Substring(fatherValue.TrimEnd().Length - 1, 1).Equals("公") && !fatherValue.Equals("▽"))
+                                    if (IsObiitZP && tempDrs.Length > 0 && tempDrs[0]["PId"].ToString().Equals("1") && tempDrs[0]["IsObiit"].ToString().Equals("1") && fatherValue.TrimEnd().Length > 0 && !fatherValue.TrimEnd().Substring(fatherValue.TrimEnd().Length - 1, 1).Equals("公") && !fatherValue.Equals("▽"))
                                     {
                                         fatherValue += "公";
                                     }
@@ -1242,6 +1246,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
+                                i--;
                                 continue;
                             }
                             // The person has not started, so resuming at row i prints them in full
@@ -1425,6 +1430,7 @@ namespace BriveNex
                                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                 }
                                             }
+                                            i--;
                                             continue;
                                         }
                                         return true;
@@ -1613,6 +1619,7 @@ namespace BriveNex
                                                     StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                                 }
                                             }
+                                            i--;
                                             continue;
                                         }
                                         return true;
@@ -2198,7 +2205,7 @@ namespace BriveNex
                                             {
                                                 lastValue = lastValue + drstmp[0]["Name"].ToString();
                                             }
-                                            if (IsObiitZP && drstmp.Length > 0 && drstmp[0]["PId"].ToString().Equals("1") && drstmp[0]["IsObiit"].ToString().Equals("1") && !lastValue.TrimEnd().Substring(lastValue.TrimEnd().Length - 1, 1).Equals("公") && !lastValue.Equals("▽"))
+                                            if (IsObiitZP && drstmp.Length > 0 && drstmp[0]["PId"].ToString().Equals("1") && drstmp[0]["IsObiit"].ToString().Equals("1") && lastValue.TrimEnd().Length > 0 && !lastValue.TrimEnd().Substring(lastValue.TrimEnd().Length - 1, 1).Equals("公") && !lastValue.Equals("▽"))
                                             {
                                                 lastValue += "公";
                                             }
