@@ -989,7 +989,7 @@ namespace BriveNex
 							wValue = (float)((double)x1 - DocBoxMargin - PartRight);
 							if (!position.Equals(3))
 							{
-								wValue += (float)LeftPoint;
+								wValue -= (float)LeftPoint;
 							}
 							wValue = ((PartWidth > 0.0 && PartWidth < (double)wValue) ? (float)PartWidth : wValue);
 							x2 = (float)((double)x1 - (double)wValue);
@@ -1305,10 +1305,11 @@ namespace BriveNex
 									PageNumber++;
 									PageChinaNumber++;
 								}
-								// After switching to the other A3 half, the image is not drawn
-								// this time. currentIndexT is set, but the loop still moves on to
-								// the next row.
+								// After switching to the other A3 half, the same row is taken
+								// again so that the image is drawn there.
 								currentIndexT = _count;
+								_count--;
+								continue;
 							}
 							else
 							{
@@ -1551,7 +1552,7 @@ namespace BriveNex
 							}
 							else
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)RightPoint - LeftPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - LeftPoint - PartRight) - xValue));
+								wValue = (float)((wValue > 0f && wValue < (float)((double)RightPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - PartRight) - xValue));
 							}
 						}
 						else
