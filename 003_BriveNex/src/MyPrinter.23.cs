@@ -544,7 +544,9 @@ namespace BriveNex
             #region    備註 妻
             // MemoB holds '|'-separated EntityId keys of further linked spouse records, each
             // printed in turn with the same steps as above.
-            string sText = ArrayWifeMemoB[j];
+            // Linked records wait while any field of the current record is still pending for the
+            // next page.
+            string sText = String.IsNullOrEmpty((ArrayWifeType[j] + ArrayWifeName[j] + ArrayWifeMemoA[j]).Trim()) ? ArrayWifeMemoB[j] : "";
             string sTextA;
             while (sText.Length > 0)
             {
