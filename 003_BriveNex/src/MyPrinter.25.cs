@@ -554,6 +554,8 @@ namespace BriveNex
             // ArrayChilA is read before ArrayChilB. Lines 845–848 move whatever codes remain back
             // into the slot they came from, so the next call continues the same list.
             ThisNC = !String.IsNullOrEmpty(ArrayChilA[j]) ? ArrayChilA[j] : ArrayChilB[j];
+            // A remainder still stored after the blocks above waits for the next page, so the codes stay queued.
+            if (!String.IsNullOrEmpty((ArrayChilNA[j] + ArrayChilF[j] + ArrayChilN[j] + ArrayChilP[j]).Trim())) { ThisNC = ""; }
 
             String LasttempP = String.Empty;
 
