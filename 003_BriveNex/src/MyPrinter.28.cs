@@ -150,7 +150,7 @@ namespace BriveNex
                             }
                             else
                             {
-                                iPrintClassDoc = DbEngine.GetFieldName("Title", "ClassId=" + dtZ.Rows[i1]["zpClassId"].ToString(), dtCAll);
+                                iPrintClassDoc = DbEngine.GetFieldName("Title", "ClassId=" + dt.Rows[i1]["ZpClassId"].ToString(), dtCAll);
                                 if (!string.IsNullOrEmpty(iPrintClassDoc))
                                 {
                                     CurrentXY += (float)(BoxMargin + ClassDocTitleFontWidth * FontSizeParameters * (RowMargin - 1));
@@ -165,7 +165,7 @@ namespace BriveNex
                                 }
                                 // The class document body is read from cOtherUrl after the title
                                 // has been drawn.
-                                iPrintClassDoc = DbEngine.GetFieldName("cOtherUrl", "ClassId=" + dtZ.Rows[i1]["zpClassId"].ToString(), dtCAll);
+                                iPrintClassDoc = DbEngine.GetFieldName("cOtherUrl", "ClassId=" + dt.Rows[i1]["ZpClassId"].ToString(), dtCAll);
                             }
                             if (!string.IsNullOrEmpty(iPrintClassDoc))
                             {
@@ -532,7 +532,7 @@ namespace BriveNex
                                                             {
                                                                 addClassDoc += this.StrLineMemoB;
                                                             }
-                                                            else if (ListInFamily.IndexOf(MyArrDr1[0]["familyId"].ToString()) != -1)
+                                                            else if (ListInFamily.IndexOf(dr1["familyId"].ToString()) != -1)
                                                             {
                                                                 addClassDoc += this.StrLineMemoA;
                                                             }
