@@ -16,6 +16,9 @@ namespace BriveNex
 {
     public partial class MyPrinter
     {
+        // True when the pending carry-over text belongs to the last row of dtZJ.
+        private bool LastRowCarryOver = false;
+
         /// <summary>
         /// Draws one page of the direct-descent listing, starting at row currentIndexZJ of dtZJ.
         /// Returns true when another page is needed, either because the page filled or because a
@@ -254,11 +257,12 @@ namespace BriveNex
                 #endregion
 
                 Aname = string.Empty;
-                // On the last row with leftover text, the leftovers have now been printed. The
-                // person's own entry was already drawn on an earlier page, so the method ends here
-                // instead of drawing it again.
-                if (i.Equals(dtZJ.Rows.Count - 1) && !string.IsNullOrEmpty(ArrayTotalPrint))
+                // On the last row with leftover text that belongs to the last person, the leftovers
+                // have now been printed. That person's own entry was already drawn on an earlier
+                // page, so the method ends here instead of drawing it again.
+                if (i.Equals(dtZJ.Rows.Count - 1) && !string.IsNullOrEmpty(ArrayTotalPrint) && LastRowCarryOver)
                 {
+                    LastRowCarryOver = false;
                     if (IsTranPrint)
                     {
                         TranPrintNO += 1;
@@ -671,6 +675,7 @@ namespace BriveNex
                         currentIndexZJ = i + 1;
                     else // 最后一人时停留在最后一行
                         currentIndexZJ = dtZJ.Rows.Count - 1;
+                    LastRowCarryOver = i.Equals(dtZJ.Rows.Count - 1);
                     CurrentXY = StartXY;
                     return true;
                 }
