@@ -76,7 +76,7 @@ namespace DaltaVik.Tests
     }
 
     /// <summary>A fresh data folder holding a small genealogy: one branch, a father with his wife, two sons and
-    /// two grandsons by the elder son; a catalogue, a pedigree (世系表) and a hanging-line (mode 43)
+    /// two grandsons by the elder son; a catalogue, a pedigree (世系表), a hanging-line (mode 43) and a blank-page
     /// print group.</summary>
     public class GenealogyDataFolder : TempDataFolder
     {
@@ -100,6 +100,7 @@ namespace DaltaVik.Tests
             AddGroup("g1", "目录", 1, 2, 51, 5);
             AddGroup("g2", "世系", 2, 5, 51, 0);
             AddGroup("g3", "吊线", 3, 4, 43, 0);
+            AddGroup("g4", "空白", 4, 0, 51, 0);
         }
 
         static void AddPerson(string nameCode, string name, string fatherCode, string father, int eraNumber, int printId)
@@ -130,6 +131,7 @@ namespace DaltaVik.Tests
             group.ZpClassId.Value = 1;
             group.IsNPage.Value = 1;
             group.PageNumber.Value = pageNumber;
+            group.EmptyPageNumber.Value = 2;
             group.IntA.Value = 1;
             DbReplyZp.UpdateZpPrintGroup(group, true, 2, true);
         }
@@ -246,6 +248,18 @@ namespace DaltaVik.Tests
             foreach (ZpPrintPage p in mp.TreeCode) printed.Add(p.NameCode.Value);
             Assert.Contains("S2", printed);
             Assert.Contains("S3", printed);
+        }
+
+        [Fact]
+        public void BlankPageGroupAsLastGroupEndsWithoutError()
+        {
+            MyPrinter mp = NewPrinter(" and PrintType in (0,5)");
+            using (UiDriver ui = new UiDriver())
+            {
+                bool inked;
+                PrintAll(mp, out inked);
+                Assert.Empty(ui.Messages);
+            }
         }
     }
 }

@@ -126,8 +126,8 @@ namespace BriveNex
 		                    // increased before each page is drawn. A start of 1 is stored as 0, so
 		                    // the first page prints as 1. Zero keeps the running count going from
 		                    // the previous group.
-		                    PageNumber = zpPrintGp.PageNumber.Value > 0 ? zpPrintGp.PageNumber.Value - 1 : PageNumber;
-		                    PageChinaNumber = zpPrintGp.ChinaNumber.Value > 0 ? zpPrintGp.ChinaNumber.Value - 1 : PageChinaNumber;
+		                    PageNumber = zpPrintGp.PageNumber.Value > 0 && currentBlankIndex.Equals(0) ? zpPrintGp.PageNumber.Value - 1 : PageNumber;
+		                    PageChinaNumber = zpPrintGp.ChinaNumber.Value > 0 && currentBlankIndex.Equals(0) ? zpPrintGp.ChinaNumber.Value - 1 : PageChinaNumber;
 		                    IsBlankBox = zpPrintGp.IsEmptyPageBox.Value.Equals(0) ? false : true;
 		                    BlankNumber = zpPrintGp.EmptyPageNumber.Value;
 		                    IsAddNullPage = zpPrintGp.IsStartPageOdd.Value.Equals(1) ? true : false; //0不奇数,1奇数开始
@@ -193,8 +193,13 @@ namespace BriveNex
 		                            }
 		                            return true;
 		                        }
+		                        currentBlankIndex = 0;
 		                        //打印族谱
 		                        TranPrintNO++;
+		                        if (TranPrintNO >= dtgroup.Rows.Count)
+		                        {
+		                            return tBo;
+		                        }
 		                        zpPrintGp = DbReplyZp.GetZpPrintGroupSingle(DbEngine.GetDataTable("EntityId=" + dtgroup.Rows[TranPrintNO]["EntityId"].ToString(), "", dtgroup, "", 1));
 		                        PrintTitleE = zpPrintGp.BranchType.Value > 0 ? zpPrintGp.BranchType.Value : PrintTitleEB; //0-首显示“某某支”内容,1-不显示首部
 		                        TitleTextE = !string.IsNullOrEmpty(zpPrintGp.Branch.Value) ? zpPrintGp.Branch.Value : TitleTextEB;
@@ -214,8 +219,9 @@ namespace BriveNex
 		                        DoubleBarWidth = (float)(zpPrintGp.DoubleBarWidth.Value * 3.9);
 		                        PrintMode = zpPrintGp.PrintCoreMode.Value;
 		                        PrintType = zpPrintGp.PrintType.Value;
-		                        // Unlike the first load, IsA3Page is not worked out again here. An
+		                        // IsA3Page is worked out again here for the new group. An
 		                        // A3 group falls back to the default frame style.
+		                        IsA3Page = DbEngine.GetFieldName("cParentId", "ClassId=" + zpPrintGp.PrintFrame.Value, dtpf).Equals("12") ? true : false;
 		                        BoxStyle = zpPrintGp.PrintFrame.Value > 0 && !IsA3Page ? zpPrintGp.PrintFrame.Value : BoxStyleB;
 		                        StrAllClassId = zpPrintGp.ClassId.Value.ToString();
 		                        EraTextA = EraTextZJA = zpPrintGp.EraA.Value;
