@@ -495,10 +495,8 @@ namespace BriveNex
                                                             addClassDoc = dr1["Name"].ToString().Trim();
                                                             // Adds "公" to the name when IsObiit is on, the
                                                             // person's IsObiit and PId are "1", and the name
-                                                            // does not already end with "公". A name that is
-                                                            // empty after trimming would fail the Substring
-                                                            // call.
-                                                            if (this.IsObiit && dr1["IsObiit"].ToString().Equals("1") && dr1["PId"].ToString().Equals("1") && !addClassDoc.TrimEnd(new char[0]).Substring(addClassDoc.TrimEnd(new char[0]).Length - 1, 1).Equals("公"))
+                                                            // is not empty and does not already end with "公".
+                                                            if (this.IsObiit && dr1["IsObiit"].ToString().Equals("1") && dr1["PId"].ToString().Equals("1") && addClassDoc.Length > 0 && !addClassDoc.TrimEnd(new char[0]).Substring(addClassDoc.TrimEnd(new char[0]).Length - 1, 1).Equals("公"))
                                                             {
                                                                 addClassDoc += "公";
                                                             }
@@ -642,7 +640,7 @@ namespace BriveNex
                                     if (x <= 0 || dt.Rows[i]["line" + x.ToString()].ToString().Equals("0") || ListNamecode.IndexOf(dt.Rows[i]["nameCode" + x.ToString()].ToString()) == -1)
                                     {
                                         // 是出为男就增加公字
-                                        if (this.IsObiit && MyArrDr1[0]["IsObiit"].ToString().Equals("1") && MyArrDr1[0]["PId"].ToString().Equals("1") && !Memo.TrimEnd(new char[0]).Substring(Memo.TrimEnd(new char[0]).Length - 1, 1).Equals("公"))
+                                        if (this.IsObiit && MyArrDr1[0]["IsObiit"].ToString().Equals("1") && MyArrDr1[0]["PId"].ToString().Equals("1") && Memo.TrimEnd(new char[0]).Length > 0 && !Memo.TrimEnd(new char[0]).Substring(Memo.TrimEnd(new char[0]).Length - 1, 1).Equals("公"))
                                         {
                                             Memo += "公";
                                         }

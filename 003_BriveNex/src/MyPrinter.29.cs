@@ -397,10 +397,9 @@ namespace BriveNex
                 if (!string.IsNullOrEmpty(dtZJ.Rows[i]["nameCode"].ToString()))
                 {
                     #region "公母加公判断"
-                    // A deceased person marked with PId 1 gets 公 appended unless the name already
-                    // ends with it. The name is assumed to be non-empty here, because Substring
-                    // fails on an empty string.
-                    if (IsObiit && dtZJ.Rows[i]["PId"].ToString().Equals("1") && dtZJ.Rows[i]["IsObiit"].ToString().Equals("1") && !strText.TrimEnd().Substring(strText.TrimEnd().Length - 1, 1).Equals("公"))
+                    // A deceased person marked with PId 1 gets 公 appended unless the name is empty
+                    // or already ends with it.
+                    if (IsObiit && dtZJ.Rows[i]["PId"].ToString().Equals("1") && dtZJ.Rows[i]["IsObiit"].ToString().Equals("1") && !string.IsNullOrEmpty(strText.TrimEnd()) && !strText.TrimEnd().Substring(strText.TrimEnd().Length - 1, 1).Equals("公"))
                         strText = strText + "公";
                     #endregion
 

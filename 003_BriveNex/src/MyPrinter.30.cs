@@ -168,6 +168,7 @@ namespace BriveNex
 
 
                         g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
+                        CurrentXY += pstrText.Length * TheFontWidth * Font_H;
                     }
                 }
 
@@ -193,8 +194,8 @@ namespace BriveNex
                         rectBox = new RectangleF((float)((CurrentY + (BoxH - TheFontWidth) * 0.5)), CurrentXY, TheFontWidth, BoxWidth);
                         g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                         CurrentXY += pstrText.Length * TheFontWidth * Font_H;
+                        Arraynamememo[1] = "";
                     }
-                    else
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
@@ -391,8 +392,8 @@ namespace BriveNex
                         rectBox = new RectangleF((float)((CurrentY + (BoxH - TheFontWidth) * 0.5)), CurrentXY, TheFontWidth, BoxWidth);
                         g.DrawString(strText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                         CurrentXY += strText.Length * TheFontWidth * Font_H;
+                        Arrayzupumemo[1] = "";
                     }
-                    else
                     while (czupumemo.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
@@ -540,7 +541,7 @@ namespace BriveNex
 
                     // 公 is appended only when IsObiit is on, PId and IsObiit are both "1", and the
                     // name does not already end with 公.
-                    if (IsObiit && dtZ.Rows[i]["PId"].ToString().Equals("1") && dtZ.Rows[i]["IsObiit"].ToString().Equals("1") && !strText.TrimEnd().Substring(strText.TrimEnd().Length - 1, 1).Equals("公"))
+                    if (IsObiit && dtZ.Rows[i]["PId"].ToString().Equals("1") && dtZ.Rows[i]["IsObiit"].ToString().Equals("1") && !string.IsNullOrEmpty(strText.TrimEnd()) && !strText.TrimEnd().Substring(strText.TrimEnd().Length - 1, 1).Equals("公"))
                     {
                         strText += "公";
                     }
@@ -581,14 +582,14 @@ namespace BriveNex
 
                 alianame = dtZ.Rows[i]["AliasName"].ToString();
                 StrOf = "字讳号别乳又小名";
-                // AliasName is appended as it is, with no prefix. alianame keeps this value for
-                // the death-prefix check below.
+                // AliasName is appended as it is, with no prefix. alianame keeps this value until
+                // it is reused for the burial text below.
                 strText += alianame;
                 if (!string.IsNullOrEmpty(strText))
                 {
                     strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                     string pstrText = strText;
-                    int nrText = (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth);
+                    int nrText = Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
                     if (strText.Length > nrText)
                     {
                         int cutLength = NewsCode.GetSymbolBool(strText.Trim(), nrText) == true ? nrText - 1 : nrText;
@@ -661,8 +662,8 @@ namespace BriveNex
                     maxDateLength = strObiit.Length > maxDateLength ? strObiit.Length : maxDateLength;
                     string obiitFirstChar = strObiit.Substring(0, 1);
                     StrOf = "卒";
-                    // The death prefix is decided by checking the alias text for 卒, 殁 or 歿.
-                    if (IsBirth && !string.IsNullOrEmpty(obiitFirstChar) && alianame.IndexOf(StrOf) == -1 && alianame.IndexOf("殁") == -1 && alianame.IndexOf("歿") == -1)
+                    // The death prefix is decided by checking whether the death text starts with 卒, 殁 or 歿.
+                    if (IsBirth && !string.IsNullOrEmpty(obiitFirstChar) && obiitFirstChar.IndexOf(StrOf) == -1 && obiitFirstChar.IndexOf("殁") == -1 && obiitFirstChar.IndexOf("歿") == -1)
                     {
                         strObiit = StrObiitText + strObiit;
                     }
@@ -725,7 +726,7 @@ namespace BriveNex
                 {
                     strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                     string pstrText = strText;
-                    int nrText = (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth);
+                    int nrText = Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
                     if (strText.Length > nrText)
                     {
                         int cutLength = NewsCode.GetSymbolBool(strText.Trim(), nrText) == true ? nrText - 1 : nrText;
@@ -815,7 +816,7 @@ namespace BriveNex
                 {
                     strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                     string pstrText = strText;
-                    int nrText = (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth);
+                    int nrText = Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
                     if (strText.Length > nrText)
                     {
                         int cutLength = NewsCode.GetSymbolBool(strText.Trim(), nrText) == true ? nrText - 1 : nrText;
