@@ -116,9 +116,11 @@ namespace BriveNex
 					fs.Read(readdata, 0, readdata.Length);
 					fs.Close();
 
-					System.IO.Stream istr = new System.IO.MemoryStream(readdata);
-					System.Drawing.Image img_Header_Tower = System.Drawing.Image.FromStream(istr);
-					g.DrawImage(img_Header_Tower, 0, 0, PageWidth, PageHeight);
+					using (System.IO.Stream istr = new System.IO.MemoryStream(readdata))
+					using (System.Drawing.Image img_Header_Tower = System.Drawing.Image.FromStream(istr))
+					{
+						g.DrawImage(img_Header_Tower, 0, 0, PageWidth, PageHeight);
+					}
 				}
 				catch
 				{
@@ -154,18 +156,20 @@ namespace BriveNex
 				}
 				if (readdata != null)
 				{
-					System.IO.Stream istr = new System.IO.MemoryStream(readdata);
-					System.Drawing.Image img_Header_Tower = System.Drawing.Image.FromStream(istr);
-					if ((PageNumber % 2) == 0)
+					using (System.IO.Stream istr = new System.IO.MemoryStream(readdata))
+					using (System.Drawing.Image img_Header_Tower = System.Drawing.Image.FromStream(istr))
 					{
-						// The image is drawn at 1/3.9 of its pixel size, so a 390-pixel-wide image
-						// ends up 100 wide. On even pages it is aligned to the right edge, on odd
-						// pages to the left.
-						g.DrawImage(img_Header_Tower, PageWidth - img_Header_Tower.Width / 3.9f, 0, img_Header_Tower.Width / 3.9f, img_Header_Tower.Height / 3.9f);
-					}
-					else
-					{
-						g.DrawImage(img_Header_Tower, 0, 0, img_Header_Tower.Width / 3.9f, img_Header_Tower.Height / 3.9f);
+						if ((PageNumber % 2) == 0)
+						{
+							// The image is drawn at 1/3.9 of its pixel size, so a 390-pixel-wide image
+							// ends up 100 wide. On even pages it is aligned to the right edge, on odd
+							// pages to the left.
+							g.DrawImage(img_Header_Tower, PageWidth - img_Header_Tower.Width / 3.9f, 0, img_Header_Tower.Width / 3.9f, img_Header_Tower.Height / 3.9f);
+						}
+						else
+						{
+							g.DrawImage(img_Header_Tower, 0, 0, img_Header_Tower.Width / 3.9f, img_Header_Tower.Height / 3.9f);
+						}
 					}
 				}
 			}
@@ -349,6 +353,7 @@ namespace BriveNex
 				}
 				//标题区A,标题区C
 				wValue = !String.IsNullOrEmpty(TitleTextB) ? widthT * 0.5f - TitleTextB.Length * (float)(TitleFontWidthB * FontSizeParameters) * 0.5f : string.IsNullOrEmpty(this.StrBranch) ? (float)widthT : widthT * 0.5f;
+				strTitleShowWidth = 0;
 				if (!String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0))
 				{
 					StrTitleShow = TitleTextA;
