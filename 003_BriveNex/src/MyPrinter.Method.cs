@@ -457,10 +457,11 @@ namespace BriveNex {
                 if (!string.IsNullOrEmpty(dtZ.Rows[zj]["nameCode"].ToString())) {
                     if (IsObiit) {
                         // The honorific 公 is added to a deceased person whose PId is 1, unless the
-                        // name already ends with it. A name that is empty after TrimEnd would
-                        // throw on Substring here.
+                        // name already ends with it. A name that is empty after TrimEnd is left
+                        // as it is.
                         if (dtZ.Rows[zj]["PId"].ToString().Equals("1")
                             && dtZ.Rows[zj]["IsObiit"].ToString().Equals("1")
+                            && strTheInt.TrimEnd().Length > 0
                             && !strTheInt.TrimEnd().Substring(strTheInt.TrimEnd().Length - 1, 1).Equals("公")) {
                             strTheInt += "公";
                         }
