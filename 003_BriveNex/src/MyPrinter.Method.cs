@@ -533,6 +533,7 @@ namespace BriveNex {
                         if (rowsF.Length > 0) {
                             if (rowsF[0]["PId"].ToString().Equals("1")
                             && rowsF[0]["IsObiit"].ToString().Equals("1")
+                            && strTheInt.TrimEnd().Length > 0
                             && !strTheInt.TrimEnd().Substring(strTheInt.TrimEnd().Length - 1, 1).Equals("公")) {
                                 strTheInt += "公";
                             }

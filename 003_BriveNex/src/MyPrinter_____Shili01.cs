@@ -384,6 +384,7 @@ namespace BriveNex {
                         IsObiit &&
                         dtZ.Rows[rowIndex]["PId"].ToString().Equals("1") &&
                         dtZ.Rows[rowIndex]["IsObiit"].ToString().Equals("1") &&
+                        str4.TrimEnd().Length > 0 &&
                         !str4.TrimEnd().Substring(str4.TrimEnd().Length - 1, 1).Equals("公")) {
                         str4 += "公";
                     }
@@ -454,7 +455,7 @@ namespace BriveNex {
                                   dtZ.Rows[rowIndex]["fatherCode"].ToString().Replace("'", "''") + "'");
                     // The father gets the same "公" suffix rule as the member, using his own row
                     // from dtp.
-                    if (IsObiit && rowArray4.Length > 0 && rowArray4[0]["PId"].ToString().Equals("1") && rowArray4[0]["IsObiit"].ToString().Equals("1") && !str4.TrimEnd().Substring(str4.TrimEnd().Length - 1, 1).Equals("公")) {
+                    if (IsObiit && rowArray4.Length > 0 && rowArray4[0]["PId"].ToString().Equals("1") && rowArray4[0]["IsObiit"].ToString().Equals("1") && str4.TrimEnd().Length > 0 && !str4.TrimEnd().Substring(str4.TrimEnd().Length - 1, 1).Equals("公")) {
                         str4 += "公";
                     }
 
