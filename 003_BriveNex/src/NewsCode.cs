@@ -576,9 +576,9 @@ namespace BriveNex
                 DataRow[] dr_level0 = dt.Select("(" + dt.Columns["cOrder"].ColumnName + "='" + dt.Rows[0]["cOrder"].ToString() + "')");
                 for (int j = 0; j < dr_level0.Length; j++)
                 {
-                    if (dt.Rows[j][1] != null && dt.Rows[j][1].ToString() != "")
+                    if (dr_level0[j][1] != null && dr_level0[j][1].ToString() != "")
                     {
-                        drpItGroup.Items.Add(new DictionaryEntry(dt.Rows[j][1].ToString(), dt.Rows[j][0].ToString()));
+                        drpItGroup.Items.Add(new DictionaryEntry(dr_level0[j][1].ToString(), dr_level0[j][0].ToString()));
                         //加载子栏目
                         bindDropChildItem(drpItGroup, dt, dr_level0[j][0].ToString(), 1);
                     }
