@@ -287,10 +287,10 @@ namespace BriveNex
         public static int GetmaxID()
         {
             int maxID = 1;
-            System.Data.DataTable dt = DBAccess.Query("select top 1 id from comment order by id desc").Tables[0];
+            System.Data.DataTable dt = DBAccess.Query("select top 1 id from comment order by len(id) desc, id desc").Tables[0];
             System.Data.DataTable dtBak = new System.Data.DataTable();
             if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
-                dtBak = DBAccess.Query("select top 1 id from comment order by id desc", DbHelper.ConnString.Instance.ConnStringNewsAccessBak).Tables[0];
+                dtBak = DBAccess.Query("select top 1 id from comment order by len(id) desc, id desc", DbHelper.ConnString.Instance.ConnStringNewsAccessBak).Tables[0];
             if (dt.Rows.Count > 0 && dt.Rows[0]["id"] != System.DBNull.Value && dt.Rows[0]["id"].ToString() != "")
             {
                 if (DbHelper.ConnString.Instance.ExistsNewAccessBak && dtBak.Rows.Count > 0)
