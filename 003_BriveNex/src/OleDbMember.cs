@@ -753,6 +753,10 @@ namespace BriveNex
                 }
                 clasid++;
             }
+            else if (ConnString.Instance.ExistsNewAccessBak && DTold.Rows.Count > 0 && DTold.Rows[0]["id"] != DBNull.Value && DTold.Rows[0]["id"].ToString() != "")
+            {
+                clasid = int.Parse(DTold.Rows[0]["id"].ToString()) + 1;
+            }
             return clasid;
         }
 

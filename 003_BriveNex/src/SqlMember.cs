@@ -1009,6 +1009,10 @@ namespace BriveNex
                 }
                 maxID++;
             }
+            else if (ConnString.Instance.ExistsNewSqlBak && Bak.Rows.Count > 0 && Bak.Rows[0]["id"] != DBNull.Value && Bak.Rows[0]["id"].ToString() != "")
+            {
+                maxID = int.Parse(Bak.Rows[0]["id"].ToString()) + 1;
+            }
             return maxID;
         }
         #endregion  ExtensionMethod
