@@ -257,6 +257,10 @@ namespace BriveNex
             parameters[3].Value = getParentID(classid.ToString(), "zp_class", "4") != null && PageValidate.IsNumber(getParentID(classid.ToString(), "zp_class", "4")) ? int.Parse(getParentID(classid.ToString(), "zp_class", "4")) : 0;
             parameters[4].Value = getParentID(classid.ToString(), "zp_class", "5") != null && PageValidate.IsNumber(getParentID(classid.ToString(), "zp_class", "5")) ? int.Parse(getParentID(classid.ToString(), "zp_class", "5")) : 0;
             parameters[5].Value = getParentID(classid.ToString(), "zp_class", "1") != null && PageValidate.IsNumber(getParentID(classid.ToString(), "zp_class", "1")) ? int.Parse(getParentID(classid.ToString(), "zp_class", "1")) : 0;
+            if (strSql.ToString().StartsWith("update"))
+            {
+                parameters = new OleDbParameter[] { parameters[1], parameters[2], parameters[3], parameters[4], parameters[5], parameters[0] };
+            }
             DBAccess.ExecuteSql(strSql.ToString(), parameters);
             if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
             {
@@ -305,6 +309,10 @@ namespace BriveNex
                     parameters[3].Value = getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "4") != null && PageValidate.IsNumber(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "4")) ? int.Parse(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "4")) : 0;
                     parameters[4].Value = getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "5") != null && PageValidate.IsNumber(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "5")) ? int.Parse(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "5")) : 0;
                     parameters[5].Value = getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "1") != null && PageValidate.IsNumber(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "1")) ? int.Parse(getParentID(ds.Tables[0].Rows[i]["classid"].ToString(), "zp_class", "1")) : 0;
+                    if (strSql.ToString().StartsWith("update"))
+                    {
+                        parameters = new OleDbParameter[] { parameters[1], parameters[2], parameters[3], parameters[4], parameters[5], parameters[0] };
+                    }
                     DBAccess.ExecuteSql(strSql.ToString(), parameters);
                     if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
                     {
@@ -479,7 +487,7 @@ namespace BriveNex
             }
             if (dt.Rows.Count > 0 && dt.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(dt.Rows[0]["classid"].ToString()))
             {
-                if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
+                if (DbHelper.ConnString.Instance.ExistsNewAccessBak && bakdt.Rows.Count > 0)
                 {
                     ID = int.Parse(dt.Rows[0]["classid"].ToString()) >= int.Parse(bakdt.Rows[0]["classid"].ToString()) ? int.Parse(dt.Rows[0]["classid"].ToString()) : int.Parse(bakdt.Rows[0]["classid"].ToString());
                 }
@@ -506,7 +514,7 @@ namespace BriveNex
             }
             if (dt.Rows.Count > 0 && dt.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(dt.Rows[0]["classid"].ToString()))
             {
-                if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
+                if (DbHelper.ConnString.Instance.ExistsNewAccessBak && bakdt.Rows.Count > 0)
                 {
                     ID = int.Parse(dt.Rows[0]["classid"].ToString()) >= int.Parse(bakdt.Rows[0]["classid"].ToString()) ? int.Parse(dt.Rows[0]["classid"].ToString()) : int.Parse(bakdt.Rows[0]["classid"].ToString());
                 }
@@ -1074,11 +1082,11 @@ namespace BriveNex
             if (zpClassID != "")
             {
                 DataTable dt = new DataTable();
-                dt = DBAccess.Query("select top 1 (select top 1 cName from zp_class where classid=xsid) as xsname,(select top 1 cName from zp_class where classid=genealid) as genealname,(select top 1 cName from zp_class where classid=branchid) as branchname,(select top 1 cName from zp_class where classid=cliqueid) as cliquename from zp_classlink  where classid='" + getSafeSqlStr(zpClassID) + "'").Tables[0];
+                dt = DBAccess.Query("select top 1 (select top 1 cName from zp_class where classid=xsid) as xsname,(select top 1 cName from zp_class where classid=genealid) as genealname,(select top 1 cName from zp_class where classid=branchid) as branchname,(select top 1 cName from zp_class where classid=cliqueid) as cliquename from zp_classlink  where classid=" + (PageValidate.IsNumber(zpClassID) ? zpClassID : "0")).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     string xsname = dt.Rows[0]["xsname"].ToString();
-                    xsname =  xsname.Substring(xsname.Length - 1, 1) != "氏" ? xsname + "氏" : xsname;
+                    xsname =  xsname.Length > 0 && xsname.Substring(xsname.Length - 1, 1) != "氏" ? xsname + "氏" : xsname;
                     switch (number)
                     {
                         case "1":
@@ -1122,7 +1130,7 @@ namespace BriveNex
             if (zpClassID != "")
             {
                 DataTable dt = new DataTable();
-                dt = DBAccess.Query("select top 1 * from zp_classlink  where classid='" + getSafeSqlStr(zpClassID) + "'").Tables[0];
+                dt = DBAccess.Query("select top 1 * from zp_classlink  where classid=" + (PageValidate.IsNumber(zpClassID) ? zpClassID : "0")).Tables[0];
                 if (dt.Rows.Count > 0)
                 {
                     switch (number)
@@ -1153,7 +1161,7 @@ namespace BriveNex
             string cname = "0";
             string strclass = string.Empty;
             classid = classid != "" ? classid : "0";
-            strclass = "select top 1 corder FROM " + strTable + " where classid='" + getSafeSqlStr(classid) + "'";
+            strclass = "select top 1 corder FROM " + strTable + " where classid=" + (PageValidate.IsNumber(classid) ? classid : "0");
             DataTable dt = DBAccess.Query(strclass).Tables[0];
             if (dt.Rows.Count > 0 && dt.Rows[0]["corder"] != DBNull.Value && dt.Rows[0]["corder"].ToString() != "")
             {
