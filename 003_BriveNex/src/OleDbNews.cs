@@ -774,12 +774,12 @@ namespace BriveNex
         public static int GetmainID()
         {
             int Next_Id = 1;
-            DataTable dtmax = (DBAccess.Query("select top 1 newsid from news order by newsid desc")).Tables[0];
+            DataTable dtmax = (DBAccess.Query("select top 1 newsid from news order by len(newsid) desc, newsid desc")).Tables[0];
 
             DataTable dtmax2 = new DataTable();            
             if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
             {
-                dtmax2 = (DBAccess.Query("select top 1 newsid from news order by newsid desc", DbHelper.ConnString.Instance.ConnStringNewsAccessBak)).Tables[0];
+                dtmax2 = (DBAccess.Query("select top 1 newsid from news order by len(newsid) desc, newsid desc", DbHelper.ConnString.Instance.ConnStringNewsAccessBak)).Tables[0];
             }           
 
             if ((dtmax.Rows.Count > 0) && (dtmax.Rows[0]["newsid"] != System.DBNull.Value) && (dtmax.Rows[0]["newsid"].ToString() != ""))

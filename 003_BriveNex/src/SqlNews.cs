@@ -628,11 +628,11 @@ namespace BriveNex
         public static int GetmainID()
         {
             int maxID = 1;
-            DataTable dt = DbHelperSQL.Query("select top 1 newsid from news order by newsid desc").Tables[0];
+            DataTable dt = DbHelperSQL.Query("select top 1 newsid from news order by len(newsid) desc, newsid desc").Tables[0];
             DataTable dt2 = new DataTable();
             if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
             {
-                dt2 = DbHelperSQL.Query("select top 1 newsid from news order by newsid desc", DbHelper.ConnString.Instance.ConnStringNewSqlBak).Tables[0];
+                dt2 = DbHelperSQL.Query("select top 1 newsid from news order by len(newsid) desc, newsid desc", DbHelper.ConnString.Instance.ConnStringNewSqlBak).Tables[0];
             }
             if (dt.Rows.Count > 0 && dt.Rows[0]["newsid"] != System.DBNull.Value && dt.Rows[0]["newsid"].ToString() != "")
             {
