@@ -295,12 +295,14 @@ namespace BriveNex
         public static void DeleteDate()
         {
             System.DateTime addDate = System.DateTime.Now;
-            string sa = addDate.AddDays(-30).ToString();
             StringBuilder strSql = new StringBuilder();
             strSql.Append("delete from UserOnline ");
-            strSql.Append(" where (username ='' or username IS NULL) and [ComeTime] <'" + sa + "' ");
+            strSql.Append(" where (username ='' or username IS NULL) and [ComeTime] <@ComeTime ");
 
-            DBAccess.Query(strSql.ToString(), ConnString.Instance.ConnStringOnlineAccess);
+            OleDbParameter[] parameters = {
+					new OleDbParameter("@ComeTime", OleDbType.Date)};
+            parameters[0].Value = addDate.AddDays(-30);
+            DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringOnlineAccess, parameters);
 
             try
             {
