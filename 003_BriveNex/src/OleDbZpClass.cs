@@ -660,7 +660,7 @@ namespace BriveNex
             }
             if (olddt.Rows.Count > 0 && olddt.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(olddt.Rows[0]["classid"].ToString()))
             {
-                if (ConnString.Instance.ExistsZpAccessBak)
+                if (ConnString.Instance.ExistsZpAccessBak && bakdt.Rows.Count > 0)
                     new_newsid = int.Parse(olddt.Rows[0]["classid"].ToString()) >= int.Parse(bakdt.Rows[0]["classid"].ToString()) ? int.Parse(olddt.Rows[0]["classid"].ToString()) : int.Parse(bakdt.Rows[0]["classid"].ToString());
                 else
                     new_newsid = int.Parse(olddt.Rows[0]["classid"].ToString());
@@ -683,7 +683,7 @@ namespace BriveNex
             }
             if (olddt.Rows.Count > 0 && olddt.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(olddt.Rows[0]["classid"].ToString()))
             {
-                if (ConnString.Instance.ExistsZpAccessBak)
+                if (ConnString.Instance.ExistsZpAccessBak && bakdt.Rows.Count > 0)
                     new_newsid = int.Parse(olddt.Rows[0]["classid"].ToString()) >= int.Parse(bakdt.Rows[0]["classid"].ToString()) ? int.Parse(olddt.Rows[0]["classid"].ToString()) : int.Parse(bakdt.Rows[0]["classid"].ToString());
                 else
                     new_newsid = int.Parse(olddt.Rows[0]["classid"].ToString());
@@ -1766,7 +1766,7 @@ namespace BriveNex
             {
                 if (classid == null || classid.Equals(""))
                 {
-                    strSql = "select * from zp_class where  cParentID='" + cParentID + "'";
+                    strSql = "select * from zp_class where  cParentID=" + cParentID + "";
                 }
             }
 
