@@ -8,7 +8,8 @@ namespace BriveNex
 	/// <summary>
 	/// One catalogue entry, matching a row of Zp_Info and, for its PDF copy, a row of Zp_Pdf. Every
 	/// write below runs first against the main database and then, if the backup database is
-	/// present, against the backup with the same SQL and the same parameter array.
+	/// present, against the backup with the same SQL and the same parameter array (the deletes
+	/// by EntityId find the backup row by its ZpInfoId instead).
 	/// </summary>
 	public class OleDbZpInfo
 	{
@@ -842,7 +843,7 @@ namespace BriveNex
 
 		/// <summary>
 		/// Deletes by the row's EntityId. The same entry can carry a different EntityId in the
-		/// backup database, so this delete may hit another row there, or none.
+		/// backup database, so there the row is found by the ZpInfoId read from the main database.
 		/// </summary>
 		public static void Delete(int EntityId)
 		{
@@ -854,13 +855,22 @@ namespace BriveNex
 				};
 			parameters[0].Value = EntityId;
 
+            System.Data.DataTable dt = new System.Data.DataTable();
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
+            {
+                dt = DBAccess.Query("select ZpInfoId from Zp_Info where EntityId=@EntityId", DbHelper.ConnString.Instance.ConnStringZpAccess, parameters).Tables[0];
+            }
+
             // Only Zp_Info is touched. Removing the matching Zp_Pdf row needs a separate DeletePdf
             // call.
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak && dt.Rows.Count > 0)
             {
-                DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
+                OleDbParameter[] bakParameters = {
+					new OleDbParameter("@ZpInfoId", OleDbType.VarChar)			};
+                bakParameters[0].Value = dt.Rows[0]["ZpInfoId"];
+                DBAccess.ExecuteSql("delete from Zp_Info  where ZpInfoId=@ZpInfoId", DbHelper.ConnString.Instance.ConnStringZpAccessBak, bakParameters);
             }
 		}
 		/// <summary>
@@ -885,8 +895,8 @@ namespace BriveNex
 
 		}
 		/// <summary>
-		/// Zp_Pdf counterpart of Delete(int). The same caution applies: EntityId values are not
-		/// shown to match between the main and backup databases.
+		/// Zp_Pdf counterpart of Delete(int). EntityId values are not shown to match between the
+		/// main and backup databases, so in the backup the row is found by its ZpInfoId.
 		/// </summary>
 		public static void DeletePdf(int EntityId)
 		{
@@ -898,11 +908,20 @@ namespace BriveNex
 				};
 			parameters[0].Value = EntityId;
 
-            DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
-
+            System.Data.DataTable dt = new System.Data.DataTable();
             if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
-                DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
+                dt = DBAccess.Query("select ZpInfoId from Zp_Pdf where EntityId=@EntityId", DbHelper.ConnString.Instance.ConnStringZpAccess, parameters).Tables[0];
+            }
+
+            DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
+
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak && dt.Rows.Count > 0)
+            {
+                OleDbParameter[] bakParameters = {
+					new OleDbParameter("@ZpInfoId", OleDbType.VarChar)			};
+                bakParameters[0].Value = dt.Rows[0]["ZpInfoId"];
+                DBAccess.ExecuteSql("delete from Zp_Pdf  where ZpInfoId=@ZpInfoId", DbHelper.ConnString.Instance.ConnStringZpAccessBak, bakParameters);
             }
 		}
 		/// <summary>
