@@ -1027,7 +1027,7 @@ namespace BriveNex
             dt = DBAccess.Query("select top 1 PID from photo order by PID desc", ConnString.Instance.ConnStringZpAccess).Tables[0];
             #region 备份
             DataTable dtBak = new DataTable();
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 dtBak = DBAccess.Query("select top 1 PID from photo order by PID desc", ConnString.Instance.ConnStringZpAccessBak).Tables[0];
             }
@@ -1037,7 +1037,7 @@ namespace BriveNex
                 if (dt.Rows[0]["PID"] != DBNull.Value && dt.Rows[0]["PID"].ToString() != "")
                 {
                     #region 备份
-                    if (ConnString.Instance.ExistsNewSqlBak)
+                    if (ConnString.Instance.ExistsZpAccessBak && dtBak.Rows.Count > 0 && dtBak.Rows[0]["PID"] != DBNull.Value && dtBak.Rows[0]["PID"].ToString() != "")
                     {
                         maxID = int.Parse(dt.Rows[0]["PID"].ToString()) >= int.Parse(dtBak.Rows[0]["PID"].ToString()) ? int.Parse(dt.Rows[0]["PID"].ToString()) : int.Parse(dtBak.Rows[0]["PID"].ToString());
                     }

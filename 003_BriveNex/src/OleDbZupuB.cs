@@ -260,7 +260,7 @@ namespace BriveNex
             parameters[28].Value = ZpbIntD;
 
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -345,7 +345,7 @@ namespace BriveNex
             parameters[28].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -393,7 +393,7 @@ namespace BriveNex
             parameters[14].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -417,7 +417,7 @@ namespace BriveNex
             parameters[2].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -436,7 +436,7 @@ namespace BriveNex
 			parameters[0].Value = ID;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -452,7 +452,7 @@ namespace BriveNex
             parameters[0].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
 
-            if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+            if (DbHelper.ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
             }

@@ -78,7 +78,7 @@ public System.DateTime gDate
             parameters[0].Value = namecode;
             parameters[1].Value = content;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
-			if(ConnString.Instance.ExistsNewSqlBak)
+			if(ConnString.Instance.ExistsZpAccessBak)
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
 		}
 		/// <summary>
@@ -97,7 +97,7 @@ public System.DateTime gDate
             parameters[0].Value = content;
             parameters[1].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
-		if(ConnString.Instance.ExistsNewSqlBak)
+		if(ConnString.Instance.ExistsZpAccessBak)
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
 		}
 		/// <summary>
@@ -112,7 +112,7 @@ public System.DateTime gDate
 					new OleDbParameter("@namecode", OleDbType.VarChar)	};
             parameters[0].Value = namecode;
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccess, parameters);
-		if(ConnString.Instance.ExistsNewSqlBak)
+		if(ConnString.Instance.ExistsZpAccessBak)
             DBAccess.ExecuteSql(strSql.ToString(), DbHelper.ConnString.Instance.ConnStringZpAccessBak, parameters);
 		}
 

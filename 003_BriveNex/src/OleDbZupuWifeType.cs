@@ -57,7 +57,7 @@ namespace BriveNex
             parameters[0].Value = ID;
 
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }

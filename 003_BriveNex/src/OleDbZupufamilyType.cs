@@ -129,7 +129,7 @@ namespace BriveNex
             parameters[4].Value = this.cshows;
 
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -152,7 +152,7 @@ namespace BriveNex
             parameters[1].Value = this.familyType;
 
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -188,7 +188,7 @@ namespace BriveNex
             parameters[5].Value = this.familyID;
 
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -210,7 +210,7 @@ namespace BriveNex
             parameters[0].Value = this.familyType;
             parameters[1].Value = this.familyID;
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
@@ -230,7 +230,7 @@ namespace BriveNex
             parameters[0].Value = ID;
 
             DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccess, parameters);
-            if (ConnString.Instance.ExistsNewSqlBak)
+            if (ConnString.Instance.ExistsZpAccessBak)
             {
                 DBAccess.ExecuteSql(strSql.ToString(), ConnString.Instance.ConnStringZpAccessBak, parameters);
             }
