@@ -110,11 +110,15 @@ namespace DaltaVik.Tests
             Assert.False(OleDbZupuB.Exists("N-2"));
 
             b.ZpbStrA = "second";
+            b.oldimgpage = 7;
+            b.oldimglikeID = 3;
             b.Update();
             DataTable dt = DbEngine.GetList("select * from zp_ZupuB where namecode='N-1'", 2, true).Tables[0];
             Assert.Single(dt.Rows);
             Assert.Equal("second", dt.Rows[0]["ZpbStrA"]);
             Assert.Equal("一号", dt.Rows[0]["address"]);
+            Assert.Equal(7, (int)dt.Rows[0]["oldimgpage"]);
+            Assert.Equal(3, (int)dt.Rows[0]["oldimglikeID"]);
         }
 
         [Fact]

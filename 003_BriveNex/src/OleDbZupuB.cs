@@ -273,7 +273,7 @@ namespace BriveNex
             StringBuilder strSql=new StringBuilder();
             strSql.Append("UPDATE zp_ZupuB SET ");
             strSql.Append(" [address]=@address,[post]=@post,[nati]=@nati,[tel]=@tel,[webaddress]=@webaddress,[webemail]=@webemail,");
-            strSql.Append(" [weblog]=@weblog,[webtel]=@webtel,[byxx]=@byxx,[xl]=@xl,[yjqk]=@yjqk,[sex]=@sex,[hyzk]=@hyzk,[infolike]=@infolike,[oldimgpage]=@oldimgpage,[oldimglikeID]=@oldimglikeID,[EditId]=@EditId,[ZpClassId]=@ZpClassId,[gDate]=@gDate, ");
+            strSql.Append(" [weblog]=@weblog,[webtel]=@webtel,[byxx]=@byxx,[xl]=@xl,[yjqk]=@yjqk,[sex]=@sex,[hyzk]=@hyzk,[infolike]=@infolike,[oldimglikeID]=@oldimglikeID,[oldimgpage]=@oldimgpage,[EditId]=@EditId,[ZpClassId]=@ZpClassId,[gDate]=@gDate, ");
             strSql.Append("[ZpbStrA] = @ZpbStrA,");
             strSql.Append("[ZpbStrB] = @ZpbStrB,");
             strSql.Append("[ZpbStrC] = @ZpbStrC,");
