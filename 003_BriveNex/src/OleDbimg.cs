@@ -342,10 +342,10 @@ namespace BriveNex
         public static int GetmaxID()
         {
             int maxid = 1;
-            DataTable dtA = DBAccess.Query("select top 1 PID from photo order by PID desc").Tables[0];
+            DataTable dtA = DBAccess.Query("select top 1 PID from photo order by len(PID) desc, PID desc").Tables[0];
             DataTable dtB = new DataTable();
             if (ConnString.Instance.ExistsNewAccessBak)
-                dtB = DBAccess.Query("select top 1 PID from photo order by PID desc", ConnString.Instance.ConnStringNewsAccessBak).Tables[0];
+                dtB = DBAccess.Query("select top 1 PID from photo order by len(PID) desc, PID desc", ConnString.Instance.ConnStringNewsAccessBak).Tables[0];
 
             if (dtA.Rows.Count > 0 && dtA.Rows[0]["PID"] != DBNull.Value && dtA.Rows[0]["PID"].ToString() != "")
             {
