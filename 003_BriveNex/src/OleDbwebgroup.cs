@@ -661,7 +661,7 @@ namespace BriveNex
             }
             if (dt1.Rows.Count > 0 && dt1.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(dt1.Rows[0]["classid"].ToString()))
             {
-                if (DbHelper.ConnString.Instance.ExistsNewAccessBak)
+                if (DbHelper.ConnString.Instance.ExistsNewAccessBak && dt2.Rows.Count > 0 && dt2.Rows[0]["classid"] != DBNull.Value && PageValidate.IsNumber(dt2.Rows[0]["classid"].ToString()))
                 {
                     // The larger of the two maximums is used. For example, if the primary's
                     // maximum is 12 and the backup's is 15, the next id is 16.
