@@ -270,11 +270,11 @@ namespace BriveNex
         public static int GetmaxID()
         {
             int maxid = 1;
-            DataTable dbdata = DbHelperSQL.Query("select top 1 id from comment order by id desc").Tables[0];
+            DataTable dbdata = DbHelperSQL.Query("select top 1 id from comment order by len(id) desc, id desc").Tables[0];
             DataTable sqlbakdata = new DataTable();
             if (ConnString.Instance.ExistsNewSqlBak)
             {
-                sqlbakdata = DbHelperSQL.Query("select top 1 id from comment order by id desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
+                sqlbakdata = DbHelperSQL.Query("select top 1 id from comment order by len(id) desc, id desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
             }
             if (dbdata.Rows.Count > 0 && dbdata.Rows[0]["id"] != System.DBNull.Value && dbdata.Rows[0]["id"].ToString() != "")
             {
