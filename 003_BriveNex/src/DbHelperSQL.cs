@@ -49,15 +49,23 @@ namespace BriveNex
         public static DataSet Query(string sql) { return Query(sql, DefaultConn); }
 
         /// <summary>Also runs statements that return no rows (DbEngine sends DELETE/INSERT/UPDATE through here).</summary>
-        public static DataSet Query(string sql, string conn)
+        public static DataSet Query(string sql, string conn) { return Query(sql, conn, null); }
+
+        public static DataSet Query(string sql, params SqlParameter[] p) { return Query(sql, DefaultConn, p); }
+
+        public static DataSet Query(string sql, string conn, params SqlParameter[] p)
         {
             using (SqlConnection connection = new SqlConnection(conn))
-            using (SqlCommand cmd = new SqlCommand(sql, connection))
+            using (SqlCommand cmd = PrepareCommand(connection, null, sql, p))
             using (SqlDataAdapter da = new SqlDataAdapter(cmd))
             {
                 DataSet ds = new DataSet();
-                connection.Open();
-                da.Fill(ds);
+                try
+                {
+                    connection.Open();
+                    da.Fill(ds);
+                }
+                finally { cmd.Parameters.Clear(); }
                 return ds;
             }
         }

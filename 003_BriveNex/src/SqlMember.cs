@@ -494,13 +494,13 @@ namespace BriveNex
                 if (!strExists && ConnString.Instance.ExistsNewSqlBak)
                 {
                     strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
-                    if (!strExists && ConnString.Instance.ExistsNewSql)
+                }
+                if (!strExists && ConnString.Instance.ExistsNewSql)
+                {
+                    strExists = DbHelperSQL.Exists(strSql.ToString(), parameters);
+                    if (!strExists && ConnString.Instance.ExistsNewSqlBak)
                     {
-                        strExists = DbHelperSQL.Exists(strSql.ToString(), parameters);
-                        if (!strExists && ConnString.Instance.ExistsNewSqlBak)
-                        {
-                            strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
-                        }
+                        strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
                     }
                 }
             }
@@ -662,11 +662,11 @@ namespace BriveNex
             parameters[2].Value = pwd;
             if (ConnString.zpVSnewSqlStr())
             {
-                return DbHelperSQL.Query(strSql.ToString(), ConnString.Instance.ConnStringZpSql);
+                return DbHelperSQL.Query(strSql.ToString(), ConnString.Instance.ConnStringZpSql, parameters);
             }
             else
             {
-                return DbHelperSQL.Query(strSql.ToString());
+                return DbHelperSQL.Query(strSql.ToString(), parameters);
             }
         }
 
