@@ -414,7 +414,7 @@ namespace BriveNex
                 DtBak = DbHelperSQL.Query("select top 1 classid from news_class order by classid desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
             if (Dt.Rows.Count > 0 && Dt.Rows[0]["classid"] != System.DBNull.Value && PageValidate.IsNumber(Dt.Rows[0]["classid"].ToString()))
             {
-                if (ConnString.Instance.ExistsNewSqlBak)
+                if (ConnString.Instance.ExistsNewSqlBak && DtBak.Rows.Count > 0 && DtBak.Rows[0]["classid"] != System.DBNull.Value && PageValidate.IsNumber(DtBak.Rows[0]["classid"].ToString()))
                     id = int.Parse(Dt.Rows[0]["classid"].ToString()) >= int.Parse(DtBak.Rows[0]["classid"].ToString()) ? int.Parse(Dt.Rows[0]["classid"].ToString()) : int.Parse(DtBak.Rows[0]["classid"].ToString());
                 else
                     id = int.Parse(Dt.Rows[0]["classid"].ToString());
@@ -431,7 +431,7 @@ namespace BriveNex
                 DtBak = DbHelperSQL.Query("select top 1 classid from " + strTable + " order by classid desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
             if (Dt.Rows.Count > 0 && Dt.Rows[0]["classid"] != System.DBNull.Value && PageValidate.IsNumber(Dt.Rows[0]["classid"].ToString()))
             {
-                if (ConnString.Instance.ExistsNewSqlBak)
+                if (ConnString.Instance.ExistsNewSqlBak && DtBak.Rows.Count > 0 && DtBak.Rows[0]["classid"] != System.DBNull.Value && PageValidate.IsNumber(DtBak.Rows[0]["classid"].ToString()))
                     id = int.Parse(Dt.Rows[0]["classid"].ToString()) >= int.Parse(DtBak.Rows[0]["classid"].ToString()) ? int.Parse(Dt.Rows[0]["classid"].ToString()) : int.Parse(DtBak.Rows[0]["classid"].ToString());
                 else
                     id = int.Parse(Dt.Rows[0]["classid"].ToString());
@@ -975,7 +975,7 @@ namespace BriveNex
                 if (dt.Rows.Count > 0)
                 {
                     string xsname = dt.Rows[0]["xsname"].ToString();
-                    xsname = xsname.Substring(xsname.Length - 1, 1) != "氏" ? xsname + "氏" : xsname;
+                    xsname = xsname != "" && xsname.Substring(xsname.Length - 1, 1) != "氏" ? xsname + "氏" : xsname;
                     switch (number)
                     {
                         case "1":
