@@ -636,7 +636,7 @@ namespace BriveNex
             }
             if (dt.Rows.Count > 0 && dt.Rows[0]["newsid"] != System.DBNull.Value && dt.Rows[0]["newsid"].ToString() != "")
             {
-                if (DbHelper.ConnString.Instance.ExistsNewSqlBak)
+                if (DbHelper.ConnString.Instance.ExistsNewSqlBak && dt2.Rows.Count > 0 && dt2.Rows[0]["newsid"] != System.DBNull.Value && dt2.Rows[0]["newsid"].ToString() != "")
                 {
                     if (int.Parse(dt.Rows[0]["newsid"].ToString()) >= int.Parse(dt2.Rows[0]["newsid"].ToString()))
                     {
