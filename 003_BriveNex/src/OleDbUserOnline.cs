@@ -455,7 +455,7 @@ namespace BriveNex
             string strSql = "select top 1 groupmaxid from UserOnline where groupid ="+ConnString.Instance.WebIdValue.ToString()+" order by groupmaxid desc";
                 
             DataTable dt = DBAccess.Query(strSql, ConnString.Instance.ConnStringOnlineAccess).Tables[0];
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && dt.Rows[0]["groupmaxid"] != DBNull.Value && dt.Rows[0]["groupmaxid"].ToString() != "")
             {
                 id += int.Parse(dt.Rows[0]["groupmaxid"].ToString());
                

@@ -384,7 +384,7 @@ namespace BriveNex
             int returns = 1;
             string strsql = "select top 1 groupmaxid from UserOnline where groupid =" + ConnString.Instance.WebIdValue.ToString() + " order by groupmaxid desc";
             DataTable dt = DbHelperSQL.Query(strsql, ConnString.Instance.ConnStringOnline).Tables[0];
-            if (dt.Rows.Count > 0)
+            if (dt.Rows.Count > 0 && dt.Rows[0]["groupmaxid"] != DBNull.Value && dt.Rows[0]["groupmaxid"].ToString() != "")
             {
                 returns = returns + int.Parse(dt.Rows[0]["groupmaxid"].ToString());
             }
