@@ -1440,7 +1440,7 @@ namespace BriveNex
         /// </summary>
         public static SqlZpClass GetSysFunByNodeId(int classid)
         {
-            string safeSql = "SELECT * FROM zp_class WHERE classid = @classid";
+            string safeSql = "SELECT * FROM zp_class WHERE classid = " + classid;
             try
             {
                 SqlDataReader rdr = DbHelperSQL.ExecuteReader(safeSql, DbHelper.ConnString.Instance.ConnStringZpSql);
