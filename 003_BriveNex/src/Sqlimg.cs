@@ -373,11 +373,11 @@ namespace BriveNex
         public static int GetmaxID()
         {
             int mmax = 1;
-            DataTable dtm = DbHelperSQL.Query("select top 1 PID from photo order by PID desc").Tables[0];
+            DataTable dtm = DbHelperSQL.Query("select top 1 PID from photo order by len(PID) desc, PID desc").Tables[0];
 
             DataTable dtms = new DataTable();
             if (ConnString.Instance.ExistsNewSqlBak)
-                dtms = DbHelperSQL.Query("select top 1 PID from photo order by PID desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
+                dtms = DbHelperSQL.Query("select top 1 PID from photo order by len(PID) desc, PID desc", ConnString.Instance.ConnStringNewSqlBak).Tables[0];
 
             if (dtm.Rows.Count > 0
                 && dtm.Rows[0]["PID"] != System.DBNull.Value
