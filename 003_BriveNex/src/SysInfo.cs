@@ -224,8 +224,8 @@ namespace BriveNex
             {
                 // The file sits under a folder named by WebIdValue, so each site in the group
                 // reads its own cached XML.
-                string sPath = "/App_Data/" + ConnString.Instance.WebIdValue.ToString() +
-                    "/zp_classlink.xml";
+                string sPath = System.Web.Hosting.HostingEnvironment.MapPath("/App_Data/" + ConnString.Instance.WebIdValue.ToString() +
+                    "/zp_classlink.xml");
                 if (File.Exists(sPath))//使用XML文件一次读出
                 {
                     string allclassid = ConnString.Instance.SetOleDb ?
@@ -306,8 +306,8 @@ namespace BriveNex
         public static string getzpsur(string classid, string order)
         {
             string tempresult = string.Empty;
-            string sPath = "/App_Data/" + ConnString.Instance.WebIdValue.ToString() +
-                    "/zp_classlink.xml";
+            string sPath = System.Web.Hosting.HostingEnvironment.MapPath("/App_Data/" + ConnString.Instance.WebIdValue.ToString() +
+                    "/zp_classlink.xml");
             if (File.Exists(sPath))
             {
                 // An empty order selects index 1 of each matched row. A non-numeric order throws a
