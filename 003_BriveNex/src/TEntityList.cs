@@ -128,7 +128,7 @@ namespace BriveNex
         /// </summary>
         public bool IsReadOnly
         {
-            get { return true; }
+            get { return false; }
         }
 
         #endregion
