@@ -27,6 +27,7 @@ namespace DaltaVik.Tests
         {
             AddClass(801, "下载支", false);
             AddPerson("t8-web-1", "张下载", "", 801, 1, false);
+            DbEngine.Add("[NameCode],[classid],[EditId],[gDate]", "'t8-web-1',801,1,getdate()", "zp_img", 2, false);
             GlobalParams.Instance.allclassId = "801";
             GlobalParams.Instance.ZpCurrClassId = "801";
 
@@ -37,6 +38,7 @@ namespace DaltaVik.Tests
                 Assert.Contains("ZupuA表新添[1]条", Ctl<TextBox>(f, "textBoxResult").Text);
             }
             Assert.Equal("张下载", DbEngine.GetFieldValue("Name", "NameCode='t8-web-1'", "zp_zupuA", 2, true));
+            Assert.Equal(1, DbEngine.GetCount("NameCode='t8-web-1'", "zp_img", 2, true));
         }
 
         [Fact]

@@ -585,6 +585,7 @@ namespace BriveNex
             }
 
             DataTable dtC = new DataTable();
+            dtC.Columns.Add("namecode");
             if (lstID.Count > 0)
             {
                 dtC = DbEngine.GetList("select EntityId,namecode,gdate from zp_img where EntityId in (" + string.Join(",", lstID.ToArray()) + ")", wFrom, SetOleDb).Tables[0];
@@ -593,7 +594,7 @@ namespace BriveNex
             DataTable dt = DbEngine.GetList("select EntityId,namecode,gdate from zp_img", wTo, !SetOleDb).Tables[0];
 
             lstID.Clear();
-            if (dtA.Rows.Count > 0 && dtC.Rows.Count > 0)
+            if (dtA.Rows.Count > 0 && dt.Rows.Count > 0)
             {
                 drB = dtA.Select("");
                 foreach (DataRow item in drB)
@@ -606,7 +607,7 @@ namespace BriveNex
                 }
             }
 
-            if (dtWife.Rows.Count > 0 && dtC.Rows.Count > 0)
+            if (dtWife.Rows.Count > 0 && dt.Rows.Count > 0)
             {
                 drB = dtWife.Select("");
                 foreach (DataRow item in drB)
@@ -1552,6 +1553,11 @@ namespace BriveNex
             int wTo = SetOleDb ? 10 : 2;
 
             List<string> lstCommand = DbEngine.GetFieldListValue("zpinfoId", strWhere + " and editId < 32", "zp_info", 2, !SetOleDb, true);
+
+            if (lstCommand.Count <= 0)
+            {
+                return "OldImg没有找到可更新数据！";
+            }
 
             strWhere = "zpinfoId in(" + string.Join(",", lstCommand.ToArray()) + ")";
             if (lstCommand.Count > 0)
