@@ -98,6 +98,8 @@ namespace BriveNex
 
         int PrintType;                      //打印类型
 
+        int ColumnShift;                    //首页空列偏移
+
         /// <summary>
         /// Shorthand for the full overload with no generation offsets and print type 1.
         /// </summary>
@@ -413,6 +415,7 @@ namespace BriveNex
                         {
                             isTrueFirst = true;
                         }
+                        ColumnShift = isTrueFirst ? 1 : 0;
 
                         if (selectrows.Length > 0)
                         {
@@ -569,7 +572,7 @@ namespace BriveNex
 
                                         // A childless member on the first generation still gets a
                                         // row of its own.
-                                        XMLsave();
+                                        PrintDropChildItem(dt, selectrows[i]["namecode"].ToString().Trim(), V + 1);
                                         OneLine = true;
                                     }
                                 }
@@ -696,7 +699,10 @@ namespace BriveNex
 
                         // Flushes whatever the last descent left in the arrays as a final row for
                         // the page.
-                        XMLsave();
+                        if (ArrayeraA != null)
+                        {
+                            XMLsave();
+                        }
                         OneLine = true;
 
                     } while (eranum < eranumsum);
@@ -830,7 +836,7 @@ namespace BriveNex
                     // with "1" in both columns. An index past the last column is caught, so the
                     // loop still ends.
                     Arrayline[length] = "1";
-                    while (int.Parse(tables[i]["eranumber"].ToString().Trim()) > length + eranum)
+                    while (int.Parse(tables[i]["eranumber"].ToString().Trim()) > length + eranum - ColumnShift)
                     {
                         try
                         {
