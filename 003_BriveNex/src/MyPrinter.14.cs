@@ -122,12 +122,21 @@ namespace BriveNex
                         // A familyId of 400 or more gets "♀" appended. The mark counts toward the
                         // length checks below, so a four-character name plus the mark is split at
                         // five.
-                        if (int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
+                        if (!string.IsNullOrEmpty(dtZ.Rows[ir]["familyId"].ToString()) && int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
 
                         // This predicts the bottom after this name is printed. It adds a heading
                         // row when the head character changes, so a heading is never left alone at
                         // the foot of a column.
                         StrLinghtCatalog = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        if (strIndexing.Length > 5)
+                        {
+                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        }
+                        string strRest = strIndexing.Length > 5 ? strIndexing.Substring(5) : strIndexing;
+                        if (PrintModePageCode && !(IndexPagecode.Equals(0)) && (strRest.Length > 4 || (strRest.Length.Equals(3) && strLinage.Length + 1 > 4) || (strRest.Length.Equals(4) && strLinage.Length + 1 > 2)))
+                        {
+                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        }
 
                         strWordStr = PageValidate.GetHeadCharacter(strIndexing);
                         // A heading is drawn only when the head character differs from the
@@ -437,7 +446,7 @@ namespace BriveNex
                     strIndexing = dtZ.Rows[ir]["name"].ToString().Trim();//标准纯名字输出姓名
                     if (!string.IsNullOrEmpty(strIndexing) && !strIndexing.Equals("未详") && !strIndexing.Equals("待考") && !strIndexing.Equals("?") && !strIndexing.Equals("▽"))
                     {
-                        if (int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
+                        if (!string.IsNullOrEmpty(dtZ.Rows[ir]["familyId"].ToString()) && int.Parse(dtZ.Rows[ir]["familyId"].ToString()) >= 400) strIndexing = strIndexing + "♀";
                         // Each name cell is 3.5 indexing characters wide. Names flow left to right
                         // and wrap to a new line at RightPoint.
                         IndexingWidth = (float)(IndexingFontWidth * 3.5 * FontSizeParameters);
@@ -585,13 +594,12 @@ namespace BriveNex
                             }
                         }
 
-                        // These store the current group so the next row's heading test can see a
-                        // change. They are updated only for rows whose name passes the filter
-                        // above.
-                        StrEraNumber = dtZ.Rows[ir]["EraNumber"].ToString();
-                        StrZpClassId = dtZ.Rows[ir]["ZpClassId"].ToString();
-
                     }
+                    // These store the current group so the next row's heading test can see a
+                    // change. They are updated for every row, including rows whose name is
+                    // skipped by the filter above.
+                    StrEraNumber = dtZ.Rows[ir]["EraNumber"].ToString();
+                    StrZpClassId = dtZ.Rows[ir]["ZpClassId"].ToString();
                 }
             }
             // In translated-index mode the method always reports more to print, and TranPrintNO

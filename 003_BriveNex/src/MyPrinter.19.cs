@@ -91,9 +91,9 @@ namespace BriveNex
                 CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin;
                 // The text column stops at the half's right edge. For the left half it stops at
                 // the page centre less half the gutter.
+                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
                 BoxTheWidth = IsRightPage ? RightPoint - BoxTheX : (float)(PageWidth * 0.5 - A3MidlWidth * 0.5 - BoxMargin - BoxTheX);
                 BoxH = RightPoint - LeftPoint;
-                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
             }
             // BoxStyle 13 appends the generation text of the first row on this page to the branch
             // title StrBranch.
@@ -173,8 +173,8 @@ namespace BriveNex
                     currentIndexZJ = i; StrNumber = string.Empty;
                     // This is the half-switch block that recurs after every overflow test below.
                     // Inside the first A3 half, the layout moves to the opposite half, resets the
-                    // cursor and frame top, and continues the loop. Otherwise it returns true to
-                    // end the page.
+                    // cursor and frame top, and lays out the same row again there. Otherwise it
+                    // returns true to end the page.
                     if (IsA3Page && IsA3FirstBox)
                     {
                         if (this.IsRightPage)
@@ -211,14 +211,14 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
                 // From here on, the leftovers from the previous page are printed before any new
                 // row, in this order: description, wives, children, then zupumemo.
                 YesAddNullPage = false;
-                BoxInt = 0;
+                BoxInt = 0; codeText = string.Empty;
                 // Carried-over description text, printed line by line until it runs out or the
                 // page is full again.
                 strName = Arraynamememo[1].ToString();
@@ -341,7 +341,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
@@ -538,7 +538,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }
@@ -637,7 +637,7 @@ namespace BriveNex
                                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                             }
                                         }
-                                        continue;
+                                        i--; continue;
                                     }
                                     else { return true; }
                                 }
@@ -749,7 +749,7 @@ namespace BriveNex
                                 StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                             }
                         }
-                        continue;
+                        i--; continue;
                     }
                     else { return true; }
                 }
@@ -769,7 +769,6 @@ namespace BriveNex
                 // IsPageEnd is set once the last row has been printed. Further calls print nothing
                 // more.
                 if (this.IsPageEnd) { break; }
-                if (BoxImgHeightMax > 0) { CurrentY = BoxImgHeightMax + BoxMargin * 2; }
                 // Photo state is reset for every row. Each row measures only its own photos.
                 BoxImgWidthSum = 0; BoxImgHeightMax = 0; drImage[0] = drImage[1] = drImage[2] = drImage[3] = drImage[4] = null;
                 if (IsPrintImg && this.dtImg.Rows.Count > 0)
@@ -944,7 +943,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }
@@ -1060,7 +1059,7 @@ namespace BriveNex
                                         StrBranch = JSFont > 0 ? NewsCode.GetJSFont(StrBranch, JSFont) : StrBranch;
                                     }
                                 }
-                                continue;
+                                i--; continue;
                             }
                             else { return true; }
                         }
@@ -1220,7 +1219,7 @@ namespace BriveNex
                                 strName = ChilNameStr;
                             }
                             System.Data.DataRow[] _Row = dtp.Select("EditId < 32 and Namecode='" + dtZ.Rows[i]["fatherCode"].ToString() + "'");
-                            if (IsObiitZP && _Row.Length > 0 && _Row[0]["PId"].ToString().Equals("1") && _Row[0]["IsObiit"].ToString().Equals("1") && !strName.TrimEnd().Substring(strName.TrimEnd().Length - 1, 1).Equals("公") && !strName.Equals("▽"))
+                            if (IsObiitZP && _Row.Length > 0 && _Row[0]["PId"].ToString().Equals("1") && _Row[0]["IsObiit"].ToString().Equals("1") && strName.TrimEnd().Length > 0 && !strName.TrimEnd().Substring(strName.TrimEnd().Length - 1, 1).Equals("公") && !strName.Equals("▽"))
                             {
                                 strName += "公"; codeNameText += "公";
                             }

@@ -15,6 +15,20 @@ namespace BriveNex
     /// </summary>
     public class NewsCode
     {
+        /// <summary>
+        /// 按保存的颜色名取颜色：自定义颜色保存为十六进制的 ARGB。
+        /// </summary>
+        public static Color ColorFromStoredName(string name)
+        {
+            Color color = Color.FromName(name);
+            int argb;
+            if (!color.IsKnownColor && int.TryParse(name, System.Globalization.NumberStyles.HexNumber, null, out argb))
+            {
+                return Color.FromArgb(argb);
+            }
+            return color;
+        }
+
         private static NewsCode instance = null;
         public  static NewsCode Instance
         {
@@ -562,9 +576,9 @@ namespace BriveNex
                 DataRow[] dr_level0 = dt.Select("(" + dt.Columns["cOrder"].ColumnName + "='" + dt.Rows[0]["cOrder"].ToString() + "')");
                 for (int j = 0; j < dr_level0.Length; j++)
                 {
-                    if (dt.Rows[j][1] != null && dt.Rows[j][1].ToString() != "")
+                    if (dr_level0[j][1] != null && dr_level0[j][1].ToString() != "")
                     {
-                        drpItGroup.Items.Add(new DictionaryEntry(dt.Rows[j][1].ToString(), dt.Rows[j][0].ToString()));
+                        drpItGroup.Items.Add(new DictionaryEntry(dr_level0[j][1].ToString(), dr_level0[j][0].ToString()));
                         //加载子栏目
                         bindDropChildItem(drpItGroup, dt, dr_level0[j][0].ToString(), 1);
                     }

@@ -494,13 +494,13 @@ namespace BriveNex
                 if (!strExists && ConnString.Instance.ExistsNewSqlBak)
                 {
                     strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
-                    if (!strExists && ConnString.Instance.ExistsNewSql)
+                }
+                if (!strExists && ConnString.Instance.ExistsNewSql)
+                {
+                    strExists = DbHelperSQL.Exists(strSql.ToString(), parameters);
+                    if (!strExists && ConnString.Instance.ExistsNewSqlBak)
                     {
-                        strExists = DbHelperSQL.Exists(strSql.ToString(), parameters);
-                        if (!strExists && ConnString.Instance.ExistsNewSqlBak)
-                        {
-                            strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
-                        }
+                        strExists = DbHelperSQL.Exists(strSql.ToString(), ConnString.Instance.ConnStringNewSqlBak, parameters);
                     }
                 }
             }
@@ -662,11 +662,11 @@ namespace BriveNex
             parameters[2].Value = pwd;
             if (ConnString.zpVSnewSqlStr())
             {
-                return DbHelperSQL.Query(strSql.ToString(), ConnString.Instance.ConnStringZpSql);
+                return DbHelperSQL.Query(strSql.ToString(), ConnString.Instance.ConnStringZpSql, parameters);
             }
             else
             {
-                return DbHelperSQL.Query(strSql.ToString());
+                return DbHelperSQL.Query(strSql.ToString(), parameters);
             }
         }
 
@@ -1008,6 +1008,10 @@ namespace BriveNex
                     maxID = int.Parse(tab.Rows[0]["id"].ToString());
                 }
                 maxID++;
+            }
+            else if (ConnString.Instance.ExistsNewSqlBak && Bak.Rows.Count > 0 && Bak.Rows[0]["id"] != DBNull.Value && Bak.Rows[0]["id"].ToString() != "")
+            {
+                maxID = int.Parse(Bak.Rows[0]["id"].ToString()) + 1;
             }
             return maxID;
         }

@@ -460,6 +460,7 @@ namespace BriveNex
                                 UpdateEra(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -474,7 +475,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_Era where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "Era没有找到可更新数据！";
                     }
@@ -584,6 +585,7 @@ namespace BriveNex
             }
 
             DataTable dtC = new DataTable();
+            dtC.Columns.Add("namecode");
             if (lstID.Count > 0)
             {
                 dtC = DbEngine.GetList("select EntityId,namecode,gdate from zp_img where EntityId in (" + string.Join(",", lstID.ToArray()) + ")", wFrom, SetOleDb).Tables[0];
@@ -592,7 +594,7 @@ namespace BriveNex
             DataTable dt = DbEngine.GetList("select EntityId,namecode,gdate from zp_img", wTo, !SetOleDb).Tables[0];
 
             lstID.Clear();
-            if (dtA.Rows.Count > 0 && dtC.Rows.Count > 0)
+            if (dtA.Rows.Count > 0 && dt.Rows.Count > 0)
             {
                 drB = dtA.Select("");
                 foreach (DataRow item in drB)
@@ -605,7 +607,7 @@ namespace BriveNex
                 }
             }
 
-            if (dtWife.Rows.Count > 0 && dtC.Rows.Count > 0)
+            if (dtWife.Rows.Count > 0 && dt.Rows.Count > 0)
             {
                 drB = dtWife.Select("");
                 foreach (DataRow item in drB)
@@ -678,6 +680,7 @@ namespace BriveNex
                                 UpdateZpImg(dtD, dtC, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtD = new DataTable();
                             }
                         }
 
@@ -691,7 +694,7 @@ namespace BriveNex
                         dtD = DbEngine.GetList("select * from zp_img where " + strWhere, wTo, !SetOleDb).Tables[0];
                     }
 
-                    if (dtD.Rows.Count <= 0)
+                    if (dtD.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "照片没有找到可更新数据！";
                     }
@@ -838,6 +841,7 @@ namespace BriveNex
                                 UpdateZupuA(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -852,7 +856,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuA where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuA表没有找到可更新数据！";
                     }
@@ -994,6 +998,7 @@ namespace BriveNex
                                 UpdateZupuB(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1007,7 +1012,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuB where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuB表没有找到可更新数据！";
                     }
@@ -1169,6 +1174,7 @@ namespace BriveNex
                                 UpdateZupuC(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1182,7 +1188,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_ZupuC where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "ZupuC表没有找到可更新数据！";
                     }
@@ -1445,6 +1451,7 @@ namespace BriveNex
                                 UpdateZpInfo(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -1459,7 +1466,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_info where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpinfo没有找到可更新数据！";
                     }
@@ -1547,6 +1554,11 @@ namespace BriveNex
 
             List<string> lstCommand = DbEngine.GetFieldListValue("zpinfoId", strWhere + " and editId < 32", "zp_info", 2, !SetOleDb, true);
 
+            if (lstCommand.Count <= 0)
+            {
+                return "OldImg没有找到可更新数据！";
+            }
+
             strWhere = "zpinfoId in(" + string.Join(",", lstCommand.ToArray()) + ")";
             if (lstCommand.Count > 0)
             {
@@ -1623,6 +1635,7 @@ namespace BriveNex
                                 UpdateZpOldImg(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -1636,7 +1649,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_OldImg where " + strWhere, wTo, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "Oldimg没有找到可更新数据！";
                     }
@@ -1880,6 +1893,7 @@ namespace BriveNex
                                 UpdateZpPdf(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
 
                         }
@@ -1896,7 +1910,7 @@ namespace BriveNex
 
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpPdf没有找到可更新数据！";
                     }
@@ -2199,6 +2213,7 @@ namespace BriveNex
                                 UpdateZpPdfNew(dt, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dt = new DataTable();
                             }
 
                         }
@@ -2233,7 +2248,7 @@ namespace BriveNex
 
                     }
 
-                    if (dt.Rows.Count <= 0)
+                    if (dt.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpPdf没有找到可更新数据！";
                     }
@@ -2517,6 +2532,7 @@ namespace BriveNex
                                 UpdateZpCelebrity(dtC, dtA, SetOleDb);
                                 strResult += "已更新1万条，";
                                 lstID.Clear();
+                                dtC = new DataTable();
                             }
                         }
 
@@ -2530,7 +2546,7 @@ namespace BriveNex
                         dtC = DbEngine.GetList("select * from zp_Celebrity where " + strWhere, 2, !SetOleDb).Tables[0];
                     }
 
-                    if (dtC.Rows.Count <= 0)
+                    if (dtC.Rows.Count <= 0 && strResult.Length == 0)
                     {
                         return "zpCelebrity没有找到可更新数据！";
                     }
