@@ -840,7 +840,7 @@ namespace DaltaVik
 		private bool boolPrintView = false;
 		private string StrAllClassId = "0";
 		/// <summary>
-		/// Tree rows of FormPrintImg.9; with the types and starting values MyPrinter.2 gives its
+		/// Tree rows of FormPrintImg.TreeRowsAndColors; with the types and starting values MyPrinter.Settings gives its
 		/// fields of the same names (21 slots, as the form's arrays).
 		/// </summary>
 		private List<ZpPrintTree> ZpTreeData = new List<ZpPrintTree>();
