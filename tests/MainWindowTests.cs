@@ -8,12 +8,12 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 11: the main window after a login: its menus follow the user's level, and 选择族谱
+    /// The main window after a login: its menus follow the user's level, and 选择族谱
     /// switches the genealogy being worked on.
     /// </summary>
-    public class Issue11MdiTests : IClassFixture<TempDataFolder>, IDisposable
+    public class MainWindowTests : IClassFixture<TempDataFolder>, IDisposable
     {
-        public Issue11MdiTests(TempDataFolder folder)
+        public MainWindowTests(TempDataFolder folder)
         {
             folder.Use();
             if (DbEngine.GetCount("classid in (501,601)", "zp_class", 2, true) == 0)

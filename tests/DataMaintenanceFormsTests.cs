@@ -9,12 +9,12 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 8: the data-maintenance forms, driven through their controls under xvfb. The class
+    /// The data-maintenance forms, driven through their controls under xvfb. The class
     /// has one fresh data folder; each test works in branch ids of its own.
     /// </summary>
-    public class Issue8FormsTests : IClassFixture<TempDataFolder>
+    public class DataMaintenanceFormsTests : IClassFixture<TempDataFolder>
     {
-        public Issue8FormsTests(TempDataFolder folder)
+        public DataMaintenanceFormsTests(TempDataFolder folder)
         {
             folder.Use();
             GlobalParams.Instance.IsWeb = true;

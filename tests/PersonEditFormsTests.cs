@@ -9,12 +9,12 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 7: FormZpAdd, FormKFA and FormHelp driven through their controls, checked in the
+    /// FormZpAdd, FormKFA and FormHelp driven through their controls, checked in the
     /// local database through DbEngine/DbReplyZp.
     /// </summary>
-    public class Issue7FormsTests : IClassFixture<TempDataFolder>
+    public class PersonEditFormsTests : IClassFixture<TempDataFolder>
     {
-        public Issue7FormsTests(TempDataFolder folder)
+        public PersonEditFormsTests(TempDataFolder folder)
         {
             folder.Use();
             GlobalParams.Instance.MaxNumber = 1000;

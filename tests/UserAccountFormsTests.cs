@@ -9,15 +9,15 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 6: register, log in, change the password and change a user's level, each through the
+    /// Register, log in, change the password and change a user's level, each through the
     /// forms' own controls under xvfb, on one fresh data folder (each test has its own user).
     /// </summary>
-    public class Issue6FormsTests : IClassFixture<TempDataFolder>, IDisposable
+    public class UserAccountFormsTests : IClassFixture<TempDataFolder>, IDisposable
     {
         /// <summary>Texts of the message boxes answered while a UI action ran.</summary>
         private readonly List<string> messages = new List<string>();
 
-        public Issue6FormsTests(TempDataFolder folder)
+        public UserAccountFormsTests(TempDataFolder folder)
         {
             folder.Use();
             GlobalParams.Instance.IsWeb = true;

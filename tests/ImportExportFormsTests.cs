@@ -13,14 +13,14 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 9: 导出PGV, PGV导入 and Excel导入, driven through their forms.
+    /// 导出PGV, PGV导入 and Excel导入, driven through their forms.
     /// </summary>
-    public class Issue9FormsTests : IDisposable
+    public class ImportExportFormsTests : IDisposable
     {
         private readonly TempDataFolder folder = new TempDataFolder();
         private readonly string dir;
 
-        public Issue9FormsTests()
+        public ImportExportFormsTests()
         {
             folder.Use();
             dir = folder.Dir;

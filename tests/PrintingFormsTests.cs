@@ -11,17 +11,17 @@ using static DaltaVik.Tests.FormControls;
 namespace DaltaVik.Tests
 {
     /// <summary>
-    /// Issue 10: 排版打印 (FormPrintImg with FormPrintGroup), 编辑文档 (FormZpDocEdit) and the PDF
+    /// 排版打印 (FormPrintImg with FormPrintGroup), 编辑文档 (FormZpDocEdit) and the PDF
     /// entries (FormZpReadAdd), driven through their controls on a small genealogy in the local
     /// database.
     /// </summary>
-    public class Issue10FormsTests : IDisposable
+    public class PrintingFormsTests : IDisposable
     {
         private readonly TempDataFolder folder = new TempDataFolder();
 
         public void Dispose() { folder.Dispose(); }
 
-        public Issue10FormsTests()
+        public PrintingFormsTests()
         {
             folder.Use();
             GlobalParams.Instance.UserMemberId = "m1";
