@@ -128,7 +128,7 @@ namespace BriveNex
 
             // CodeB holds the last column whose text ran past the bottom. 0 means no column
             // overflowed since it was last cleared.
-            RectangleF rc89 = new RectangleF();
+            RectangleF textRect = new RectangleF();
             int CodeB = 0;
 
             // ii is stepped back with ii-- whenever a page break moves to the second half of an A3
@@ -631,8 +631,8 @@ namespace BriveNex
 
                                                     // The mark's x position assumes one NameFontWidth
                                                     // per character of the name.
-                                                    rc89 = new RectangleF(CurrentXY + (jk - 1) * BoxH + NameFontWidth * strMemo.Length, CurrentX[jk] - NameFontWidth, w, PageCodeZpFontWidth);
-                                                    g.DrawString(NowPageCheck, PageCodeZpFont, new SolidBrush(ColorPageCodeZp), rc89, fm99);
+                                                    textRect = new RectangleF(CurrentXY + (jk - 1) * BoxH + NameFontWidth * strMemo.Length, CurrentX[jk] - NameFontWidth, w, PageCodeZpFontWidth);
+                                                    g.DrawString(NowPageCheck, PageCodeZpFont, new SolidBrush(ColorPageCodeZp), textRect, fm99);
                                                 }
                                             }
                                         }
@@ -647,9 +647,9 @@ namespace BriveNex
                                     Arrayname[jk] = "";
                                     ArrayNameCode[jk] = "";
                                     ArrayFatherCode[jk] = "";
-                                    rc89 = new RectangleF(CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - NameFontWidth), w, NameFontWidth);
+                                    textRect = new RectangleF(CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - NameFontWidth), w, NameFontWidth);
                                     strMemo = JSFont > 0 ? NewsCode.GetJSFont(strMemo, JSFont) : strMemo;
-                                    g.DrawString(strMemo.TrimEnd(), NameFont, new SolidBrush(ColorName), rc89, fm99);
+                                    g.DrawString(strMemo.TrimEnd(), NameFont, new SolidBrush(ColorName), textRect, fm99);
                                 }//老name打印未超行
                             }//老name打印没有内容
                         }
@@ -1111,8 +1111,8 @@ namespace BriveNex
                                                                 {
                                                                     NowPageCheck = string.IsNullOrEmpty(rwFather[0]["PageCode"].ToString()) ? "" : ("▲" + rwFather[0]["PageCode"].ToString());
 
-                                                                    rc89 = new RectangleF(CurrentXY + (ll - 1) * BoxH + NameFontWidth * NowText.Length, CurrentX[ll] - NameFontWidth, w, PageCodeZpFontWidth);
-                                                                    g.DrawString(NowPageCheck, PageCodeZpFont, new SolidBrush(ColorPageCodeZp), rc89, fm99);
+                                                                    textRect = new RectangleF(CurrentXY + (ll - 1) * BoxH + NameFontWidth * NowText.Length, CurrentX[ll] - NameFontWidth, w, PageCodeZpFontWidth);
+                                                                    g.DrawString(NowPageCheck, PageCodeZpFont, new SolidBrush(ColorPageCodeZp), textRect, fm99);
                                                                 }
                                                             }
                                                         }
@@ -1133,9 +1133,9 @@ namespace BriveNex
                                                     Arrayname[ll] = "";
                                                     ArrayNameCode[ll] = "";
                                                     ArrayFatherCode[ll] = "";
-                                                    rc89 = new RectangleF(CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - NameFontWidth), w, NameFontWidth);
+                                                    textRect = new RectangleF(CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - NameFontWidth), w, NameFontWidth);
                                                     NowText = JSFont > 0 ? NewsCode.GetJSFont(NowText, JSFont) : NowText;
-                                                    g.DrawString(NowText.TrimEnd(), NameFont, new SolidBrush(ColorName), rc89, fm99);
+                                                    g.DrawString(NowText.TrimEnd(), NameFont, new SolidBrush(ColorName), textRect, fm99);
 
                                                 }
                                             }//打印名完成 

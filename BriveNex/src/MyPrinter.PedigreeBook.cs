@@ -1017,8 +1017,8 @@ namespace BriveNex
                                                 ImgWidthto += ImgWidth + BoxMargin;
                                                 byte[] MyData = (byte[])drsimg[0]["BytesOriginal"];
                                                 GraphS[i1] = System.Drawing.Image.FromStream(new System.IO.MemoryStream(MyData));
-                                                float ihpk = ImgWidth * GraphS[i1].Height / GraphS[i1].Width;
-                                                ImgHeightMax = ihpk > ImgHeightMax ? ihpk : ImgHeightMax;
+                                                float imgHeight = ImgWidth * GraphS[i1].Height / GraphS[i1].Width;
+                                                ImgHeightMax = imgHeight > ImgHeightMax ? imgHeight : ImgHeightMax;
                                                 i1++;
                                             }
                                         }

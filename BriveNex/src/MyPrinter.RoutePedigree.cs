@@ -29,7 +29,7 @@ namespace BriveNex
             float CurrentXC = LeftMargin + BoxMargin * 2;// 起始列
             // Lowest Y the body may reach; every overflow test below compares against this value.
             // For example, PageHeight 1100 with BottomMargin 50 and BoxMargin 5 gives 1045.
-            float TheBodyEndX = PageHeight - BottomMargin - BoxMargin;// 结束行
+            float TheBodyEndY = PageHeight - BottomMargin - BoxMargin;// 结束行
             // Extra leading per memo line beyond the single line height. An overflow test
             // subtracts it so a line whose text still fits is not pushed to the next page.
             float ImgMemoJianGeH = (float)(ImgMemoFontWidth * FontSizeParameters * (RowMargin - 1));
@@ -176,7 +176,7 @@ namespace BriveNex
                                     // When the class document runs past the body end, the rest is
                                     // kept in StrClassDoc and the page ends at this row. The next
                                     // call continues it without drawing the title again.
-                                    if (CurrentXY > TheBodyEndX)
+                                    if (CurrentXY > TheBodyEndY)
                                     {
                                         StrClassDoc = iPrintClassDoc;
                                         currentIndex = i;
@@ -233,7 +233,7 @@ namespace BriveNex
                     FloatH = FloatH > PageHeight * 0.3 ? 0 : FloatH;
                     // Room left for the header: body end minus the tallest block, minus page code
                     // spacing, minus the generation bar height.
-                    float TheMaxHY = TheBodyEndX - FloatH;
+                    float TheMaxHY = TheBodyEndY - FloatH;
                     TheMaxHY -= this.PrintModePageCode ? (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;// 显示页码 便利页码间距
                     // ImgEraFontWidth + BoxMargin * 5 是世代文字的宽度
                     TheMaxHY -= ImgEraFontWidth + BoxMargin * 5;
@@ -315,7 +315,7 @@ namespace BriveNex
                                 this.CurrentX[ImgMemo2] += ImgMemoFontWidth * FontSizeParameters * (float) RowMargin;
                                 // The memo still does not fit on this page, so its remainder stays
                                 // in ArrayHangMemo. BoxInt records the column that spilled.
-                                if (CurrentX[ImgMemo2] - ImgMemoJianGeH > TheBodyEndX)
+                                if (CurrentX[ImgMemo2] - ImgMemoJianGeH > TheBodyEndY)
                                 {
                                     this.ArrayHangMemo[ImgMemo2] = Memo.Trim();
                                     this.BoxInt = ImgMemo2;
@@ -323,7 +323,7 @@ namespace BriveNex
                                     break;
                                 }
                                 this.ArrayHangMemo[ImgMemo2] = "";
-                                Memo = this.GetVar(g, (ImgMemo2 > 0 ? (CurrentXC + ImgMemo2 * BoxH - BoxMargin) : (CurrentXC + ImgMemo2 * BoxH)), this.CurrentX[ImgMemo2] > TheBodyEndX ? (float)(TheBodyEndX - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(this.CurrentX[ImgMemo2] - ImgMemoFontWidth * FontSizeParameters * RowMargin), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                Memo = this.GetVar(g, (ImgMemo2 > 0 ? (CurrentXC + ImgMemo2 * BoxH - BoxMargin) : (CurrentXC + ImgMemo2 * BoxH)), this.CurrentX[ImgMemo2] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(this.CurrentX[ImgMemo2] - ImgMemoFontWidth * FontSizeParameters * RowMargin), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                             }
                             // A memo that spilled into the next column pushes that column down to
                             // the same Y, so the two cannot overlap.
@@ -425,7 +425,7 @@ namespace BriveNex
                                     // The row no longer fits. Before the page ends, each column's
                                     // open line is finished by drawing the remaining siblings that
                                     // still fit, or by running the line down to the page bottom.
-                                    if ((CurrentX[x] + ImgMemoF) > TheBodyEndX)
+                                    if ((CurrentX[x] + ImgMemoF) > TheBodyEndY)
                                     {
                                         // 如果到达末端根据获取标记的线进行绘画
                                         for (int j = 1; j <= BoxNumber; j++)
@@ -457,7 +457,7 @@ namespace BriveNex
                                                             if (string.IsNullOrEmpty(strID))
                                                             {
                                                                 // 结束线
-                                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndX - PageBoxMargin)));
+                                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndY - PageBoxMargin)));
                                                                 break;
                                                             }
                                                             float ImgMemoW = BoxH - BoxMargin * 2;
@@ -467,10 +467,10 @@ namespace BriveNex
                                                             ImgWidth += PrintModePageCode ? (float)(PageCodeFontWidth * FontSizeParameters * RowMargin) : 0;// 显示页码 便利页码间距
                                                             // The sibling would not fit on this page, so the
                                                             // line runs to the bottom and this column stops.
-                                                            if (CurrentX[j] + ImgWidth > TheBodyEndX)
+                                                            if (CurrentX[j] + ImgWidth > TheBodyEndY)
                                                             {
                                                                 // 结束线
-                                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndX - PageBoxMargin)));
+                                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndY - PageBoxMargin)));
                                                                 break;
                                                             }
                                                             // 记录出现的结束线ID
@@ -513,7 +513,7 @@ namespace BriveNex
                                                             while (addClassDoc.Trim().Length > 0)
                                                             {
                                                                 CurrentX[j] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
-                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndX ? (float)(TheBodyEndX - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, PageCodeFont, ColorPageCode, false, 1);
+                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? (float)(TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, PageCodeFont, ColorPageCode, false, 1);
                                                             }
                                                             addClassDoc = "";
                                                             // A familyId of 400 or above marks the person with
@@ -563,7 +563,7 @@ namespace BriveNex
                                                             {
                                                                 CurrentX[j] += (float)(ImgMemoFontWidth * FontSizeParameters * (float)RowMargin);
 
-                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndX ? (float)(TheBodyEndX - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, ImgMemoFont, ColorImgMemo, false);
+                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, ImgMemoFont, ColorImgMemo, false);
                                                             }
                                                         }
                                                     }
@@ -571,7 +571,7 @@ namespace BriveNex
                                             }
                                             else if (dt.Rows[i]["line" + j.ToString()].ToString().Equals("3") && int.Parse(dt.Rows[i]["Id"].ToString()) > this.ArrayLastSingleRecordId[j])
                                             {
-                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndX - PageBoxMargin)));// 结束线
+                                                g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(CurrentXC + j * BoxH), EndX[j]), new System.Drawing.Point((int)(CurrentXC + j * BoxH), (int)(TheBodyEndY - PageBoxMargin)));// 结束线
                                             }
                                         }
                                         // The page ends at this row, which is drawn again at the
@@ -699,7 +699,7 @@ namespace BriveNex
                                                         CurrentX[x - 1] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMargin);
                                                         // Memo overflow in the father's column is carried to
                                                         // the next page through ArrayHangMemo and ArrayLine.
-                                                        if (CurrentX[x - 1] - ImgMemoJianGeH > TheBodyEndX)
+                                                        if (CurrentX[x - 1] - ImgMemoJianGeH > TheBodyEndY)
                                                         {
                                                             this.ArrayHangMemo[x - 1] = Memo.Trim();
                                                             this.ArrayLine[x - 1] = dt.Rows[i]["line" + (x - 1).ToString()].ToString();
@@ -710,7 +710,7 @@ namespace BriveNex
                                                         {
                                                             this.ArrayHangMemo[x - 1] = "";
                                                             this.ArrayLine[x - 1] = "0";
-                                                            Memo = this.GetVar(g, CurrentXC + (x - 1) * BoxH, CurrentX[x - 1] > TheBodyEndX ? (float)(TheBodyEndX - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x - 1] - ImgMemoFontWidth * FontSizeParameters * RowMargin), BoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                                            Memo = this.GetVar(g, CurrentXC + (x - 1) * BoxH, CurrentX[x - 1] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x - 1] - ImgMemoFontWidth * FontSizeParameters * RowMargin), BoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                                                         }
                                                     }
                                                 }
@@ -767,7 +767,7 @@ namespace BriveNex
                                             while (Memo.Trim().Length > 0)
                                             {
                                                 CurrentX[x] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
-                                                Memo = GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndX ? (float)(TheBodyEndX - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, Memo, PageCodeFont, ColorPageCode, false, 1);
+                                                Memo = GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? (float)(TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, Memo, PageCodeFont, ColorPageCode, false, 1);
                                             }
                                         }
                                         // 记录最后标记
@@ -842,7 +842,7 @@ namespace BriveNex
                                                 CurrentX[x] += ImgMemoFontWidth * FontSizeParameters * (float)RowMargin;
                                                 // The memo does not fit, so the remainder is carried
                                                 // over and drawn first on the next page.
-                                                if (CurrentX[x] - ImgMemoJianGeH > TheBodyEndX)
+                                                if (CurrentX[x] - ImgMemoJianGeH > TheBodyEndY)
                                                 {
                                                     ArrayHangMemo[x] = Memo.Trim();
                                                     ArrayLine[x] = dt.Rows[i]["line" + x.ToString()].ToString();
@@ -853,7 +853,7 @@ namespace BriveNex
                                                 {
                                                     ArrayHangMemo[x] = "";
                                                     ArrayLine[x] = "0";
-                                                    Memo = this.GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndX ? (float)(TheBodyEndX - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                                    Memo = this.GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                                                 }
                                             }
                                             // A wide memo spilling into the unconnected next

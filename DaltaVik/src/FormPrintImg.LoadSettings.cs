@@ -20,7 +20,7 @@ namespace DaltaVik
         /// whatever values they already had, and one message box reports the failure. Keep risky
         /// assignments, such as NumericUpDown values, in mind when reordering lines.
         /// </summary>
-        private void prorerite()
+        private void PropertiesLoad()
         {
             // Only set and used in the catch block, to build the error text.
             string msg;

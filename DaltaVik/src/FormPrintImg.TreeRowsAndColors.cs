@@ -29,7 +29,7 @@ namespace DaltaVik
                 DataRow[] ret = dtree.Select("");
                 //添加世代
                 List<string> lis = new List<string>();
-                DataTable dcei = new DataTable();
+                DataTable dtClasses = new DataTable();
                 try
                 {
                     foreach (DataRow dr in ret)
@@ -42,7 +42,7 @@ namespace DaltaVik
                     // The classids are joined without quotes, so they must be numeric. The list is
                     // never empty here because dtree has at least one row. Lineages are walked in
                     // PrintcShows order.
-                    dcei = DbEngine.GetList("select classid from zp_class where classid in(" + string.Join(",", lis.ToArray()) + ") order by PrintcShows", 2, true).Tables[0];
+                    dtClasses = DbEngine.GetList("select classid from zp_class where classid in(" + string.Join(",", lis.ToArray()) + ") order by PrintcShows", 2, true).Tables[0];
                 }
                 catch (Exception ex)
                 {
@@ -58,33 +58,33 @@ namespace DaltaVik
                     MessageBox.Show("计算多世系错误。" + "\n\n" + ex.Message.ToString().Trim(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                DataRow[] sdretop;
-                DataRow[] dcdrOne;
-                DataRow[] dfffdretop;
-                foreach (DataRow dr in dcei.Select(""))
+                DataRow[] generationRows;
+                DataRow[] classRows;
+                DataRow[] childRows;
+                foreach (DataRow dr in dtClasses.Select(""))
                 {
                     #region 世系树
-                    dcdrOne = dtree.Select("zpclassid=" + dr["classid"].ToString().Trim(), dtree.Columns["eranumber"].ColumnName + " aSC");
+                    classRows = dtree.Select("zpclassid=" + dr["classid"].ToString().Trim(), dtree.Columns["eranumber"].ColumnName + " aSC");
                     strzpclassid = dr["classid"].ToString().Trim();
                     // The generation range comes from the first and last rows after sorting by
                     // eranumber. An empty selection for a classid would throw here.
-                    StartNumber = int.Parse(dcdrOne[0]["eranumber"].ToString().Trim());
-                    eranumsum = int.Parse(dcdrOne[dcdrOne.Length - 1]["eranumber"].ToString().Trim());
+                    StartNumber = int.Parse(classRows[0]["eranumber"].ToString().Trim());
+                    eranumsum = int.Parse(classRows[classRows.Length - 1]["eranumber"].ToString().Trim());
                     eranum = StartNumber;
                     do
                     {
-                        sdretop = dtree.Select("zpclassid = " + strzpclassid + " and eranumber ='" + eranum + "' and namecode <> '' and namecode NOT IS NULL", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
+                        generationRows = dtree.Select("zpclassid = " + strzpclassid + " and eranumber ='" + eranum + "' and namecode <> '' and namecode NOT IS NULL", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
                         Yesyt = true;
                         // The first generation of a lineage follows Is5F9Z. Later pages start with
                         // Yesyt true and can only be switched to false below.
-                        if (eranum.Equals(int.Parse(dcdrOne[0]["eranumber"].ToString().Trim())))
+                        if (eranum.Equals(int.Parse(classRows[0]["eranumber"].ToString().Trim())))
                         {
                             Yesyt = Is5F9Z;
                         }
-                        if (sdretop.Length > 0)
+                        if (generationRows.Length > 0)
                         {
                             //每页显示的代数,解决5世的gv1有4代
-                            if (!eranum.Equals(int.Parse(dcdrOne[0]["eranumber"].ToString().Trim())) & eranum > eranum2)
+                            if (!eranum.Equals(int.Parse(classRows[0]["eranumber"].ToString().Trim())) & eranum > eranum2)
                             {
                                 Yesyt = false;
                             }
@@ -96,23 +96,23 @@ namespace DaltaVik
                             // the page is clipped to eranumsum.
                             eranum2 = eranum + rowsnum - 2 < eranumsum ? (Yesyt ? rowsnum + eranum - 1 : rowsnum + eranum - 2) : eranumsum;
                             //画四代子世系******************************
-                            for (int rs = 0; rs < sdretop.Length; rs++)
+                            for (int rs = 0; rs < generationRows.Length; rs++)
                             {
-                                dfffdretop = dtree.Select("Fathercode = '" + sdretop[rs]["namecode"].ToString().Trim() + "'");
+                                childRows = dtree.Select("Fathercode = '" + generationRows[rs]["namecode"].ToString().Trim() + "'");
                                 // With Yesyt false, column 0 is left for the parent generation and
                                 // this person starts in column 1.
                                 int ylength = Yesyt ? 0 : 1;
-                                if (dfffdretop.Length > 0)
+                                if (childRows.Length > 0)
                                 {
-                                    TArrayNameCode[ylength] = sdretop[rs]["NameCode"].ToString().Trim();
+                                    TArrayNameCode[ylength] = generationRows[rs]["NameCode"].ToString().Trim();
                                     // The depth argument is the person's generation minus eranum,
                                     // plus one, plus the offset. So children start one column
                                     // right of the person.
-                                    PrintDropChildItem(dtree, dtreeP, sdretop[rs]["namecode"].ToString().Trim(), int.Parse(sdretop[rs]["eranumber"].ToString().Trim()) - eranum + 1 + ylength, sdretop[rs]["cShows"].ToString());
+                                    PrintDropChildItem(dtree, dtreeP, generationRows[rs]["namecode"].ToString().Trim(), int.Parse(generationRows[rs]["eranumber"].ToString().Trim()) - eranum + 1 + ylength, generationRows[rs]["cShows"].ToString());
                                 }
-                                else if (eranum == int.Parse(dcdrOne[0]["eranumber"].ToString().Trim()))
+                                else if (eranum == int.Parse(classRows[0]["eranumber"].ToString().Trim()))
                                 {
-                                    TArrayNameCode[ylength] = sdretop[rs]["NameCode"].ToString().Trim();
+                                    TArrayNameCode[ylength] = generationRows[rs]["NameCode"].ToString().Trim();
                                     XMLsave();
                                 }
                             }
@@ -120,20 +120,20 @@ namespace DaltaVik
                             //同代无父代的人员
                             for (int sdes = eranum + 1; sdes <= eranum2; sdes++)
                             {
-                                sdretop = dtree.Select("zpclassid = " + strzpclassid + " and eranumber =" + sdes.ToString().Trim() + " and (fathercode = '' or fathercode IS NULL)", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
-                                if (sdretop.Length > 0)
+                                generationRows = dtree.Select("zpclassid = " + strzpclassid + " and eranumber =" + sdes.ToString().Trim() + " and (fathercode = '' or fathercode IS NULL)", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
+                                if (generationRows.Length > 0)
                                 {
-                                    for (int rs = 0; rs < sdretop.Length; rs++)
+                                    for (int rs = 0; rs < generationRows.Length; rs++)
                                     {
                                         int ii = Yesyt ? sdes - eranum : sdes - eranum + 1;
-                                        TArrayNameCode[ii] = sdretop[rs]["NameCode"].ToString().Trim();
+                                        TArrayNameCode[ii] = generationRows[rs]["NameCode"].ToString().Trim();
                                         if (Yesyt)
                                         {
-                                            PrintDropChildItem(dtree, dtreeP, sdretop[rs]["namecode"].ToString().Trim(), int.Parse(sdretop[rs]["eranumber"].ToString().Trim()) - eranum + 1, sdretop[rs]["cShows"].ToString());
+                                            PrintDropChildItem(dtree, dtreeP, generationRows[rs]["namecode"].ToString().Trim(), int.Parse(generationRows[rs]["eranumber"].ToString().Trim()) - eranum + 1, generationRows[rs]["cShows"].ToString());
                                         }
                                         else
                                         {
-                                            PrintDropChildItem(dtree, dtreeP, sdretop[rs]["namecode"].ToString().Trim(), int.Parse(sdretop[rs]["eranumber"].ToString().Trim()) - eranum + 2, sdretop[rs]["cShows"].ToString());
+                                            PrintDropChildItem(dtree, dtreeP, generationRows[rs]["namecode"].ToString().Trim(), int.Parse(generationRows[rs]["eranumber"].ToString().Trim()) - eranum + 2, generationRows[rs]["cShows"].ToString());
                                         }
                                     }
                                 }
@@ -143,25 +143,25 @@ namespace DaltaVik
                             List<string> fathercode = DbEngine.GetFieldsList("NameCode", "eranumber >=" + eranum + " and eranumber <" + eranum2, dtree);
                             for (int sdes = eranum + 1; sdes <= eranum2; sdes++)
                             {
-                                sdretop = dtree.Select("zpclassid = " + strzpclassid + " and eranumber =" + sdes.ToString().Trim() + " and fathercode <> ''", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
-                                if (sdretop.Length > 0)
+                                generationRows = dtree.Select("zpclassid = " + strzpclassid + " and eranumber =" + sdes.ToString().Trim() + " and fathercode <> ''", dtree.Columns["printid"].ColumnName + "," + dtree.Columns["PcShows"].ColumnName + " aSC");
+                                if (generationRows.Length > 0)
                                 {
-                                    for (int rs = 0; rs < sdretop.Length; rs++)
+                                    for (int rs = 0; rs < generationRows.Length; rs++)
                                     {
                                         // This person has a father, but the father is not among
                                         // the people shown on this page. The person is drawn as a
                                         // branch root so it is not lost.
-                                        if (fathercode.IndexOf(sdretop[rs]["Fathercode"].ToString()) == -1)
+                                        if (fathercode.IndexOf(generationRows[rs]["Fathercode"].ToString()) == -1)
                                         {
                                             int ii = Yesyt ? sdes - eranum : sdes - eranum + 1;
-                                            TArrayNameCode[ii] = sdretop[rs]["NameCode"].ToString().Trim();
+                                            TArrayNameCode[ii] = generationRows[rs]["NameCode"].ToString().Trim();
                                             if (Yesyt)
                                             {
-                                                PrintDropChildItem(dtree, dtreeP, sdretop[rs]["namecode"].ToString().Trim(), int.Parse(sdretop[rs]["eranumber"].ToString().Trim()) - eranum + 1, sdretop[rs]["cShows"].ToString());
+                                                PrintDropChildItem(dtree, dtreeP, generationRows[rs]["namecode"].ToString().Trim(), int.Parse(generationRows[rs]["eranumber"].ToString().Trim()) - eranum + 1, generationRows[rs]["cShows"].ToString());
                                             }
                                             else
                                             {
-                                                PrintDropChildItem(dtree, dtreeP, sdretop[rs]["namecode"].ToString().Trim(), int.Parse(sdretop[rs]["eranumber"].ToString().Trim()) - eranum + 2, sdretop[rs]["cShows"].ToString());
+                                                PrintDropChildItem(dtree, dtreeP, generationRows[rs]["namecode"].ToString().Trim(), int.Parse(generationRows[rs]["eranumber"].ToString().Trim()) - eranum + 2, generationRows[rs]["cShows"].ToString());
                                             }
                                         }
                                     }
@@ -547,64 +547,64 @@ namespace DaltaVik
                 if (dtpbreak.Rows.Count > 0)
                 {
                     int oldid = int.Parse(dtpbreak.Rows[dtpbreak.Rows.Count - 1]["Id"].ToString());
-                    int TLhs = 0;
+                    int lastMergedColumn = 0;
                     // The scan starts at the third row, so rows 0 and 1 are never treated as
-                    // continuations. ojjo = i - 1 always points at a real earlier row.
+                    // continuations. prevIndex = i - 1 always points at a real earlier row.
                     for (int i = 2; i < dtpbreak.Rows.Count; i++)
                     {
                         int nowid = int.Parse(dtpbreak.Rows[i]["Id"].ToString());
-                        int ucls = 0;
-                        // ucls ends up as the column index of the only non-empty NameCode in this
+                        int singleColumn = 0;
+                        // singleColumn ends up as the column index of the only non-empty NameCode in this
                         // row. It is reset to 0 when a second one appears or when the only one
-                        // sits in column 0. A row with ucls > 0 holds just one person, split off
+                        // sits in column 0. A row with singleColumn > 0 holds just one person, split off
                         // from a branch drawn on an earlier row.
                         for (int ij = 0; ij < rowsnum; ij++)
                         {
-                            if (ucls == 0)
+                            if (singleColumn == 0)
                             {
                                 if (!string.IsNullOrEmpty(dtpbreak.Rows[i]["NameCode" + ij.ToString()].ToString()))
                                 {
-                                    ucls = ij;
+                                    singleColumn = ij;
                                 }
                             }
                             else
                             {
                                 if (!string.IsNullOrEmpty(dtpbreak.Rows[i]["NameCode" + ij.ToString()].ToString()))
                                 {
-                                    TLhs = ucls = 0;
+                                    lastMergedColumn = singleColumn = 0;
                                     break;
                                 }
                             }
                         }
-                        if (ucls > 0)
+                        if (singleColumn > 0)
                         {
                             // A "3" (parallel) or "4" (upward bend) in that column means the
                             // split-off person still hangs on a connector from above. For these
                             // rows the code looks for an earlier row to merge into.
-                            if (dtpbreak.Rows[i]["Line" + ucls.ToString()].ToString().Equals("3") | dtpbreak.Rows[i]["Line" + ucls.ToString()].ToString().Equals("4"))
+                            if (dtpbreak.Rows[i]["Line" + singleColumn.ToString()].ToString().Equals("3") | dtpbreak.Rows[i]["Line" + singleColumn.ToString()].ToString().Equals("4"))
                             {
-                                int ojjo = i - 1;
-                                if (dtpbreak.Rows[ojjo]["Line" + ucls.ToString()].ToString().Equals("3"))
+                                int prevIndex = i - 1;
+                                if (dtpbreak.Rows[prevIndex]["Line" + singleColumn.ToString()].ToString().Equals("3"))
                                 {
                                     // This walks back over the run of "3" lines above, so oldid
                                     // ends on the topmost row of that run, where the merged name
-                                    // will be placed. Nothing stops ojjo at 0, so the row above
+                                    // will be placed. Nothing stops prevIndex at 0, so the row above
                                     // index 0 must not also carry "3" in that column.
-                                    while (dtpbreak.Rows[ojjo]["Line" + ucls.ToString()].ToString().Equals("3"))
+                                    while (dtpbreak.Rows[prevIndex]["Line" + singleColumn.ToString()].ToString().Equals("3"))
                                     {
-                                        oldid = int.Parse(dtpbreak.Rows[ojjo]["Id"].ToString());
-                                        ojjo--;
+                                        oldid = int.Parse(dtpbreak.Rows[prevIndex]["Id"].ToString());
+                                        prevIndex--;
                                         continue;
                                     }
                                 }
-                                else if (delid.IndexOf(dtpbreak.Rows[ojjo]["Id"].ToString()) != -1 & delid.IndexOf(Convert.ToString(oldid + 1)) == -1 & ucls.Equals(TLhs))
+                                else if (delid.IndexOf(dtpbreak.Rows[prevIndex]["Id"].ToString()) != -1 & delid.IndexOf(Convert.ToString(oldid + 1)) == -1 & singleColumn.Equals(lastMergedColumn))
                                 {
                                     //两个同代的页面比较
                                     oldid++;
                                 }
                                 else
                                 {
-                                    TLhs = 0;
+                                    lastMergedColumn = 0;
                                     // Resetting oldid to the last Id makes oldid < nowid false, so
                                     // no merge happens for this row.
                                     oldid = int.Parse(dtpbreak.Rows[dtpbreak.Rows.Count - 1]["Id"].ToString());
@@ -612,13 +612,13 @@ namespace DaltaVik
                             }
                             else
                             {
-                                TLhs = 0;
+                                lastMergedColumn = 0;
                                 oldid = int.Parse(dtpbreak.Rows[dtpbreak.Rows.Count - 1]["Id"].ToString());
                             }
                         }
                         else
                         {
-                            TLhs = 0;
+                            lastMergedColumn = 0;
                             oldid = int.Parse(dtpbreak.Rows[dtpbreak.Rows.Count - 1]["Id"].ToString());
                         }
 
@@ -629,24 +629,24 @@ namespace DaltaVik
                         // updates run.
                         if (oldid < nowid)
                         {
-                            if (dtpbreak.Rows[i]["Line" + ucls.ToString()].ToString().Equals("4"))
+                            if (dtpbreak.Rows[i]["Line" + singleColumn.ToString()].ToString().Equals("4"))
                             {
                                 //回头折线的
-                                sqlSelect = "UPDATE ZpPrintTree Set Line" + ucls.ToString() + "='8',NameCode" + ucls.ToString() + "='" + SqlText(dtpbreak.Rows[i]["NameCode" + ucls.ToString()].ToString()) + "' Where Id =" + oldid + ";";
+                                sqlSelect = "UPDATE ZpPrintTree Set Line" + singleColumn.ToString() + "='8',NameCode" + singleColumn.ToString() + "='" + SqlText(dtpbreak.Rows[i]["NameCode" + singleColumn.ToString()].ToString()) + "' Where Id =" + oldid + ";";
                                 sqlSelectlist.Add(sqlSelect);
 
-                                sqlSelect = "UPDATE ZpPrintTree Set Line" + ucls.ToString() + "='0' Where Id >" + oldid + " and Id <" + nowid + ";";
+                                sqlSelect = "UPDATE ZpPrintTree Set Line" + singleColumn.ToString() + "='0' Where Id >" + oldid + " and Id <" + nowid + ";";
                                 sqlSelectlist.Add(sqlSelect);
                             }
                             else
                             {
                                 //添加多代的直线
-                                sqlSelect = "UPDATE ZpPrintTree Set Line" + ucls.ToString() + "='6',NameCode" + ucls.ToString() + "='" + SqlText(dtpbreak.Rows[i]["NameCode" + ucls.ToString()].ToString()) + "' Where Id =" + oldid + ";";
+                                sqlSelect = "UPDATE ZpPrintTree Set Line" + singleColumn.ToString() + "='6',NameCode" + singleColumn.ToString() + "='" + SqlText(dtpbreak.Rows[i]["NameCode" + singleColumn.ToString()].ToString()) + "' Where Id =" + oldid + ";";
                                 sqlSelectlist.Add(sqlSelect);
                             }
-                            // TLhs remembers the column just merged, so the next row can be
+                            // lastMergedColumn remembers the column just merged, so the next row can be
                             // compared against it in the same-generation branch above.
-                            TLhs = ucls;
+                            lastMergedColumn = singleColumn;
                             delid.Add(nowid.ToString());
                         }
                     }

@@ -775,13 +775,13 @@ namespace DaltaVik
 
 		/// <summary>
 		/// Fills the combo boxes and the print allowance (zpClass), then loads the saved settings
-		/// into the controls (prorerite). The group grid shows only its designer columns.
+		/// into the controls (PropertiesLoad). The group grid shows only its designer columns.
 		/// </summary>
 		private void FormPrintImg_Load(object sender, EventArgs e)
 		{
 			dataGridViewPrintGroup.AutoGenerateColumns = false;
 			zpClass();
-			prorerite();
+			PropertiesLoad();
 		}
 
 		/// <summary>
