@@ -44,18 +44,18 @@ namespace DaltaVik.Tests
         [Fact]
         public void FormToolBringsTheUsersWebGenealogyAndRightsIntoTheLocalFile()
         {
-            AddClass(821, "张氏宗谱", false);
+            AddClass(861, "张氏宗谱", false);
             ClassDrop branch = new ClassDrop();
-            branch.ClassId.Value = 822;
+            branch.ClassId.Value = 862;
             branch.cName.Value = "长房";
-            branch.cParentId.Value = 821;
+            branch.cParentId.Value = 861;
             branch.cOrder.Value = 2;
             branch.cShows.Value = 1;
             branch.EditId.Value = 1;
-            branch.WebId.Value = 821;
+            branch.WebId.Value = 861;
             branch.gDate.Value = DateTime.Now;
             DbReply.UpdateClassDrop(branch, "zp_Class", true, 2, false);
-            DbEngine.Add("[MemberId],[classid],[RoleId],[MaxNumber],[EditId],[gDate]", "'t8-lisi',821,3,3000,1,getdate()", "zp_UserClass", 2, false);
+            DbEngine.Add("[MemberId],[classid],[RoleId],[MaxNumber],[EditId],[gDate]", "'t8-lisi',861,3,3000,1,getdate()", "zp_UserClass", 2, false);
             GlobalParams.Instance.UserMemberId = "t8-lisi";
             GlobalParams.Instance.allclassId = "0";
 
@@ -64,9 +64,9 @@ namespace DaltaVik.Tests
                 f.Show();
                 Ctl<Button>(f, "buttonZpClass").PerformClick();
             }
-            Assert.Equal("长房", DbEngine.GetFieldValue("cName", "classid=822", "zp_class", 2, true));
-            Assert.Equal("张氏宗谱", DbEngine.GetFieldValue("cName", "classid=821", "zp_class", 2, true));
-            Assert.Equal("3000", DbEngine.GetFieldValue("MaxNumber", "MemberId='t8-lisi' and classid=821", "zp_UserClass", 2, true));
+            Assert.Equal("长房", DbEngine.GetFieldValue("cName", "classid=862", "zp_class", 2, true));
+            Assert.Equal("张氏宗谱", DbEngine.GetFieldValue("cName", "classid=861", "zp_class", 2, true));
+            Assert.Equal("3000", DbEngine.GetFieldValue("MaxNumber", "MemberId='t8-lisi' and classid=861", "zp_UserClass", 2, true));
         }
 
         [Fact]
