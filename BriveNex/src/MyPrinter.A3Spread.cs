@@ -43,11 +43,11 @@ namespace BriveNex {
             // because a "公" may be added, and four otherwise. For example, TopMargin 100,
             // FatherFontWidth 20 and BoxMargin 5 with IsObiit give 100 + 100 + 20 = 220.
             float num = ((IsPrintFather.Equals(1) == true) ? (IsObiit ? 
-                ((float) ((TopMargin + (FatherFontWidth * 5f)) + (BoxMargin * 4))) : 
-                ((float) ((TopMargin + (FatherFontWidth * 4f)) + (BoxMargin * 4)))) : ((float) (TopMargin + (BoxMargin * 2))));
+                ((TopMargin + (FatherFontWidth * 5f)) + (BoxMargin * 4)) : 
+                ((TopMargin + (FatherFontWidth * 4f)) + (BoxMargin * 4))) : ((float) (TopMargin + (BoxMargin * 2))));
             // This is the usable column length from the body top down to the bottom margin, less
             // one BoxMargin.
-            float height = ((float) ((PageHeight - num) - BottomMargin)) - BoxMargin;
+            float height = ((PageHeight - num) - BottomMargin) - BoxMargin;
             // The first column starts at the right edge, inside the right margin.
             CurrentY = (PageWidth - RightMargin) - BoxMargin;
             CurrentXY = num;
@@ -58,7 +58,7 @@ namespace BriveNex {
             // This is where text starts in the continuation columns. Without a father heading, it
             // drops by three name widths so the lines sit below the name at the head of the
             // column.
-            float top = IsPrintFather.Equals(1) == true ? (float)(num + NameFontWidth) : (float)(num + (NameFontWidth * 3f + BoxMargin * 2));
+            float top = IsPrintFather.Equals(1) == true ? num + NameFontWidth : num + (NameFontWidth * 3f + BoxMargin * 2);
             // Each pass draws one member, in this order: carry-over text left by the previous
             // page, then the branch heading, generation heading, name, father, notes, spouses,
             // children and grave note.
@@ -93,7 +93,7 @@ namespace BriveNex {
                         CurrentY -= BoxH;
                         // Centres the death text vertically in the column, shifted up by four
                         // father-character widths.
-                        CurrentXY = (float)(num + (height / 2f)) - (FatherFontWidth * 4f);
+                        CurrentXY = num + (height / 2f) - (FatherFontWidth * 4f);
                         // The band of width A3MidlWidth at the page centre is the fold between the
                         // two halves of the sheet. A column that would land there jumps to the
                         // left side of the band. The same test is used at every column step below.
@@ -333,7 +333,7 @@ namespace BriveNex {
                             // The banner is sized for at least four characters. For example,
                             // EraFontWidth 20, three characters and PageBoxMargin 4 give 20*4 + 8
                             // = 88.
-                            float num6 = (str4.Length > 4) ? ((float)((EraFontWidth * str4.Length) + (PageBoxMargin * 2))) : ((float)((EraFontWidth * 4f) + (PageBoxMargin * 2)));
+                            float num6 = (str4.Length > 4) ? ((EraFontWidth * str4.Length) + (PageBoxMargin * 2)) : ((EraFontWidth * 4f) + (PageBoxMargin * 2));
                             g.FillPolygon(brush, new Point[] {
             new Point(num5, (int)((num + 180f))),
             new Point((int)(num5 + (BoxH - (PageBoxMargin * 3.5))), (int)((num + 180f))),
@@ -344,8 +344,8 @@ namespace BriveNex {
             new Point((int)(num5 + (BoxH - (PageBoxMargin * 3.5))), (int)(((num + 180f) + ((PageBoxMargin) + (num6 * 0.95))))),
             new Point(num5, (int)(((num + 180f) + PageBoxMargin) + (num6 * 0.95))),
             new Point((int)((num5 - (PageBoxMargin * 0.75))), (int)((((num + 180f) + (PageBoxMargin * 0.75)) + (num6 * 0.95)))),
-            new Point((int)(num5 - PageBoxMargin), (int)((num + 180f) + (num6 * 0.95))),
-            new Point((int)(num5 - PageBoxMargin), (int)((num + 180f) + PageBoxMargin)),
+            new Point(num5 - PageBoxMargin, (int)((num + 180f) + (num6 * 0.95))),
+            new Point(num5 - PageBoxMargin, (int)((num + 180f) + PageBoxMargin)),
             new Point((int)((num5 - (PageBoxMargin * 0.75))), (int)(((num + 180f) + (PageBoxMargin * 0.25))))
         });
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5, (int)((num + 180f) - (PageBoxMargin * 0.5))), new Point((int)(num5 + (BoxH - (PageBoxMargin * 3.5))), (int)((num + 180f) - (PageBoxMargin * 0.5))));
@@ -355,11 +355,11 @@ namespace BriveNex {
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 + ((BoxH - (PageBoxMargin * 3.5)) + (PageBoxMargin * 1.5))), (int)((num + 180f) + (num6 * 0.95))), new Point((int)(num5 + ((BoxH - (PageBoxMargin * 3.5)) + PageBoxMargin)), (int)(((num + 180f) + (num6 * 0.95)) + PageBoxMargin)));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 + ((BoxH - (PageBoxMargin * 3.5)) + PageBoxMargin)), (int)(((num + 180f) + (num6 * 0.95)) + PageBoxMargin)), new Point((int)(num5 + (BoxH - (PageBoxMargin * 3.5))), (int)(((num + 180f) + (PageBoxMargin * 1.5)) + (num6 * 0.95))));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5, (int)(((num + 180f) + (PageBoxMargin * 1.5)) + (num6 * 0.95))), new Point((int)(num5 + (BoxH - (PageBoxMargin * 3.5))), (int)(((num + 180f) + (PageBoxMargin * 1.5)) + (num6 * 0.95))));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5, (int)(((num + 180f) + (PageBoxMargin * 1.5)) + (num6 * 0.95))), new Point((int)(num5 - PageBoxMargin), (int)(((num + 180f) + PageBoxMargin) + (num6 * 0.95))));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 - PageBoxMargin), (int)(((num + 180f) + PageBoxMargin) + (num6 * 0.95))), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + (num6 * 0.95))));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5, (int)(((num + 180f) + (PageBoxMargin * 1.5)) + (num6 * 0.95))), new Point(num5 - PageBoxMargin, (int)(((num + 180f) + PageBoxMargin) + (num6 * 0.95))));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5 - PageBoxMargin, (int)(((num + 180f) + PageBoxMargin) + (num6 * 0.95))), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + (num6 * 0.95))));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + PageBoxMargin)), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + (num6 * 0.95))));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + PageBoxMargin)), new Point((int)(num5 - PageBoxMargin), (int)(num + 180f)));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 - PageBoxMargin), (int)(num + 180f)), new Point(num5, (int)((num + 180f) - (PageBoxMargin * 0.5))));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(num5 - (PageBoxMargin * 1.5)), (int)((num + 180f) + PageBoxMargin)), new Point(num5 - PageBoxMargin, (int)(num + 180f)));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(num5 - PageBoxMargin, (int)(num + 180f)), new Point(num5, (int)((num + 180f) - (PageBoxMargin * 0.5))));
 
                             GetVar(g, CurrentY + ((BoxH - EraFontWidth) * 0.5f), (float)((num + 180f) + (PageBoxMargin * 1.5)), num6, str4, 
                                 EraFont, Color.White, true, 3);
@@ -390,7 +390,7 @@ namespace BriveNex {
                     }
                     str4 = NewsCode.GetSymbolToNull(str4.TrimEnd().ToString(), SymbolToNull, true);
                     CurrentY -= BoxH;
-                    CurrentXY = (float)(num + BoxMargin);
+                    CurrentXY = num + BoxMargin;
                     if ((CurrentY < ((PageWidth * 0.5) + (A3MidlWidth * 0.5))) && (CurrentY > ((PageWidth * 0.5) - (A3MidlWidth * 0.5)) - TheFontWidth)) {
                         CurrentY = (float)(((PageWidth * 0.5) - (A3MidlWidth * 0.5)) - BoxMargin) - BoxH;
                     }
@@ -466,7 +466,7 @@ namespace BriveNex {
                     // father column at a time, starting from the right edge of this member's
                     // column.
                     if (IsPrintFather.Equals(1) && !string.IsNullOrEmpty(str4)) {
-                        float num7 = (float)((CurrentY + BoxH) - (FatherFontWidth * FontMargin) - BoxMargin);
+                        float num7 = (CurrentY + BoxH) - (FatherFontWidth * FontMargin) - BoxMargin;
                         while (str4.Trim().Length > 0) {
                             float width = IsObiit ? (FatherFontWidth * 5f) + BoxMargin : (FatherFontWidth * 4f) + BoxMargin;
                             str4 = GetVar(g, num7, TopMargin + (BoxMargin * 2f), width, str4, FatherFont, ColorFather, true);

@@ -110,7 +110,7 @@ namespace BriveNex
             float w;
 
             // Text width inside a column after a BoxMargin gap on each side.
-            w = (float)BoxH - BoxMargin * 2;//标签列宽
+            w = BoxH - BoxMargin * 2;//标签列宽
 
             DataRow[] rw;
             // Whole-table snapshots. Both are replaced by filtered selects before they are read.
@@ -192,7 +192,7 @@ namespace BriveNex
                         for (i = 0; i <= BoxNumber; i++)
                         {
                             // The page is reset, so every column restarts at the top line.
-                            CurrentX[i] = (float)CurrentY;
+                            CurrentX[i] = CurrentY;
                         }
                         // With IsDifferent each half of an A3 sheet gets its own page number.
                         if (IsDifferent)
@@ -268,8 +268,8 @@ namespace BriveNex
                                     // loop ends when the rest is blank.
                                     while (ClassDoc.Trim().Length > 0)//如果有内容继续循环
                                     {
-                                        yValue = (float)CurrentY;
-                                        CurrentY = CurrentY + (float)(ClassDocTitleFontWidth * FontSizeParameters * RowMargin);
+                                        yValue = CurrentY;
+                                        CurrentY = CurrentY + ClassDocTitleFontWidth * FontSizeParameters * RowMargin;
                                         ClassDoc = GetVar(g, xValue, yValue, wValue, ClassDoc, ClassDocTitleFont, ColorClassDocTitle, false, 3, false);
                                     }
                                 }
@@ -313,7 +313,7 @@ namespace BriveNex
                                             IsA3FirstBox = false;
                                             for (i = 0; i <= BoxNumber; i++)
                                             {
-                                                CurrentX[i] = (float)CurrentY;
+                                                CurrentX[i] = CurrentY;
                                             }
                                             if (IsDifferent)
                                             {
@@ -336,8 +336,8 @@ namespace BriveNex
                                             // text is used up.
                                             StrClassDoc = "";
                                             xValue = LeftPoint + BoxMargin;
-                                            yValue = (float)CurrentY;
-                                            CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                            yValue = CurrentY;
+                                            CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                             ClassDoc = GetVar(g, xValue, yValue, wValue, ClassDoc, ClassDocFont, ColorClassDoc, IsVertical, 0, false);
                                         }
                                         else
@@ -349,8 +349,8 @@ namespace BriveNex
                                     {
                                         StrClassDoc = "";
                                         xValue = LeftPoint + BoxMargin;
-                                        yValue = (float)CurrentY;
-                                        CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                        yValue = CurrentY;
+                                        CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                         ClassDoc = GetVar(g, xValue, yValue, wValue, ClassDoc, ClassDocFont, ColorClassDoc, IsVertical, 0, false);
                                     }
                                 }
@@ -385,7 +385,7 @@ namespace BriveNex
                                         IsA3FirstBox = false;
                                         for (i = 0; i <= BoxNumber; i++)
                                         {
-                                            CurrentX[i] = (float)CurrentY;
+                                            CurrentX[i] = CurrentY;
                                         }
                                         if (IsDifferent)
                                         {
@@ -421,7 +421,7 @@ namespace BriveNex
                                     g.DrawLine(new Pen(ColorLineFrame, LatticeLineWidth), new Point(LeftPoint, (int)CurrentY), new Point(RightPoint, (int)CurrentY));
                                     for (i = 0; i <= BoxNumber; i++)
                                     {
-                                        CurrentX[i] = (float)(CurrentY + BoxMargin * 2);
+                                        CurrentX[i] = CurrentY + BoxMargin * 2;
                                         StartX[i] = (int)CurrentX[i];
                                         EndX[i] = (int)CurrentX[i];
                                     }
@@ -487,7 +487,7 @@ namespace BriveNex
                                 IsA3FirstBox = false;
                                 for (i = 0; i <= BoxNumber; i++)
                                 {
-                                    CurrentX[i] = (float)CurrentY;
+                                    CurrentX[i] = CurrentY;
                                 }
                                 if (IsDifferent)
                                 {
@@ -543,11 +543,11 @@ namespace BriveNex
                             {
                                 // A thick black bar one column wide, with the generation text
                                 // drawn over it in white.
-                                g.DrawLine(new Pen(Color.Black, (float)((ImgEraFontWidth * FontSizeParameters) + BoxMargin * 2)), new Point((int)(CurrentXY + ((jj - 1) * BoxH)), (int)(CurrentY + (ImgEraFontWidth * 0.45) + BoxMargin)), new Point((int)(CurrentXY + (jj * BoxH)) - BoxMargin * 2, (int)(CurrentY + (ImgEraFontWidth * 0.45) + BoxMargin)));
-                                GetVar(g, CurrentXY + ((jj - 1) * BoxH), (float)(CurrentY + BoxMargin), w, eraText, ImgEraFont, Color.White, false, 3, false, 0.8);
+                                g.DrawLine(new Pen(Color.Black, (ImgEraFontWidth * FontSizeParameters) + BoxMargin * 2), new Point((int)(CurrentXY + ((jj - 1) * BoxH)), (int)(CurrentY + (ImgEraFontWidth * 0.45) + BoxMargin)), new Point((int)(CurrentXY + (jj * BoxH)) - BoxMargin * 2, (int)(CurrentY + (ImgEraFontWidth * 0.45) + BoxMargin)));
+                                GetVar(g, CurrentXY + ((jj - 1) * BoxH), CurrentY + BoxMargin, w, eraText, ImgEraFont, Color.White, false, 3, false, 0.8);
                             }
                             // Each column's text starts below the generation band.
-                            CurrentX[jj] = (float)((CurrentY + EraFontWidth) + BoxMargin * 3);
+                            CurrentX[jj] = (CurrentY + EraFontWidth) + BoxMargin * 3;
                             StartX[jj] = (int)(CurrentY + EraFontWidth) + BoxMargin * 3;
                         }
                     }
@@ -570,7 +570,7 @@ namespace BriveNex
                             {
                                 while (strMemo.Trim().Length > 0) //如果有内容继续循环
                                 {
-                                    CurrentX[jk] = CurrentX[jk] + (float)FatherFontWidth;
+                                    CurrentX[jk] = CurrentX[jk] + FatherFontWidth;
                                     // A father line is held back when it would leave no room for
                                     // the name under it.
                                     if (CurrentX[jk] > (BottomPoint - NameFontWidth - BoxMargin))
@@ -586,7 +586,7 @@ namespace BriveNex
                                     else
                                     {
                                         Arrayfather[jk] = "";
-                                        strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - FatherFontWidth), BoxH, strMemo, FatherFont, ColorFather, false, 1);
+                                        strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, CurrentX[jk] - FatherFontWidth, BoxH, strMemo, FatherFont, ColorFather, false, 1);
                                     }//老father打印未超标完成
                                 }
                             }
@@ -600,7 +600,7 @@ namespace BriveNex
                             strMemo = Arrayname[jk].TrimEnd();
                             if (!string.IsNullOrEmpty(strMemo))
                             {
-                                CurrentX[jk] = CurrentX[jk] + (float)NameFontWidth;
+                                CurrentX[jk] = CurrentX[jk] + NameFontWidth;
                                 // A name is never split: it either fits whole or waits for the
                                 // next page.
                                 if (CurrentX[jk] > BottomPoint)//如果超标
@@ -647,7 +647,7 @@ namespace BriveNex
                                     Arrayname[jk] = "";
                                     ArrayNameCode[jk] = "";
                                     ArrayFatherCode[jk] = "";
-                                    textRect = new RectangleF(CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - NameFontWidth), w, NameFontWidth);
+                                    textRect = new RectangleF(CurrentXY + (jk - 1) * BoxH, CurrentX[jk] - NameFontWidth, w, NameFontWidth);
                                     strMemo = JSFont > 0 ? NewsCode.GetJSFont(strMemo, JSFont) : strMemo;
                                     g.DrawString(strMemo.TrimEnd(), NameFont, new SolidBrush(ColorName), textRect, fm99);
                                 }//老name打印未超行
@@ -664,7 +664,7 @@ namespace BriveNex
                             {
                                 while (strMemo.Trim().Length > 0) //如果有内容继续循环
                                 {
-                                    CurrentX[jk] = CurrentX[jk] + (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                                    CurrentX[jk] = CurrentX[jk] + TheFontWidth * FontSizeParameters * RowMargin;
                                     if (CurrentX[jk] > BottomPoint)//如果超标记住
                                     {
                                         Arraynamememo[jk] = strMemo.TrimEnd();
@@ -675,7 +675,7 @@ namespace BriveNex
                                     else
                                     {
                                         Arraynamememo[jk] = "";//没超标
-                                        strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - TheFontWidth * FontSizeParameters * RowMargin), BoxH, strMemo, TheFont, ColorThe, false);
+                                        strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, CurrentX[jk] - TheFontWidth * FontSizeParameters * RowMargin, BoxH, strMemo, TheFont, ColorThe, false);
                                     }
                                 }
                             }
@@ -718,7 +718,7 @@ namespace BriveNex
                                 {
                                     while (strMemo.Trim().Length > 0) //如果有内容继续循环
                                     {
-                                        CurrentX[jk] = CurrentX[jk] + (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                                        CurrentX[jk] = CurrentX[jk] + MemoFontWidth * FontSizeParameters * RowMargin;
                                         if (CurrentX[jk] > BottomPoint) //如果超标记住
                                         {
                                             Arrayzupumemo[jk] = strMemo.TrimEnd();
@@ -729,7 +729,7 @@ namespace BriveNex
                                         else
                                         {
                                             Arrayzupumemo[jk] = "";
-                                            strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, (float)(CurrentX[jk] - MemoFontWidth * FontSizeParameters * RowMargin), BoxH, strMemo, MemoFont, ColorMemo, false);
+                                            strMemo = GetVar(g, CurrentXY + (jk - 1) * BoxH, CurrentX[jk] - MemoFontWidth * FontSizeParameters * RowMargin, BoxH, strMemo, MemoFont, ColorMemo, false);
                                         }
                                     }
                                 }
@@ -764,7 +764,7 @@ namespace BriveNex
                             IsA3FirstBox = false;
                             for (i = 0; i <= BoxNumber; i++)
                             {
-                                CurrentX[i] = (float)CurrentY;
+                                CurrentX[i] = CurrentY;
                             }
                             if (IsDifferent)
                             {
@@ -848,7 +848,7 @@ namespace BriveNex
                                                 IsA3FirstBox = false;
                                                 for (i = 0; i <= BoxNumber; i++)
                                                 {
-                                                    CurrentX[i] = (float)CurrentY;
+                                                    CurrentX[i] = CurrentY;
                                                 }
                                                 if (IsDifferent)
                                                 {
@@ -911,7 +911,7 @@ namespace BriveNex
                                                     IsA3FirstBox = false;
                                                     for (i = 0; i <= BoxNumber; i++)
                                                     {
-                                                        CurrentX[i] = (float)CurrentY;
+                                                        CurrentX[i] = CurrentY;
                                                     }
                                                     if (IsDifferent)
                                                     {
@@ -1002,7 +1002,7 @@ namespace BriveNex
                                                 if (NowText.Trim().Length > 0) //如果有内容继续循环
                                                 {
 
-                                                    CurrentX[ll] = CurrentX[ll] + (float)FatherFontWidth;
+                                                    CurrentX[ll] = CurrentX[ll] + FatherFontWidth;
                                                     // Same rule as for leftover fathers: leave room for
                                                     // the name below it.
                                                     if (CurrentX[ll] > (BottomPoint - NameFontWidth - BoxMargin))//判换行
@@ -1030,7 +1030,7 @@ namespace BriveNex
                                                             IsA3FirstBox = false;
                                                             for (i = 0; i <= BoxNumber; i++)
                                                             {
-                                                                CurrentX[i] = (float)CurrentY;
+                                                                CurrentX[i] = CurrentY;
                                                             }
                                                             if (IsDifferent)
                                                             {
@@ -1064,11 +1064,11 @@ namespace BriveNex
                                                         ArrayFatherCode[ll] = "";
                                                         if (IsPrintFather.Equals(1))
                                                         {
-                                                            GetVar(g, CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - FatherFontWidth), BoxH, NowText, FatherFont, ColorFather, false, 1);
+                                                            GetVar(g, CurrentXY + (ll - 1) * BoxH, CurrentX[ll] - FatherFontWidth, BoxH, NowText, FatherFont, ColorFather, false, 1);
                                                         }
                                                         else
                                                         {
-                                                            CurrentX[ll] = CurrentX[ll] - (float)FatherFontWidth;
+                                                            CurrentX[ll] = CurrentX[ll] - FatherFontWidth;
                                                             NowText = "";
                                                         }
                                                     }
@@ -1087,7 +1087,7 @@ namespace BriveNex
                                                 if (IsObiitZP && rw[0]["IsObiit"].ToString().Equals("1") && rw[0]["PId"].ToString().Equals("1") && !(NowText.TrimEnd().Substring(NowText.TrimEnd().Length - 1, 1).Equals("公")) && !(NowText.Equals("▽")))
                                                     NowText += "公";
                                                 //打印名
-                                                CurrentX[ll] = CurrentX[ll] + (float)NameFontWidth;
+                                                CurrentX[ll] = CurrentX[ll] + NameFontWidth;
                                                 // A name that does not fit is stored whole, with its
                                                 // codes, for the next page.
                                                 if (CurrentX[ll] > BottomPoint)
@@ -1133,7 +1133,7 @@ namespace BriveNex
                                                     Arrayname[ll] = "";
                                                     ArrayNameCode[ll] = "";
                                                     ArrayFatherCode[ll] = "";
-                                                    textRect = new RectangleF(CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - NameFontWidth), w, NameFontWidth);
+                                                    textRect = new RectangleF(CurrentXY + (ll - 1) * BoxH, CurrentX[ll] - NameFontWidth, w, NameFontWidth);
                                                     NowText = JSFont > 0 ? NewsCode.GetJSFont(NowText, JSFont) : NowText;
                                                     g.DrawString(NowText.TrimEnd(), NameFont, new SolidBrush(ColorName), textRect, fm99);
 
@@ -1149,7 +1149,7 @@ namespace BriveNex
                                                 //打印备注
                                                 while (NowText.Trim().Length > 0)//如果有内容继续循环
                                                 {
-                                                    CurrentX[ll] = CurrentX[ll] + (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                                                    CurrentX[ll] = CurrentX[ll] + TheFontWidth * FontSizeParameters * RowMargin;
                                                     // The note is deferred entirely when the name itself
                                                     // was deferred, so it never prints above its name.
                                                     if (CurrentX[ll] > BottomPoint || !string.IsNullOrEmpty(Arrayname[ll]))//如果超标记住
@@ -1164,7 +1164,7 @@ namespace BriveNex
 
                                                         //打印备注
                                                         Arraynamememo[ll] = "";
-                                                        NowText = GetVar(g, CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - TheFontWidth * FontSizeParameters * RowMargin), BoxH, NowText, TheFont, ColorThe, false);
+                                                        NowText = GetVar(g, CurrentXY + (ll - 1) * BoxH, CurrentX[ll] - TheFontWidth * FontSizeParameters * RowMargin, BoxH, NowText, TheFont, ColorThe, false);
                                                     }
                                                 }
                                             }//打印备注完成   
@@ -1256,7 +1256,7 @@ namespace BriveNex
                                                 //打印备注
                                                 while (NowText.Trim().Length > 0)//如果有内容继续循环
                                                 {
-                                                    CurrentX[ll] = CurrentX[ll] + (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                                                    CurrentX[ll] = CurrentX[ll] + MemoFontWidth * FontSizeParameters * RowMargin;
                                                     // Occupation is deferred when anything earlier in
                                                     // the column is still pending, so the order of the
                                                     // parts holds across pages.
@@ -1271,7 +1271,7 @@ namespace BriveNex
                                                     else
                                                     {
                                                         Arrayzupumemo[ll] = "";
-                                                        NowText = GetVar(g, CurrentXY + (ll - 1) * BoxH, (float)(CurrentX[ll] - MemoFontWidth * FontSizeParameters * RowMargin), BoxH, NowText, MemoFont, ColorMemo, false);
+                                                        NowText = GetVar(g, CurrentXY + (ll - 1) * BoxH, CurrentX[ll] - MemoFontWidth * FontSizeParameters * RowMargin, BoxH, NowText, MemoFont, ColorMemo, false);
                                                     }
                                                 }
                                             }                                           
@@ -1321,7 +1321,7 @@ namespace BriveNex
                                     IsA3FirstBox = false;
                                     for (i = 0; i <= BoxNumber; i++)
                                     {
-                                        CurrentX[i] = (float)CurrentY;
+                                        CurrentX[i] = CurrentY;
                                     }
                                     if (IsDifferent)
                                     {

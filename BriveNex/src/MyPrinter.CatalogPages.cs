@@ -60,9 +60,9 @@ namespace BriveNex
                     while (strCatalog.Trim().Length > 0)
                     {
                         strCatalog = GetVar(g, CurrentXY, CurrentY, RightPoint - LeftPoint - BoxMargin * 4, strCatalog, CatalogTitleFont, ColorCatalogTitle, false, 3, false, TitleFontMargin);
-                        CurrentY = CurrentY + (float)(CatalogTitleFontWidth * FontSizeParameters * RowMargin);///行距
+                        CurrentY = CurrentY + CatalogTitleFontWidth * FontSizeParameters * RowMargin;///行距
                     }
-                    CurrentY = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);
+                    CurrentY = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin;
                 }
             }
 
@@ -81,7 +81,7 @@ namespace BriveNex
                 Font catalogFont = IsFather ? Catalog2TitleFont : CatalogFont;
                 Color catalogColor = IsFather ? ColorCatalog2Title : ColorCatalog;
                 float catalogFontWidth = IsFather ? Catalog2TitleFontWidth : CatalogFontWidth;
-                float rowHeight = (float)(catalogFontWidth * FontSizeParameters * RowMargin);
+                float rowHeight = catalogFontWidth * FontSizeParameters * RowMargin;
 
                 if (CurrentY + rowHeight > BottomPoint)  ///换页
                 {
@@ -117,7 +117,7 @@ namespace BriveNex
                 {
                     xStart = xStart + cOrder * CatalogRetractionWidth;
                 }
-                float charWidth = (float)(catalogFontWidth * FontMargin);
+                float charWidth = catalogFontWidth * FontMargin;
                 bool IsPageCode = !string.IsNullOrEmpty(strPageCode) && !strPageCode.Equals("0");
                 float pageCodeWidth = IsPageCode ? GetBoxWidth(strPageCode, charWidth) + charWidth : 0;
 

@@ -81,11 +81,11 @@ namespace BriveNex
             // the width left from yn to the right box edge, and notes, spouses and children wrap
             // inside it.
             float yn = CurrentX + NameFontWidth * 3;
-            float zn = (float)(PageWidth - RightMargin - BoxMargin - CurrentX - NameFontWidth * 3);
+            float zn = PageWidth - RightMargin - BoxMargin - CurrentX - NameFontWidth * 3;
 
             // A cursor carried over from an earlier call is kept only if it lies strictly inside
             // the printable band. Otherwise the page starts at the top of the band.
-            CurrentXY = (CurrentXY > StartXY && CurrentXY < EndXY) ? (CurrentXY + BoxMargin) : (float)(StartXY + BoxMargin);
+            CurrentXY = (CurrentXY > StartXY && CurrentXY < EndXY) ? (CurrentXY + BoxMargin) : StartXY + BoxMargin;
             #endregion
 
             DataRow[] drp = dtp.Select("");    // 取得 throne_person 表每一行
@@ -143,7 +143,7 @@ namespace BriveNex
                     Aname = strText;
                     while (strText.Trim().Length > 0)
                     {
-                        CurrentXY += (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                        CurrentXY += TheFontWidth * FontSizeParameters * RowMargin;
                         // Checks whether the line just reserved, minus its spacing, still fits
                         // above EndXY. If it does not, the rest of the note is kept in
                         // Arraynamememo[1] and TempX flags that a page break is needed.
@@ -156,7 +156,7 @@ namespace BriveNex
                         else
                         {
                             Arraynamememo[1] = "";
-                            strText = GetVar(g, yn + BoxMargin, (float)(CurrentXY - TheFontWidth * FontSizeParameters * RowMargin), zn, strText, TheFont, ColorThe, false);
+                            strText = GetVar(g, yn + BoxMargin, CurrentXY - TheFontWidth * FontSizeParameters * RowMargin, zn, strText, TheFont, ColorThe, false);
                         }
                     }
                 }
@@ -194,7 +194,7 @@ namespace BriveNex
                         Aname = strText;
                         while (strText.Trim().Length > 0)
                         {
-                            CurrentXY += (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                            CurrentXY += MemoFontWidth * FontSizeParameters * RowMargin;
                             if (CurrentXY - MemoFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters)) > EndXY)
                             {
                                 Arrayzupumemo[1] = strText;
@@ -204,7 +204,7 @@ namespace BriveNex
                             else
                             {
                                 Arrayzupumemo[1] = "";
-                                strText = GetVar(g, yn + BoxMargin, (float)(CurrentXY - MemoFontWidth * FontSizeParameters * RowMargin), zn, strText, MemoFont, ColorMemo, false);
+                                strText = GetVar(g, yn + BoxMargin, CurrentXY - MemoFontWidth * FontSizeParameters * RowMargin, zn, strText, MemoFont, ColorMemo, false);
                             }
                         }
                     }
@@ -250,7 +250,7 @@ namespace BriveNex
                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentX, (int)CurrentXY), new Point((int)CurrentX, (int)StartXY));
                             // 右边名字段单边线
                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)yn, (int)CurrentXY), new Point((int)yn, (int)StartXY));
-                            g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point((int)(PageWidth - RightMargin - BoxMargin), (int)CurrentXY)); //middle-bottom
+                            g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point(PageWidth - RightMargin - BoxMargin, (int)CurrentXY)); //middle-bottom
                         }
                     }
                 }
@@ -358,18 +358,18 @@ namespace BriveNex
                     brEra = string.IsNullOrEmpty(brEra) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : brEra;
                     if (!string.IsNullOrEmpty(brEra))
                     {
-                        CurrentXY += (float)(EraFontWidth * FontSizeParameters + BoxMargin * 5);
+                        CurrentXY += EraFontWidth * FontSizeParameters + BoxMargin * 5;
                         // The heading must fit together with the following name row. That row is
                         // one name character tall, or two when the name is longer than three
                         // characters, or as tall as the portrait if that is larger.
-                        TempBrThen = (float)(CurrentXY + NameFontWidth);
+                        TempBrThen = CurrentXY + NameFontWidth;
                         if (dtZJ.Rows[i]["name"].ToString().Length > 3)
-                            TempBrThen = (float)(CurrentXY + NameFontWidth * 2);
+                            TempBrThen = CurrentXY + NameFontWidth * 2;
                         if (PrintModePageCode)
                             TempBrThen += BoxMargin;
                         // ImgDrawLenth 图片宽和姓名字长意义不同，取较大者
                         if (ImgDrawLenth > 0)
-                            TempBrThen = (TempBrThen > (CurrentXY + ImgDrawLenth)) ? TempBrThen : (float)(CurrentXY + ImgDrawLenth);
+                            TempBrThen = (TempBrThen > (CurrentXY + ImgDrawLenth)) ? TempBrThen : CurrentXY + ImgDrawLenth;
                         // 分页控制
                         if (TempBrThen > EndXY)
                         {
@@ -382,12 +382,12 @@ namespace BriveNex
                             return true;
                         }
                         // 换行打印
-                        GetVar(g, (float)CurrentY, (float)(CurrentXY - EraFontWidth * FontSizeParameters - BoxMargin * 2), printableWidth, brEra, EraFont, ColorEra, false, 3);
+                        GetVar(g, CurrentY, CurrentXY - EraFontWidth * FontSizeParameters - BoxMargin * 2, printableWidth, brEra, EraFont, ColorEra, false, 3);
                     }
                     if ((PrintMode.Equals(19)) || (PrintMode.Equals(20)))
                     {
                         // 左--右父子名变化横隔线                        
-                        g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point((int)(PageWidth - RightMargin - BoxMargin), (int)CurrentXY));
+                        g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point(PageWidth - RightMargin - BoxMargin, (int)CurrentXY));
                     }
                 } // First Era
                 #endregion  // "打印世排"
@@ -405,15 +405,15 @@ namespace BriveNex
 
                     //打印左右二边横隔线判断
                     Y18 = CurrentXY;
-                    TempBrThen = (float)(CurrentXY + NameFontWidth);
+                    TempBrThen = CurrentXY + NameFontWidth;
                     if (strText.Length > 3)
                     {
-                        TempBrThen = (float)(CurrentXY + NameFontWidth * 2);
+                        TempBrThen = CurrentXY + NameFontWidth * 2;
                     }
                     if (ImgDrawLenth > 0)
                     {
                         // ImgDrawLenth 图片宽和姓名字长意义不同，取较大者
-                        TempBrThen = (TempBrThen > (CurrentXY + ImgDrawLenth)) ? TempBrThen : (float)(CurrentXY + ImgDrawLenth);
+                        TempBrThen = (TempBrThen > (CurrentXY + ImgDrawLenth)) ? TempBrThen : CurrentXY + ImgDrawLenth;
                     }
                     // 继续换行控制
                     if (TempBrThen > EndXY)
@@ -485,15 +485,15 @@ namespace BriveNex
                     }
 
                     //  取得当前打印坐标Y插值
-                    TempBrThen = (float)CurrentXY;
+                    TempBrThen = CurrentXY;
                     #region "名字打印"
                     // 名字打印
                     while (strText.Trim().Length > 0)
                     {
                         // The name column is three name characters wide. TempBrThen moves down one
                         // name line for each wrapped piece.
-                        strText = GetVar(g, CurrentX, TempBrThen, (float)(NameFontWidth * FontSizeParameters * 3 + BoxMargin * 2), strText, NameFont, ColorName, false, 3, false, FontSizeParameters);
-                        TempBrThen = TempBrThen + (float)NameFontWidth;
+                        strText = GetVar(g, CurrentX, TempBrThen, NameFontWidth * FontSizeParameters * 3 + BoxMargin * 2, strText, NameFont, ColorName, false, 3, false, FontSizeParameters);
+                        TempBrThen = TempBrThen + NameFontWidth;
                     }
                     #endregion
 
@@ -525,11 +525,11 @@ namespace BriveNex
                     #region "父名打印"
                     if (IsPrintFather.Equals(1) && !string.IsNullOrEmpty(strText))
                     {
-                        Y20 = (float)CurrentXY;
+                        Y20 = CurrentXY;
                         while (strText.Trim().Length > 0)
                         {
-                            strText = GetVar(g, (float)CurrentY + BoxMargin, Y20, (float)(FatherFontWidth * FontSizeParameters * 4 + BoxMargin * 2), strText, FatherFont, ColorFather, false, 2, true, FontSizeParameters);
-                            Y20 = Y20 + (float)FatherFontWidth;
+                            strText = GetVar(g, CurrentY + BoxMargin, Y20, FatherFontWidth * FontSizeParameters * 4 + BoxMargin * 2, strText, FatherFont, ColorFather, false, 2, true, FontSizeParameters);
+                            Y20 = Y20 + FatherFontWidth;
                         }
                         // 续谱页码打印
                         if (PrintModePageCode && !namecodejson.Equals(dtZJ.Rows[i]["Father"].ToString()))
@@ -563,11 +563,11 @@ namespace BriveNex
                 {
                     while (strText.Trim().Length > 0)
                     {
-                        CurrentXY += (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                        CurrentXY += TheFontWidth * FontSizeParameters * RowMargin;
                         // Each note line uses up part of the portrait height. Once ImgDrawLenth
                         // runs out, IntPrintLenth is zeroed and the notes use the full width
                         // again.
-                        ImgDrawLenth -= (float)(TheFontWidth * FontSizeParameters + BoxMargin);
+                        ImgDrawLenth -= TheFontWidth * FontSizeParameters + BoxMargin;
                         // Unlike the carry-over check, this test uses the raw advanced cursor.
                         // TempX stays set so that the page breaks after this person.
                         if (CurrentXY > EndXY)
@@ -580,7 +580,7 @@ namespace BriveNex
                         {
                             Arraynamememo[1] = "";
                             IntPrintLenth = ((ImgDrawLenth + (TheFontWidth * FontSizeParameters + BoxMargin)) > 0) ? IntPrintLenth : 0;
-                            strText = GetVar(g, yn + BoxMargin, (float)(CurrentXY - TheFontWidth * FontSizeParameters * RowMargin), (zn - IntPrintLenth), strText, TheFont, ColorThe, false);
+                            strText = GetVar(g, yn + BoxMargin, CurrentXY - TheFontWidth * FontSizeParameters * RowMargin, (zn - IntPrintLenth), strText, TheFont, ColorThe, false);
                         }
                     }
                 }
@@ -635,8 +635,8 @@ namespace BriveNex
                 {
                     while (strText.Trim().Length > 0)
                     {
-                        CurrentXY += (float)(MemoFontWidth * FontSizeParameters * RowMargin);
-                        ImgDrawLenth -= (float)(MemoFontWidth * FontSizeParameters + BoxMargin);
+                        CurrentXY += MemoFontWidth * FontSizeParameters * RowMargin;
+                        ImgDrawLenth -= MemoFontWidth * FontSizeParameters + BoxMargin;
                         // The burial note is held back whenever child text is still pending. This
                         // keeps it after the children on the next page.
                         if (CurrentXY > EndXY || !(string.IsNullOrEmpty(ArrayChilNA[1] + ArrayChilA[1] + ArrayChilNB[1] + ArrayChilB[1] + ArrayChilF[1] + ArrayChilN[1] + ArrayChilP[1])))
@@ -649,7 +649,7 @@ namespace BriveNex
                         {
                             Arrayzupumemo[1] = "";
                             IntPrintLenth = ((ImgDrawLenth + (MemoFontWidth * FontSizeParameters * RowMargin)) > 0) ? IntPrintLenth : 0;
-                            strText = GetVar(g, yn + BoxMargin, (float)(CurrentXY - MemoFontWidth * FontSizeParameters * RowMargin), (zn - IntPrintLenth), strText, MemoFont, ColorMemo, false);
+                            strText = GetVar(g, yn + BoxMargin, CurrentXY - MemoFontWidth * FontSizeParameters * RowMargin, (zn - IntPrintLenth), strText, MemoFont, ColorMemo, false);
                         }
                     }
                 }
@@ -681,7 +681,7 @@ namespace BriveNex
                 #endregion
 
                 // 比较图片式直线间距离 
-                CurrentXY = (ImgDrawLenth > 0) ? (float)(CurrentXY + ImgDrawLenth) : CurrentXY;
+                CurrentXY = (ImgDrawLenth > 0) ? CurrentXY + ImgDrawLenth : CurrentXY;
                 ImgDrawLenth = 0;
                 IntPrintLenth = 0;
                 CurrentXY = (TempBrThen > CurrentXY) ? TempBrThen : CurrentXY;
@@ -704,7 +704,7 @@ namespace BriveNex
                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentX, (int)CurrentXY), new Point((int)CurrentX, (int)Y18));
                             // 右边名字段单边线
                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)yn, (int)CurrentXY), new Point((int)yn, (int)Y18));
-                            g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point((int)(PageWidth - RightMargin - BoxMargin), (int)CurrentXY));
+                            g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentY, (int)CurrentXY), new Point(PageWidth - RightMargin - BoxMargin, (int)CurrentXY));
                         }
                     }
                 }

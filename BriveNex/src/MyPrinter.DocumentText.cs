@@ -36,7 +36,7 @@ namespace BriveNex
 			{
 				// On an A3 spread each half is half the page width less half the middle gutter.
 				// The pitch is therefore taken from that half, not from the whole box.
-				columnWidth = (double)((PageWidth * 0.5 - A3MidlWidth * 0.5 - LeftMargin - PageBoxMargin * 2) / DocColumnNumber);
+				columnWidth = (PageWidth * 0.5 - A3MidlWidth * 0.5 - LeftMargin - PageBoxMargin * 2) / DocColumnNumber;
 				if (IsRightPage)
 				{
 					// The right half of an A3 spread starts just past the gutter. The left half
@@ -81,7 +81,7 @@ namespace BriveNex
 			{
 				// The bar between the two halves is never narrower than twice BoxMargin. Each half
 				// is then (box width minus bar) / 2; for example (600 - 20) / 2 = 290.
-				DoubleBarWidth = (float)((DoubleBarWidth < BoxMargin * 2) ? (BoxMargin * 2) : DoubleBarWidth);
+				DoubleBarWidth = (DoubleBarWidth < BoxMargin * 2) ? (BoxMargin * 2) : DoubleBarWidth;
 				boxWidth = (float)((RightPoint - LeftPoint - DoubleBarWidth) * 0.5);
 			}
 			if (BoxStyle.Equals(9))
@@ -167,8 +167,8 @@ namespace BriveNex
 							StartXY = (float)((double)StartXY - indentWidth);
 						}
 					}
-					yValue = (float)StartY;
-					xValue = (float)StartXY;
+					yValue = StartY;
+					xValue = StartXY;
 					// Prints one wrapped line per pass. GetVar returns the text that did not fit,
 					// and the loop ends when only whitespace is left.
 					while (pendingText.Trim().Length > 0)
@@ -291,11 +291,11 @@ namespace BriveNex
 									{
 										if (IsVertical)
 										{
-											StartY = (float)((double)TopPoint + (double)PartLeft + (double)DocBoxMargin - indentWidth);
+											StartY = (float)((double)TopPoint + PartLeft + DocBoxMargin - indentWidth);
 										}
 										else
 										{
-											StartXY = (float)((double)LeftPoint + (double)PartLeft + (double)DocBoxMargin - indentWidth);
+											StartXY = (float)((double)LeftPoint + PartLeft + DocBoxMargin - indentWidth);
 										}
 									}
 									// With per-document numbering, each A3 half counts as its own
@@ -320,7 +320,7 @@ namespace BriveNex
 						else
 						{
 							StrTextVar = string.Empty;
-							wValue = (float)CurrentW;
+							wValue = CurrentW;
 							// A newline at index 1 marks the start of a paragraph, so the
 							// first-line indent and the before/after gap are applied only there.
 							if (pendingText.IndexOf("\n") == 1)
@@ -402,11 +402,11 @@ namespace BriveNex
 							pendingText = GetVar(g, xValue, yValue, wValue, pendingText, DocFont, ColorDocFont, IsVertical, DocAlign, false, FontMarginParameters + DocFontMargin);
 							if (IsVertical)
 							{
-								yValue = (float)StartY;
+								yValue = StartY;
 							}
 							else
 							{
-								xValue = (float)StartXY;
+								xValue = StartXY;
 							}
 						}
 					}
@@ -779,7 +779,7 @@ namespace BriveNex
 				// check.
 				if (!StrDocId.Equals(dtText.Rows[_count]["DocId"].ToString()))
 				{
-					titleSpace = (float)(pairFontHeight + EndBoxMargin);
+					titleSpace = pairFontHeight + EndBoxMargin;
 				}
 				// The header is built once per document per page half. needTitle is set again
 				// after each page or half change.
@@ -891,11 +891,11 @@ namespace BriveNex
 							{
 								if (IsVertical)
 								{
-									StartY = (float)((double)TopPoint + (double)PartLeft + (double)DocBoxMargin - indentWidth);
+									StartY = (float)((double)TopPoint + PartLeft + DocBoxMargin - indentWidth);
 								}
 								else
 								{
-									StartXY = (float)((double)LeftPoint + (double)PartLeft + (double)DocBoxMargin - indentWidth);
+									StartXY = (float)((double)LeftPoint + PartLeft + DocBoxMargin - indentWidth);
 								}
 							}
 							if (IsDifferent)
@@ -1213,17 +1213,17 @@ namespace BriveNex
 						{
 							if ((double)imageHeight > (double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0)
 							{
-								imageWidth = (float)(((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0) * (double)(imageWidth / (float)imageHeight));
+								imageWidth = (float)(((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0) * (double)(imageWidth / imageHeight));
 								imageHeight = (float)((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0);
 							}
 							if (position.Equals(2) && (double)(yValue + imageHeight) + DocBoxMargin > (double)EndY)
 							{
-								imageWidth = (float)(((double)(BottomPoint - yValue) - DocBoxMargin) * (double)(imageWidth / (float)imageHeight));
+								imageWidth = (float)(((double)(BottomPoint - yValue) - DocBoxMargin) * (double)(imageWidth / imageHeight));
 								imageHeight = (float)((double)(BottomPoint - yValue) - DocBoxMargin);
 							}
 							if (position.Equals(1) && (double)imageHeight > (double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0 - PartTop)
 							{
-								imageWidth = (float)(((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0 - PartTop) * (double)(imageWidth / (float)imageHeight));
+								imageWidth = (float)(((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0 - PartTop) * (double)(imageWidth / imageHeight));
 								imageHeight = (float)((double)(BottomPoint - TopPoint) - DocBoxMargin * 2.0 - PartTop);
 							}
 						}
@@ -1236,16 +1236,16 @@ namespace BriveNex
 							{
 								if (IsRightPage)
 								{
-									IsChangeNewPage = (xValue - imageWidth < (float)EndY);
+									IsChangeNewPage = (xValue - imageWidth < EndY);
 								}
 								else
 								{
-									IsChangeNewPage = (xValue + imageWidth > (float)EndY);
+									IsChangeNewPage = (xValue + imageWidth > EndY);
 								}
 							}
 							else
 							{
-								IsChangeNewPage = (yValue + imageHeight > (float)EndY);
+								IsChangeNewPage = (yValue + imageHeight > EndY);
 							}
 						}
 						if (IsChangeNewPage)
@@ -1461,11 +1461,11 @@ namespace BriveNex
 							{
 								// The line length is capped at the space left before the bottom
 								// edge, or the right edge for horizontal runs, less PartRight.
-								wValue = (float)((wValue > 0f && wValue < (float)((double)BottomPoint - PartRight) - yValue) ? wValue : ((float)((double)BottomPoint - PartRight) - yValue));
+								wValue = (wValue > 0f && wValue < (float)((double)BottomPoint - PartRight) - yValue) ? wValue : ((float)((double)BottomPoint - PartRight) - yValue);
 							}
 							else
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)RightPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - PartRight) - xValue));
+								wValue = (wValue > 0f && wValue < (float)((double)RightPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - PartRight) - xValue);
 							}
 							IsChangeNewPage = false;
 							if (isDown)
@@ -1548,11 +1548,11 @@ namespace BriveNex
 							yValue = (float)((double)TopPoint + PartTop);
 							if (isDown)
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)PageHeight - PartRight) - yValue) ? wValue : ((float)((double)PageHeight - PartRight) - yValue));
+								wValue = (wValue > 0f && wValue < (float)((double)PageHeight - PartRight) - yValue) ? wValue : ((float)((double)PageHeight - PartRight) - yValue);
 							}
 							else
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)RightPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - PartRight) - xValue));
+								wValue = (wValue > 0f && wValue < (float)((double)RightPoint - PartRight) - xValue) ? wValue : ((float)((double)RightPoint - PartRight) - xValue);
 							}
 						}
 						else
@@ -1561,11 +1561,11 @@ namespace BriveNex
 							yValue = (float)PartTop;
 							if (isDown)
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)PageHeight - PartRight) - yValue) ? wValue : ((float)((double)PageHeight - PartRight) - yValue));
+								wValue = (wValue > 0f && wValue < (float)((double)PageHeight - PartRight) - yValue) ? wValue : ((float)((double)PageHeight - PartRight) - yValue);
 							}
 							else
 							{
-								wValue = (float)((wValue > 0f && wValue < (float)((double)PageWidth - PartRight) - xValue) ? wValue : ((float)((double)PageWidth - PartRight) - xValue));
+								wValue = (wValue > 0f && wValue < (float)((double)PageWidth - PartRight) - xValue) ? wValue : ((float)((double)PageWidth - PartRight) - xValue);
 							}
 						}
 						// Each wrapped line moves across the text direction by one line pitch.
@@ -1601,7 +1601,7 @@ namespace BriveNex
 						{
 							if (isDown)
 							{
-								CurrentY += (float)wValue;
+								CurrentY += wValue;
 							}
 							else if (!textDirection.Equals(1))
 							{
@@ -1651,7 +1651,7 @@ namespace BriveNex
 								{
 									StartY = (float)(PartLeft + DocBoxMargin);
 								}
-								yValue = (float)StartY;
+								yValue = StartY;
 								if (indentWidth < 0.0)
 								{
 									StartY = (float)((double)StartY - indentWidth);
@@ -1689,7 +1689,7 @@ namespace BriveNex
 									StartY = (float)(PartTop + DocBefore + DocBoxMargin);
 									StartXY = (float)(PartLeft + DocBoxMargin);
 								}
-								xValue = (float)StartXY;
+								xValue = StartXY;
 								if (indentWidth < 0.0)
 								{
 									StartXY = (float)((double)StartXY - indentWidth);
@@ -1707,17 +1707,17 @@ namespace BriveNex
 									{
 										if (IsRightPage)
 										{
-											CurrentXY -= (float)((double)PartTop + DocBefore);
+											CurrentXY -= (float)(PartTop + DocBefore);
 										}
 										else
 										{
-											CurrentXY += (float)((double)PartTop + DocBefore);
+											CurrentXY += (float)(PartTop + DocBefore);
 										}
 									}
 								}
 								else
 								{
-									CurrentY += (float)((double)PartTop + DocBefore);
+									CurrentY += (float)(PartTop + DocBefore);
 								}
 							}
 							else
@@ -1779,7 +1779,7 @@ namespace BriveNex
 								lineHeight = ((fontHeight < prevFontHeight) ? prevFontHeight : fontHeight);
 								if (IsVertical)
 								{
-									yValue = (float)DocCurrentXY;
+									yValue = DocCurrentXY;
 									wValue = (float)((double)BottomPoint - (double)DocCurrentXY - PartRight - DocBoxMargin);
 									if (isLattice)
 									{
@@ -1803,7 +1803,7 @@ namespace BriveNex
 								}
 								else
 								{
-									xValue = (float)DocCurrentXY;
+									xValue = DocCurrentXY;
 									wValue = (float)((double)LeftPoint + (double)boxWidth - (double)DocCurrentXY - PartRight - DocBoxMargin);
 									CurrentY -= (float)((double)lineHeight * FontSizeParameters * DocRowMargin);
 								}
@@ -2035,17 +2035,17 @@ namespace BriveNex
 									yValue = (float)((double)CurrentY - (double)fontHeight * FontSizeParameters);
 								}
 								titleText = GetVar(g, xValue, yValue, wValue, titleText, DocFont, ColorDocFont, IsVertical, DocAlign, false, FontMarginParameters + DocFontMargin);
-								wValue = (float)CurrentW;
+								wValue = CurrentW;
 								// Only the first line of a docked row uses the shared line height.
 								// Later lines use this font's own height.
 								lineHeight = fontHeight;
 								if (IsVertical)
 								{
-									yValue = (float)StartY;
+									yValue = StartY;
 								}
 								else
 								{
-									xValue = (float)StartXY;
+									xValue = StartXY;
 								}
 								if (position.Equals(3))
 								{

@@ -52,7 +52,7 @@ namespace BriveNex
             // always switched on.
             if (PrintMode.Equals(66))
             {
-                bhvalue = (float)(bvalue + FatherFontWidth * FontSizeParameters * RowMargin * 3 + BoxMargin);
+                bhvalue = bvalue + FatherFontWidth * FontSizeParameters * RowMargin * 3 + BoxMargin;
                 IsPrintFather = 1;
             }
             else
@@ -62,17 +62,17 @@ namespace BriveNex
                     // The father band holds four father-font characters plus a margin on each
                     // side. With EraStyle 11 the era shares this band, so the band is sized to the
                     // wider of the two fonts.
-                    bhvalue = (float)(bvalue + FatherFontWidth * FontMargin * 4 + BoxMargin * 2);
+                    bhvalue = bvalue + FatherFontWidth * FontMargin * 4 + BoxMargin * 2;
                     if (EraStyle.Equals(11) && EraFontWidth > FatherFontWidth)
                     {
-                        bhvalue = (float)(bvalue + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                        bhvalue = bvalue + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                     }
                 }
                 else
                 {
                     if (EraStyle.Equals(11))
                     {
-                        bhvalue = (float)(bvalue + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                        bhvalue = bvalue + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                     }
                 }
             }
@@ -80,18 +80,18 @@ namespace BriveNex
             // one page-code row when that mark is enabled.
             if (PrintModePageCode && IsPageBeNoPrint && IsPrintFather.Equals(1))
             {
-                bhvalue += (float)(PageCodeZpFontWidth * FontSizeParameters * RowMargin);
+                bhvalue += PageCodeZpFontWidth * FontSizeParameters * RowMargin;
             }
             // The name band holds three name-font characters plus margins. With EraStyle 12 the
             // era sits in the name band and, when wider, sets the band height instead.
-            float bwvalue = (float)(bhvalue + NameFontWidth * FontMargin * 3 + BoxMargin * 2); //名那格名称
+            float bwvalue = bhvalue + NameFontWidth * FontMargin * 3 + BoxMargin * 2; //名那格名称
             if (PrintMode.Equals(66) && EraStyle.Equals(11))
             {
-                bwvalue = (float)(bwvalue + EraFontWidth * FontSizeParameters * RowMargin);
+                bwvalue = bwvalue + EraFontWidth * FontSizeParameters * RowMargin;
             }
             if (EraStyle.Equals(12) && EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3)
             {
-                bwvalue = (float)(bhvalue +EraFontWidth * FontMargin * 4 + BoxMargin * 2);//名那格名称
+                bwvalue = bhvalue +EraFontWidth * FontMargin * 4 + BoxMargin * 2;//名那格名称
             }
             string qzValueName = string.Empty;
             DataRow[] everyOnep = dtp.Select("");
@@ -128,7 +128,7 @@ namespace BriveNex
             // Column width for this page or half-sheet: the drawable width split evenly into
             // ColumnNumber columns. For example, a width of 2000 with 20 columns gives 100 per
             // column. Every later step that advances CurrentXY by BoxH depends on this value.
-            BoxH = (float)((float)(RightPoint - LeftPoint) / ColumnNumber);
+            BoxH = (float)(RightPoint - LeftPoint) / ColumnNumber;
             // Resumes at the row where the previous page stopped. Slot 1 of each Array* field
             // carries text that did not fit on the previous page. That text is printed first,
             // before any new row.
@@ -155,8 +155,8 @@ namespace BriveNex
                 if (!string.IsNullOrEmpty(strValueAll))
                 {
                     // Carried-over text always goes in the body band below the name band.
-                    yValue = (float)(bwvalue + BoxMargin);
-                    wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                    yValue = bwvalue + BoxMargin;
+                    wValue = BottomPoint - bwvalue - BoxMargin * 2;
                     strName = Arraynamememo[1].ToString();
                     if (!string.IsNullOrEmpty(strName))
                     {
@@ -190,12 +190,12 @@ namespace BriveNex
                                     // centred in it. For example, with CurrentXY 1000, BoxH 100
                                     // and a glyph width of 60, x = 1000 - 60 - 20 = 920. Otherwise
                                     // the glyph is placed flush against the column edge.
-                                    xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters);
+                                    xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY - ClassDocTitleFontWidth * FontSizeParameters;
                                     CurrentXY -= BoxH;
                                 }
                                 else
                                 {
-                                    xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                    xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                     CurrentXY += BoxH;
                                 }
                                 //名字的内容行处理
@@ -286,12 +286,12 @@ namespace BriveNex
                                     Arrayzupumemo[1] = "";
                                     if (IsRightPage)
                                     {
-                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters);
+                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY - ClassDocTitleFontWidth * FontSizeParameters;
                                         CurrentXY -= BoxH;
                                     }
                                     else
                                     {
-                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                         CurrentXY += BoxH;
                                     }
                                     //名字的内容行处理
@@ -520,7 +520,7 @@ namespace BriveNex
                                 // This estimates how many page units the name needs: one column,
                                 // plus one more for each full three characters. For example, 3
                                 // characters give 2 columns and 7 characters give 3.
-                                nameValueWidth = (float)((int)(qzValueName.Length / 3) * NameFontWidth * FontSizeParameters * RowMargin + NameFontWidth * FontSizeParameters * RowMargin);
+                                nameValueWidth = qzValueName.Length / 3 * NameFontWidth * FontSizeParameters * RowMargin + NameFontWidth * FontSizeParameters * RowMargin;
                             }
                             qzValueName = string.Empty;
                             //无人物记录不打印
@@ -710,20 +710,20 @@ namespace BriveNex
                                 {
                                     if (IsRightPage)
                                     {
-                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY - EraFontWidth * FontSizeParameters - (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - EraFontWidth * FontSizeParameters);
+                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY - EraFontWidth * FontSizeParameters - (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : CurrentXY - EraFontWidth * FontSizeParameters;
                                         CurrentXY -= BoxH;
                                     }
                                     else
                                     {
-                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                         CurrentXY += BoxH;
                                     }
-                                    yValue = (float)(bvalue + BoxMargin);
+                                    yValue = bvalue + BoxMargin;
                                     // The heading text starts 180 units below the band top. The
                                     // usable length is reduced by the same 180 so the text still
                                     // ends inside BottomPoint.
-                                    wValue = (float)(BottomPoint - bvalue - BoxMargin * 2 - 180);
-                                    float widthValue = GetBoxWidth(strName, (float)(EraFontWidth * FontMargin), true);
+                                    wValue = BottomPoint - bvalue - BoxMargin * 2 - 180;
+                                    float widthValue = GetBoxWidth(strName, EraFontWidth * FontMargin, true);
                                     // Style 2 draws the heading as white text on a black banner
                                     // with clipped corners, plus an outer outline. The banner
                                     // length grows with the text, with a minimum of four
@@ -737,7 +737,7 @@ namespace BriveNex
                                         {
                                             tempx = (int)(CurrentXY - BoxH + PageBoxMargin * 1.8);
                                         }
-                                        widthValue = strName.Length > 4 ? (float)(EraFontWidth * strName.Length + PageBoxMargin * 2) : (float)(EraFontWidth * 4 + PageBoxMargin * 2);
+                                        widthValue = strName.Length > 4 ? EraFontWidth * strName.Length + PageBoxMargin * 2 : EraFontWidth * 4 + PageBoxMargin * 2;
                                         g.FillPolygon(equip, new[]{
                                             new Point(tempx,tempy),
                                           new Point((int)(tempx+BoxH-PageBoxMargin*3.5),tempy),
@@ -748,8 +748,8 @@ namespace BriveNex
                                           new Point((int)(tempx+BoxH-PageBoxMargin*3.5),(int)(tempy+PageBoxMargin+widthValue*0.95)),
                                           new Point(tempx,(int)(tempy+PageBoxMargin+widthValue*0.95)),
                                           new Point((int)(tempx-PageBoxMargin*0.75),(int)(tempy+PageBoxMargin*0.75+widthValue*0.95)),
-                                          new Point((int)(tempx-PageBoxMargin),(int)(tempy+widthValue*0.95)),
-                                          new Point((int)(tempx-PageBoxMargin),tempy+PageBoxMargin),
+                                          new Point(tempx-PageBoxMargin,(int)(tempy+widthValue*0.95)),
+                                          new Point(tempx-PageBoxMargin,tempy+PageBoxMargin),
                                           new Point((int)(tempx-PageBoxMargin*0.75),(int)(tempy+PageBoxMargin*0.25))
                                     });
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point(tempx, (int)(tempy - PageBoxMargin * 0.5)), new Point((int)(tempx + BoxH - PageBoxMargin * 3.5), (int)(tempy - PageBoxMargin * 0.5)));
@@ -765,7 +765,7 @@ namespace BriveNex
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point((int)(tempx - PageBoxMargin * 1.5), tempy + PageBoxMargin), new Point(tempx - PageBoxMargin, tempy));
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point(tempx - PageBoxMargin, tempy), new Point(tempx, (int)(tempy - PageBoxMargin * 0.5)));
 
-                                        GetVar(g, (float)xValue, (float)(tempy + PageBoxMargin * 1.5), (float)widthValue, strName, EraFont, Color.White, true, 3);
+                                        GetVar(g, xValue, (float)(tempy + PageBoxMargin * 1.5), widthValue, strName, EraFont, Color.White, true, 3);
                                     }
                                     else
                                     {
@@ -777,11 +777,11 @@ namespace BriveNex
                                         {
                                             float tempwidth = (float)(wValue / strName.Length * 0.8);
                                             CurrentFont = new Font(EraFont.Name, tempwidth, GraphicsUnit.Pixel);
-                                            GetVar(g, xValue, (float)(yValue + 180), wValue, strName, CurrentFont, ColorEra, true, 0, false);
+                                            GetVar(g, xValue, yValue + 180, wValue, strName, CurrentFont, ColorEra, true, 0, false);
                                         }
                                         else
                                         {
-                                            GetVar(g, xValue, (float)(yValue + 180), wValue, strName, EraFont, ColorEra, true, 0, false);
+                                            GetVar(g, xValue, yValue + 180, wValue, strName, EraFont, ColorEra, true, 0, false);
                                         }
                                     }
                                     // Band lines for later rows start after the heading column.
@@ -819,8 +819,8 @@ namespace BriveNex
                         _ClassPageCode.Add(zpp);
                         if (IsPrintClassDoc)
                         {
-                            yValue = (float)(bvalue + BoxMargin);
-                            wValue = (float)(BottomPoint - bvalue - BoxMargin * 2);
+                            yValue = bvalue + BoxMargin;
+                            wValue = BottomPoint - bvalue - BoxMargin * 2;
                             if (!string.IsNullOrEmpty(StrClassDoc))
                             {
                                 strName = StrClassDoc;
@@ -894,12 +894,12 @@ namespace BriveNex
                                     {
                                         if (IsRightPage)
                                         {
-                                            xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters);
+                                            xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY - ClassDocTitleFontWidth * FontSizeParameters;
                                             CurrentXY -= BoxH;
                                         }
                                         else
                                         {
-                                            xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                            xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                             CurrentXY += BoxH;
                                         }
                                         // The title is drawn four title-font heights below the
@@ -985,12 +985,12 @@ namespace BriveNex
                                     StrClassDoc = "";
                                     if (IsRightPage)
                                     {
-                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - BoxMargin);
+                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - BoxMargin;
                                         CurrentXY -= BoxH;
                                     }
                                     else
                                     {
-                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY + BoxMargin);
+                                        xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY + BoxMargin;
                                         CurrentXY += BoxH;
                                     }
                                     strName = GetVar(g, xValue, yValue, wValue, strName, ClassDocFont, ColorClassDoc, true, 0, false);
@@ -1065,11 +1065,11 @@ namespace BriveNex
                             // Name width for the full cell. Because of the subtraction, a name of
                             // exactly 3 characters takes 1 column instead of 2. For example, 3
                             // characters give 1 column, 6 give 2 and 7 give 3.
-                            nameValueWidth = (float)((int)(qzValueName.Length / 3 - 0.1) * NameFontWidth * FontSizeParameters * RowMargin + NameFontWidth * FontSizeParameters * RowMargin);
+                            nameValueWidth = (int)(qzValueName.Length / 3 - 0.1) * NameFontWidth * FontSizeParameters * RowMargin + NameFontWidth * FontSizeParameters * RowMargin;
                         }
                         if (EraStyle.Equals(12))
                         {
-                            nameValueWidth += (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                            nameValueWidth += EraFontWidth * FontSizeParameters * RowMargin;
                         }
 
                         //夫名
@@ -1081,11 +1081,11 @@ namespace BriveNex
                         {
                             if (IsObiitZP)
                             {
-                                fmValue = (float)(FatherFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                fmValue = FatherFontWidth * FontMargin * 4 + BoxMargin * 2;
                             }
                             else
                             {
-                                fmValue = (float)(FatherFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                fmValue = FatherFontWidth * FontMargin * 3 + BoxMargin * 2;
                             }
                         }
                         else
@@ -1177,11 +1177,11 @@ namespace BriveNex
                             {
                                 // The father line takes one column plus one more for each full
                                 // four characters. For example, 5 characters give 2 columns.
-                                fmValue = (float)(fatherValue.Length / 4 * FatherFontWidth * FontSizeParameters * RowMargin + FatherFontWidth * FontSizeParameters * RowMargin);
+                                fmValue = fatherValue.Length / 4 * FatherFontWidth * FontSizeParameters * RowMargin + FatherFontWidth * FontSizeParameters * RowMargin;
                             }
                             if (EraStyle.Equals(11))
                             {
-                                fmValue += (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                                fmValue += EraFontWidth * FontSizeParameters * RowMargin;
                             }
                         }
                         // The person needs the widest of the name, the father line and the
@@ -1437,17 +1437,17 @@ namespace BriveNex
                                     }
                                     if (IsRightPage)
                                     {
-                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY - EraFontWidth * FontSizeParameters - (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - EraFontWidth * FontSizeParameters);
+                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY - EraFontWidth * FontSizeParameters - (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : CurrentXY - EraFontWidth * FontSizeParameters;
                                         CurrentXY -= BoxH;
                                     }
                                     else
                                     {
-                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                        xValue = BoxH > EraFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - EraFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                         CurrentXY += BoxH;
                                     }
-                                    yValue = (float)(bvalue + BoxMargin);
-                                    wValue = (float)(BottomPoint - bvalue - BoxMargin * 2 - 180);
-                                    float vw = GetBoxWidth(strName, (float)(EraFontWidth * FontMargin), true);
+                                    yValue = bvalue + BoxMargin;
+                                    wValue = BottomPoint - bvalue - BoxMargin * 2 - 180;
+                                    float vw = GetBoxWidth(strName, EraFontWidth * FontMargin, true);
 
                                     if (EraStyle.Equals(2))
                                     {
@@ -1458,7 +1458,7 @@ namespace BriveNex
                                         {
                                             tempx = (int)(CurrentXY - BoxH + PageBoxMargin * 1.8);
                                         }
-                                        vw = strName.Length > 4 ? (float)(EraFontWidth * strName.Length + PageBoxMargin * 2) : (float)(EraFontWidth * 4 + PageBoxMargin * 2);
+                                        vw = strName.Length > 4 ? EraFontWidth * strName.Length + PageBoxMargin * 2 : EraFontWidth * 4 + PageBoxMargin * 2;
                                         g.FillPolygon(equip, new[]{
                                             new Point(tempx,tempy),
                                           new Point((int)(tempx+BoxH-PageBoxMargin*3.5),tempy),
@@ -1469,8 +1469,8 @@ namespace BriveNex
                                           new Point((int)(tempx+BoxH-PageBoxMargin*3.5),(int)(tempy+PageBoxMargin+vw*0.95)),
                                           new Point(tempx,(int)(tempy+PageBoxMargin+vw*0.95)),
                                           new Point((int)(tempx-PageBoxMargin*0.75),(int)(tempy+PageBoxMargin*0.75+vw*0.95)),
-                                          new Point((int)(tempx-PageBoxMargin),(int)(tempy+vw*0.95)),
-                                          new Point((int)(tempx-PageBoxMargin),tempy+PageBoxMargin),
+                                          new Point(tempx-PageBoxMargin,(int)(tempy+vw*0.95)),
+                                          new Point(tempx-PageBoxMargin,tempy+PageBoxMargin),
                                           new Point((int)(tempx-PageBoxMargin*0.75),(int)(tempy+PageBoxMargin*0.25))
                                     });
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point(tempx, (int)(tempy - PageBoxMargin * 0.5)), new Point((int)(tempx + BoxH - PageBoxMargin * 3.5), (int)(tempy - PageBoxMargin * 0.5)));
@@ -1486,19 +1486,19 @@ namespace BriveNex
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point((int)(tempx - PageBoxMargin * 1.5), tempy + PageBoxMargin), new Point(tempx - PageBoxMargin, tempy));
                                         g.DrawLine(new Pen(ColorLineBox, (float)LineWidth), new Point(tempx - PageBoxMargin, tempy), new Point(tempx, (int)(tempy - PageBoxMargin * 0.5)));
 
-                                        GetVar(g, (float)xValue, (float)(tempy + PageBoxMargin * 1.5), (float)vw, strName, EraFont, Color.White, true, 3);
+                                        GetVar(g, xValue, (float)(tempy + PageBoxMargin * 1.5), vw, strName, EraFont, Color.White, true, 3);
                                     }
                                     else
                                     {
                                         if (vw > wValue)
                                         {
                                             float wTemp = (float)(wValue / strName.Length * 0.8);
-                                            CurrentFont = new Font(EraFont.Name, (float)wTemp, GraphicsUnit.Pixel);
-                                            GetVar(g, xValue, (float)(yValue + 180), wValue, strName, CurrentFont, ColorEra, true, 0, false);
+                                            CurrentFont = new Font(EraFont.Name, wTemp, GraphicsUnit.Pixel);
+                                            GetVar(g, xValue, yValue + 180, wValue, strName, CurrentFont, ColorEra, true, 0, false);
                                         }
                                         else
                                         {
-                                            GetVar(g, xValue, (float)(yValue + 180), wValue, strName, EraFont, ColorEra, true, 0, false);
+                                            GetVar(g, xValue, yValue + 180, wValue, strName, EraFont, ColorEra, true, 0, false);
                                         }
                                     }
                                     StartXY = CurrentXY;
@@ -1571,7 +1571,7 @@ namespace BriveNex
                                 {
                                     // tempValue marks how far the father-band text reaches. The
                                     // column loop near the end advances CurrentXY past it.
-                                    tempValue = (float)CurrentXY;
+                                    tempValue = CurrentXY;
                                     IsChangeNewPage = false;
                                     if (IsRightPage)
                                     {
@@ -1701,9 +1701,9 @@ namespace BriveNex
                                         zpp.PageCode.Value = PageNumber.ToString();
                                         _PageCode.Add(zpp);
                                     }
-                                    yValue = (float)bhvalue;
-                                    wValue = (float)(bwvalue - bhvalue);
-                                    tempValue2 = (float)CurrentXY;
+                                    yValue = bhvalue;
+                                    wValue = bwvalue - bhvalue;
+                                    tempValue2 = CurrentXY;
                                     // Mode 66 with EraStyle 11 prints the era above the name in
                                     // the name band and moves the name down one era row.
                                     if (PrintMode.Equals(66) && EraStyle.Equals(11))
@@ -1726,17 +1726,17 @@ namespace BriveNex
                                             }
                                         }
                                         tempStr = string.IsNullOrEmpty(tempStr) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : tempStr;
-                                        wValue = (float)(EraFontWidth * FontMargin * 4 + BoxMargin * 2);//世世格
+                                        wValue = EraFontWidth * FontMargin * 4 + BoxMargin * 2;//世世格
 
                                         if (IsRightPage)
                                         {
-                                            xValue = (float)(CurrentXY - wValue);
-                                            tempValue = tempValue < (float)(CurrentXY - wValue) ? tempValue : (float)(CurrentXY - wValue);
+                                            xValue = CurrentXY - wValue;
+                                            tempValue = tempValue < CurrentXY - wValue ? tempValue : CurrentXY - wValue;
                                         }
                                         else
                                         {
-                                            xValue = (float)(CurrentXY + BoxMargin);
-                                            tempValue = tempValue > (float)(CurrentXY + wValue) ? tempValue : (float)(CurrentXY + wValue);
+                                            xValue = CurrentXY + BoxMargin;
+                                            tempValue = tempValue > CurrentXY + wValue ? tempValue : CurrentXY + wValue;
                                         }
                                         #region//字体大小、年号内容格
                                         if (tempStr.Length > 4)
@@ -1744,17 +1744,17 @@ namespace BriveNex
                                             // Era text longer than four characters gets a font
                                             // sized to fit. For example, with a band of 300, a
                                             // margin of 20 and 7 characters, the font is 40 px.
-                                            float yy = (float)((wValue - BoxMargin) / tempStr.Length);
-                                            CurrentFont = new Font(EraFont.Name, (float)yy, GraphicsUnit.Pixel);
-                                            GetVar(g, xValue, (float)(bhvalue + BoxMargin), wValue, tempStr, CurrentFont, ColorEra, false, 1, false);
+                                            float yy = (wValue - BoxMargin) / tempStr.Length;
+                                            CurrentFont = new Font(EraFont.Name, yy, GraphicsUnit.Pixel);
+                                            GetVar(g, xValue, bhvalue + BoxMargin, wValue, tempStr, CurrentFont, ColorEra, false, 1, false);
                                         }
                                         else
                                         {
-                                            GetVar(g, xValue, (float)(bhvalue + BoxMargin), wValue, tempStr, EraFont, ColorEra, false, 1, false);
+                                            GetVar(g, xValue, bhvalue + BoxMargin, wValue, tempStr, EraFont, ColorEra, false, 1, false);
                                         }
                                         #endregion
-                                        yValue = (float)(bhvalue + EraFontWidth * FontSizeParameters * RowMargin);
-                                        wValue = (float)(bwvalue - bhvalue - EraFontWidth * FontSizeParameters * RowMargin);//世世格
+                                        yValue = bhvalue + EraFontWidth * FontSizeParameters * RowMargin;
+                                        wValue = bwvalue - bhvalue - EraFontWidth * FontSizeParameters * RowMargin;//世世格
                                     }
 
 
@@ -1782,26 +1782,26 @@ namespace BriveNex
                                         tempStr = string.IsNullOrEmpty(tempStr) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : tempStr;
                                         if (IsRightPage)
                                         {
-                                            tempValue2 -= (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                                            tempValue2 -= EraFontWidth * FontSizeParameters * RowMargin;
                                             xValue = tempValue2;
                                         }
                                         else
                                         {
-                                            xValue = (float)(tempValue2 + EraFontWidth * FontSizeParameters * (RowMargin - 1));
-                                            tempValue2 += (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                                            xValue = tempValue2 + EraFontWidth * FontSizeParameters * (RowMargin - 1);
+                                            tempValue2 += EraFontWidth * FontSizeParameters * RowMargin;
                                         }
 
                                         #region//字体大小、世号内容格
-                                        float va = GetBoxWidth(tempStr, (float)(EraFontWidth * FontMargin), false);
+                                        float va = GetBoxWidth(tempStr, EraFontWidth * FontMargin, false);
                                         if (va > wValue - BoxMargin)
                                         {
-                                            float yy = (float)((wValue - BoxMargin) / tempStr.Length);
-                                            CurrentFont = new Font(EraFont.Name, (float)yy, GraphicsUnit.Pixel);
-                                            GetVar(g, xValue, (float)(yValue + BoxMargin), wValue, tempStr, CurrentFont, ColorEra, true, 1);
+                                            float yy = (wValue - BoxMargin) / tempStr.Length;
+                                            CurrentFont = new Font(EraFont.Name, yy, GraphicsUnit.Pixel);
+                                            GetVar(g, xValue, yValue + BoxMargin, wValue, tempStr, CurrentFont, ColorEra, true, 1);
                                         }
                                         else
                                         {
-                                            GetVar(g, xValue, (float)(yValue + BoxMargin), wValue, tempStr, EraFont, ColorEra, true, 1);
+                                            GetVar(g, xValue, yValue + BoxMargin, wValue, tempStr, EraFont, ColorEra, true, 1);
                                         }
                                         #endregion
                                     }
@@ -1815,15 +1815,15 @@ namespace BriveNex
                                     {
                                         if (IsRightPage)
                                         {
-                                            tempValue2 -= (float)(NameFontWidth * FontSizeParameters * RowMargin);
+                                            tempValue2 -= NameFontWidth * FontSizeParameters * RowMargin;
                                             xValue = tempValue2;
                                         }
                                         else
                                         {
-                                            xValue = (float)(tempValue2 + NameFontWidth * FontSizeParameters * (RowMargin - 1));
-                                            tempValue2 += (float)(NameFontWidth * FontSizeParameters * RowMargin);
+                                            xValue = tempValue2 + NameFontWidth * FontSizeParameters * (RowMargin - 1);
+                                            tempValue2 += NameFontWidth * FontSizeParameters * RowMargin;
                                         }
-                                        GetVar(g, xValue, (float)yValue, wValue, strName.Trim().Substring(0, 2), NameFont, ColorName, true, 3, false);
+                                        GetVar(g, xValue, yValue, wValue, strName.Trim().Substring(0, 2), NameFont, ColorName, true, 3, false);
                                         strName = strName.Trim().Substring(2);
                                     }
                                     // The rest of the name wraps into further columns. tempValue2
@@ -1832,24 +1832,24 @@ namespace BriveNex
                                     {
                                         if (IsRightPage)
                                         {
-                                            tempValue2 -= (float)(NameFontWidth * FontSizeParameters * RowMargin);
+                                            tempValue2 -= NameFontWidth * FontSizeParameters * RowMargin;
                                             xValue = tempValue2;
                                         }
                                         else
                                         {
-                                            xValue = (float)(tempValue2 + NameFontWidth * FontSizeParameters * (RowMargin - 1));
-                                            tempValue2 += (float)(NameFontWidth * FontSizeParameters * RowMargin);
+                                            xValue = tempValue2 + NameFontWidth * FontSizeParameters * (RowMargin - 1);
+                                            tempValue2 += NameFontWidth * FontSizeParameters * RowMargin;
                                         }
-                                        strName = GetVar(g, xValue, (float)yValue, wValue, strName, NameFont, ColorName, true, 3, false);
+                                        strName = GetVar(g, xValue, yValue, wValue, strName, NameFont, ColorName, true, 3, false);
                                     }
 
                                     //父名row
                                     if (PrintMode.Equals(66))
                                     {
-                                        yValue = (float)bhvalue;
+                                        yValue = bhvalue;
                                         if (ListLoseFamily.IndexOf(dtZ.Rows[i]["FamilyId"].ToString()) != -1)
                                         {
-                                            GetVar(g, xValue, (float)(yValue - FatherFontWidth * FontSizeParameters * RowMargin), wValue, StrLosstest, FatherFont, ColorFather, false, 1, false);
+                                            GetVar(g, xValue, yValue - FatherFontWidth * FontSizeParameters * RowMargin, wValue, StrLosstest, FatherFont, ColorFather, false, 1, false);
                                         }
                                         else
                                         {
@@ -1871,19 +1871,19 @@ namespace BriveNex
                                                         fatherValue += "公";
                                                     }
 
-                                                    wValue = (float)(GetBoxWidth(fatherValue, (float)(FatherFontWidth * FontMargin), false) + FatherFontWidth * FontMargin + BoxMargin * 2); //父名格名称    
+                                                    wValue = GetBoxWidth(fatherValue, FatherFontWidth * FontMargin, false) + FatherFontWidth * FontMargin + BoxMargin * 2; //父名格名称    
                                                     if (IsRightPage)
                                                     {
-                                                        xValue = (float)(CurrentXY - wValue);
-                                                        tempValue = (float)(CurrentXY - wValue);
+                                                        xValue = CurrentXY - wValue;
+                                                        tempValue = CurrentXY - wValue;
                                                     }
                                                     else
                                                     {
-                                                        xValue = (float)(CurrentXY + BoxMargin);
-                                                        tempValue = (float)(CurrentXY + wValue);
+                                                        xValue = CurrentXY + BoxMargin;
+                                                        tempValue = CurrentXY + wValue;
                                                     }
 
-                                                    GetVar(g, xValue, (float)(yValue - FatherFontWidth * FontSizeParameters * RowMargin), wValue, "父" + fatherValue, FatherFont, ColorFather, false, 1, false);
+                                                    GetVar(g, xValue, yValue - FatherFontWidth * FontSizeParameters * RowMargin, wValue, "父" + fatherValue, FatherFont, ColorFather, false, 1, false);
                                                 }
                                                 // With IsEditFather, the next row up uses the edited
                                                 // "father" text stored on the current ancestor's
@@ -1905,18 +1905,18 @@ namespace BriveNex
                                                         {
                                                             fatherValue += "公";
                                                         }
-                                                        wValue = (float)(GetBoxWidth(fatherValue, (float)(FatherFontWidth * FontMargin), false) + FatherFontWidth * FontMargin + BoxMargin * 2); //父名格名称    
+                                                        wValue = GetBoxWidth(fatherValue, FatherFontWidth * FontMargin, false) + FatherFontWidth * FontMargin + BoxMargin * 2; //父名格名称    
                                                         if (IsRightPage)
                                                         {
-                                                            xValue = (float)(CurrentXY - wValue);
-                                                            tempValue = tempValue < (float)(CurrentXY - wValue) ? tempValue : (float)(CurrentXY - wValue);
+                                                            xValue = CurrentXY - wValue;
+                                                            tempValue = tempValue < CurrentXY - wValue ? tempValue : CurrentXY - wValue;
                                                         }
                                                         else
                                                         {
-                                                            xValue = (float)(CurrentXY + BoxMargin);
-                                                            tempValue = tempValue > (float)(CurrentXY + wValue) ? tempValue : (float)(CurrentXY + wValue);
+                                                            xValue = CurrentXY + BoxMargin;
+                                                            tempValue = tempValue > CurrentXY + wValue ? tempValue : CurrentXY + wValue;
                                                         }
-                                                        GetVar(g, xValue, (float)(yValue - FatherFontWidth * FontSizeParameters * RowMargin * 2), wValue, "祖" + fatherValue, FatherFont, ColorFather, false, 1, false);
+                                                        GetVar(g, xValue, yValue - FatherFontWidth * FontSizeParameters * RowMargin * 2, wValue, "祖" + fatherValue, FatherFont, ColorFather, false, 1, false);
                                                     }
                                                     if (IsEditFather)
                                                     {
@@ -1935,18 +1935,18 @@ namespace BriveNex
                                                             {
                                                                 fatherValue += "公";
                                                             }
-                                                            wValue = (float)(GetBoxWidth(fatherValue, (float)(FatherFontWidth * FontMargin), false) + FatherFontWidth * FontMargin + BoxMargin * 2); //父名格名称    
+                                                            wValue = GetBoxWidth(fatherValue, FatherFontWidth * FontMargin, false) + FatherFontWidth * FontMargin + BoxMargin * 2; //父名格名称    
                                                             if (IsRightPage)
                                                             {
-                                                                xValue = (float)(CurrentXY - wValue);
-                                                                tempValue = tempValue < (float)(CurrentXY - wValue) ? tempValue : (float)(CurrentXY - wValue);
+                                                                xValue = CurrentXY - wValue;
+                                                                tempValue = tempValue < CurrentXY - wValue ? tempValue : CurrentXY - wValue;
                                                             }
                                                             else
                                                             {
-                                                                xValue = (float)(CurrentXY + BoxMargin);
-                                                                tempValue = tempValue > (float)(CurrentXY + wValue) ? tempValue : (float)(CurrentXY + wValue);
+                                                                xValue = CurrentXY + BoxMargin;
+                                                                tempValue = tempValue > CurrentXY + wValue ? tempValue : CurrentXY + wValue;
                                                             }
-                                                            GetVar(g, xValue, (float)(yValue - FatherFontWidth * FontSizeParameters * RowMargin * 3), wValue, "曾" + fatherValue, FatherFont, ColorFather, false, 1, false);
+                                                            GetVar(g, xValue, yValue - FatherFontWidth * FontSizeParameters * RowMargin * 3, wValue, "曾" + fatherValue, FatherFont, ColorFather, false, 1, false);
 
                                                         }
                                                     }
@@ -1962,12 +1962,12 @@ namespace BriveNex
                                         // the page-code mark shares the band.
                                         if (IsPrintFather.Equals(1) && !string.IsNullOrEmpty(strName))
                                         {
-                                            yValue = (float)(bvalue + BoxMargin);
-                                            wValue = (float)(bhvalue - bvalue - BoxMargin * 2);
+                                            yValue = bvalue + BoxMargin;
+                                            wValue = bhvalue - bvalue - BoxMargin * 2;
                                             if (PrintModePageCode && IsPageBeNoPrint)
                                             {
-                                                yValue = (float)(bvalue + BoxMargin + PageCodeZpFontWidth * FontSizeParameters * RowMargin);
-                                                wValue = (float)(bhvalue - bvalue - BoxMargin * 2 - PageCodeZpFontWidth * FontSizeParameters * RowMargin);
+                                                yValue = bvalue + BoxMargin + PageCodeZpFontWidth * FontSizeParameters * RowMargin;
+                                                wValue = bhvalue - bvalue - BoxMargin * 2 - PageCodeZpFontWidth * FontSizeParameters * RowMargin;
                                             }
                                             float fNameNumber = GetStrNumber(strName);
                                             // A five-character full-width father line prints its
@@ -1977,13 +1977,13 @@ namespace BriveNex
                                             {
                                                 if (IsRightPage)
                                                 {
-                                                    tempValue -= (float)(FatherFontWidth * FontSizeParameters * RowMargin);
+                                                    tempValue -= FatherFontWidth * FontSizeParameters * RowMargin;
                                                     xValue = tempValue;
                                                 }
                                                 else
                                                 {
-                                                    xValue = (float)(tempValue + FatherFontWidth * FontSizeParameters * (RowMargin - 1));
-                                                    tempValue += (float)(FatherFontWidth * FontSizeParameters * RowMargin);
+                                                    xValue = tempValue + FatherFontWidth * FontSizeParameters * (RowMargin - 1);
+                                                    tempValue += FatherFontWidth * FontSizeParameters * RowMargin;
                                                 }
                                                 GetVar(g, xValue, yValue, wValue, strName.Trim().Substring(0, 3), FatherFont, ColorFather, true, 2, false);
                                                 strName = strName.Trim().Substring(3);
@@ -1992,13 +1992,13 @@ namespace BriveNex
                                             {
                                                 if (IsRightPage)
                                                 {
-                                                    tempValue -= (float)(FatherFontWidth * FontSizeParameters * RowMargin);
+                                                    tempValue -= FatherFontWidth * FontSizeParameters * RowMargin;
                                                     xValue = tempValue;
                                                 }
                                                 else
                                                 {
-                                                    xValue = (float)(tempValue + FatherFontWidth * FontSizeParameters * (RowMargin - 1));
-                                                    tempValue += (float)(FatherFontWidth * FontSizeParameters * RowMargin);
+                                                    xValue = tempValue + FatherFontWidth * FontSizeParameters * (RowMargin - 1);
+                                                    tempValue += FatherFontWidth * FontSizeParameters * RowMargin;
                                                 }
                                                 strName = GetVar(g, xValue, yValue, wValue, strName, FatherFont, ColorFather, true, 2, false);
                                             }
@@ -2024,33 +2024,33 @@ namespace BriveNex
                                                 }
                                             }
                                             tempStr = string.IsNullOrEmpty(tempStr) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : tempStr;
-                                            yValue = (float)(bvalue + BoxMargin);
-                                            wValue = (float)(bhvalue - bvalue);//世世格
+                                            yValue = bvalue + BoxMargin;
+                                            wValue = bhvalue - bvalue;//世世格
                                             if (PrintModePageCode && IsPageBeNoPrint)
                                             {
-                                                yValue = (float)(bvalue + BoxMargin + PageCodeZpFontWidth * FontSizeParameters * RowMargin);
-                                                wValue = (float)(bhvalue - bvalue - PageCodeZpFontWidth * FontSizeParameters * RowMargin);
+                                                yValue = bvalue + BoxMargin + PageCodeZpFontWidth * FontSizeParameters * RowMargin;
+                                                wValue = bhvalue - bvalue - PageCodeZpFontWidth * FontSizeParameters * RowMargin;
                                             }
                                             if (IsRightPage)
                                             {
-                                                tempValue -= (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                                                tempValue -= EraFontWidth * FontSizeParameters * RowMargin;
                                                 xValue = tempValue;
                                             }
                                             else
                                             {
-                                                xValue = (float)(tempValue + EraFontWidth * FontSizeParameters * (RowMargin - 1));
-                                                tempValue += (float)(EraFontWidth * FontSizeParameters * RowMargin);
+                                                xValue = tempValue + EraFontWidth * FontSizeParameters * (RowMargin - 1);
+                                                tempValue += EraFontWidth * FontSizeParameters * RowMargin;
                                             }
                                             #region//字体大小、年号内容格
                                             if (tempStr.Length > 4)
                                             {
-                                                float yy = (float)((wValue - BoxMargin * 2) / tempStr.Length);
-                                                CurrentFont = new Font(EraFont.Name, (float)yy, GraphicsUnit.Pixel);
-                                                GetVar(g, xValue, (float)yValue, wValue, tempStr, CurrentFont, ColorEra, true, 1, false);
+                                                float yy = (wValue - BoxMargin * 2) / tempStr.Length;
+                                                CurrentFont = new Font(EraFont.Name, yy, GraphicsUnit.Pixel);
+                                                GetVar(g, xValue, yValue, wValue, tempStr, CurrentFont, ColorEra, true, 1, false);
                                             }
                                             else
                                             {
-                                                GetVar(g, xValue, (float)yValue, wValue, tempStr, EraFont, ColorEra, true, 1, false);
+                                                GetVar(g, xValue, yValue, wValue, tempStr, EraFont, ColorEra, true, 1, false);
                                             }
                                             #endregion
                                         }
@@ -2069,19 +2069,19 @@ namespace BriveNex
                                             string pageCodeValue = string.IsNullOrEmpty(drstmp[0]["PageCode"].ToString()) ? "" : "▲" + drstmp[0]["PageCode"].ToString();
                                             if (!string.IsNullOrEmpty(pageCodeValue) && !drstmp[0]["PageCode"].ToString().Equals(PageNumber.ToString()))
                                             {
-                                                yValue = (float)(bvalue + BoxMargin);
-                                                wValue = (float)(GetBoxWidth(pageCodeValue, (float)(PageCodeZpFontWidth * FontMargin), false) + BoxMargin * 2);
+                                                yValue = bvalue + BoxMargin;
+                                                wValue = GetBoxWidth(pageCodeValue, PageCodeZpFontWidth * FontMargin, false) + BoxMargin * 2;
                                                 if (IsRightPage)
                                                 {
-                                                    xValue = (float)(CurrentXY - wValue + BoxMargin);
-                                                    tempValue = tempValue < (float)(CurrentXY - wValue) ? tempValue : (float)(CurrentXY - wValue);
+                                                    xValue = CurrentXY - wValue + BoxMargin;
+                                                    tempValue = tempValue < CurrentXY - wValue ? tempValue : CurrentXY - wValue;
                                                 }
                                                 else
                                                 {
-                                                    xValue = (float)(CurrentXY + BoxMargin);
-                                                    tempValue = tempValue > (float)(CurrentXY + wValue) ? tempValue : (float)(CurrentXY + wValue);
+                                                    xValue = CurrentXY + BoxMargin;
+                                                    tempValue = tempValue > CurrentXY + wValue ? tempValue : CurrentXY + wValue;
                                                 }
-                                                GetVar(g, (float)xValue, (float)yValue, (float)wValue, pageCodeValue, PageCodeZpFont, ColorPageCodeZp, false, 1, false);
+                                                GetVar(g, xValue, yValue, wValue, pageCodeValue, PageCodeZpFont, ColorPageCodeZp, false, 1, false);
                                             }
                                         }
                                     }
@@ -2105,25 +2105,25 @@ namespace BriveNex
                                     // words is already present.
                                     string strO = string.IsNullOrEmpty(alianame.Trim()) ? IsBirthanddeath ? StrObiitText : "" : IsBirth && alianame.IndexOf(StrOf) == -1 && alianame.IndexOf("殁") == -1 && alianame.IndexOf("歿") == -1 && alianame.IndexOf("故") == -1 ? StrObiitText + alianame : alianame;
                                     wValue = (float)(BirthFontWidth * FontSizeParameters * BirthNumber * 0.85);
-                                    yValue = (float)(BottomPoint - wValue);
+                                    yValue = BottomPoint - wValue;
                                     if (IsRightPage)
                                     {
-                                        xValue = (float)(CurrentXY - BirthFontWidth * FontSizeParameters - EndBoxMargin);
+                                        xValue = CurrentXY - BirthFontWidth * FontSizeParameters - EndBoxMargin;
                                     }
                                     else
                                     {
-                                        xValue = (float)CurrentXY;
+                                        xValue = CurrentXY;
                                     }
-                                    GetVar(g, (float)xValue, (float)yValue, (float)wValue, strB, BirthFont, ColorBirth, true, 1, false);
+                                    GetVar(g, xValue, yValue, wValue, strB, BirthFont, ColorBirth, true, 1, false);
                                     if (IsRightPage)
                                     {
-                                        xValue = (float)(xValue - BirthFontWidth * FontSizeParameters);
+                                        xValue = xValue - BirthFontWidth * FontSizeParameters;
                                     }
                                     else
                                     {
-                                        xValue = (float)(xValue + BirthFontWidth * FontSizeParameters);
+                                        xValue = xValue + BirthFontWidth * FontSizeParameters;
                                     }
-                                    GetVar(g, (float)xValue, (float)yValue, (float)wValue, strO, BirthFont, ColorBirth, true, 1, false);
+                                    GetVar(g, xValue, yValue, wValue, strO, BirthFont, ColorBirth, true, 1, false);
                                     string lastValue = string.Empty;
                                     string qzvalue = string.Empty;
                                     // The first character of PointText is the separator and the
@@ -2249,7 +2249,7 @@ namespace BriveNex
                                     }
                                     else
                                     {
-                                        wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                                        wValue = BottomPoint - bwvalue - BoxMargin * 2;
                                     }
                                     // surplusNumber tracks the length left in the first column
                                     // after the father line and aliases. The memo is placed in
@@ -2257,31 +2257,31 @@ namespace BriveNex
                                     float surplusNumber = wValue;//剩余房间
                                     if (IsPrintFather.Equals(4))
                                     {
-                                        yValue = (float)(bwvalue + BoxMargin);
+                                        yValue = bwvalue + BoxMargin;
                                         if (IsRightPage)
                                         {
-                                            xValue = (float)(CurrentXY - BirthFontWidth * FontSizeParameters - EndBoxMargin);
+                                            xValue = CurrentXY - BirthFontWidth * FontSizeParameters - EndBoxMargin;
                                         }
                                         else
                                         {
-                                            xValue = (float)CurrentXY;
+                                            xValue = CurrentXY;
                                         }
                                         //先显示文本所占空间，再处理辈名内容空间不够换页
-                                        float lastwidth = GetBoxWidth(lastValue, (float)(BirthFontWidth * FontSizeParameters), true);
-                                        qzvalue += GetVar(g, (float)xValue, (float)yValue, (float)wValue, lastValue, BirthFont, ColorBirth, true, 1, false);
+                                        float lastwidth = GetBoxWidth(lastValue, BirthFontWidth * FontSizeParameters, true);
+                                        qzvalue += GetVar(g, xValue, yValue, wValue, lastValue, BirthFont, ColorBirth, true, 1, false);
                                         // The space used is the larger of the father-line length
                                         // and the alias length, since they sit side by side in two
                                         // columns.
-                                        surplusNumber -= GetBoxWidth(qzvalue, (float)(BirthFontWidth * FontSizeParameters), true) > lastwidth ? GetBoxWidth(qzvalue, (float)(BirthFontWidth * FontSizeParameters), true) : lastwidth;
+                                        surplusNumber -= GetBoxWidth(qzvalue, BirthFontWidth * FontSizeParameters, true) > lastwidth ? GetBoxWidth(qzvalue, BirthFontWidth * FontSizeParameters, true) : lastwidth;
                                         if (IsRightPage)
                                         {
-                                            xValue = (float)(xValue - BirthFontWidth * FontSizeParameters);
+                                            xValue = xValue - BirthFontWidth * FontSizeParameters;
                                         }
                                         else
                                         {
-                                            xValue = (float)(xValue + BirthFontWidth * FontSizeParameters);
+                                            xValue = xValue + BirthFontWidth * FontSizeParameters;
                                         }
-                                        strName = GetVar(g, (float)xValue, (float)yValue, (float)wValue, qzvalue, BirthFont, ColorBirth, true, 1, false);
+                                        strName = GetVar(g, xValue, yValue, wValue, qzvalue, BirthFont, ColorBirth, true, 1, false);
                                     }
                                     else
                                     {
@@ -2303,21 +2303,21 @@ namespace BriveNex
                                         // Text already ending in punctuation is kept as is.
                                         // Otherwise the stop is appended.
                                         qzvalue = !string.IsNullOrEmpty(qzvalue.Trim()) && qzvalue.TrimEnd().Length > 0 && qzvalue.TrimEnd().Substring(qzvalue.TrimEnd().Length - 1, 1).Equals(tempPoint) ? qzvalue.TrimEnd().Substring(0, qzvalue.TrimEnd().Length - 1) + tempStr : NewsCode.IsEndPoint(qzvalue.TrimEnd()) ? qzvalue : !string.IsNullOrEmpty(qzvalue.TrimEnd()) ? qzvalue.TrimEnd() + tempStr : qzvalue;
-                                        surplusNumber -= GetBoxWidth(qzvalue, (float)(TheFontWidth * FontSizeParameters), true);
-                                        yValue = (float)(bwvalue + BoxMargin);
+                                        surplusNumber -= GetBoxWidth(qzvalue, TheFontWidth * FontSizeParameters, true);
+                                        yValue = bwvalue + BoxMargin;
                                         if (IsRightPage)
                                         {
-                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - TheFontWidth * FontSizeParameters);
+                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY - TheFontWidth * FontSizeParameters;
                                         }
                                         else
                                         {
-                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                         }
                                         strName = GetVar(g, xValue, yValue, wValue, qzvalue, TheFont, ColorThe, true, 1, false);
 
                                     }
                                     strName += GetNameMemo(dtZ.Rows[i]["NameCode"].ToString());
-                                    wValue = (float)(surplusNumber - BoxMargin * 2);
+                                    wValue = surplusNumber - BoxMargin * 2;
                                     if (!string.IsNullOrEmpty(strB + strO))
                                     {
                                         yValue = (float)(BottomPoint - BoxMargin * 2 - BirthFontWidth * FontSizeParameters * BirthNumber * 0.85 - wValue);//前面有生卒时的格
@@ -2325,7 +2325,7 @@ namespace BriveNex
                                     }
                                     else
                                     {
-                                        yValue = (float)(BottomPoint - BoxMargin * 2 - wValue);
+                                        yValue = BottomPoint - BoxMargin * 2 - wValue;
                                     }
                                     // The memo fills the rest of the first column only if more
                                     // than two glyphs of space remain. Otherwise it starts in the
@@ -2334,14 +2334,14 @@ namespace BriveNex
                                     {
                                         if (IsRightPage)
                                         {
-                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - TheFontWidth * FontSizeParameters);
+                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY - TheFontWidth * FontSizeParameters;
                                         }
                                         else
                                         {
-                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                            xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                         }
-                                        strName = GetVar(g, xValue, (float)yValue, wValue, strName, TheFont, ColorThe, true, 0, false);
-                                        yValue = (float)(bwvalue + BoxMargin);
+                                        strName = GetVar(g, xValue, yValue, wValue, strName, TheFont, ColorThe, true, 0, false);
+                                        yValue = bwvalue + BoxMargin;
                                     }
                                     if (IsRightPage)
                                     {
@@ -2365,7 +2365,7 @@ namespace BriveNex
                                     // portraits.
                                     if (imgValueWidth < 0)
                                     {
-                                        yValue = (float)(bwvalue + BoxMargin);
+                                        yValue = bwvalue + BoxMargin;
                                     }
                                     if (ColumnStyle.Equals(2) && IsChangeNewPage)
                                     {
@@ -2377,8 +2377,8 @@ namespace BriveNex
                                     strName = GetNameMemo(dtZ.Rows[i]["NameCode"].ToString());
                                 }
                                 //名内容大小改变
-                                yValue = (float)(bwvalue + BoxMargin);
-                                wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                                yValue = bwvalue + BoxMargin;
+                                wValue = BottomPoint - bwvalue - BoxMargin * 2;
                                 if (!string.IsNullOrEmpty(strName))
                                 {
                                     while (strName.Trim().Length > 0)
@@ -2409,23 +2409,23 @@ namespace BriveNex
                                             // time until the portrait is cleared.
                                             if (imgValueWidth > 0)
                                             {
-                                                yValue = (float)(bwvalue + BoxMargin + imgValueHeight);
-                                                wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight);
+                                                yValue = bwvalue + BoxMargin + imgValueHeight;
+                                                wValue = BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight;
                                             }
                                             else
                                             {
-                                                yValue = (float)(bwvalue + BoxMargin);
-                                                wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                                                yValue = bwvalue + BoxMargin;
+                                                wValue = BottomPoint - bwvalue - BoxMargin * 2;
                                             }
                                             imgValueWidth -= BoxH;
                                             if (IsRightPage)
                                             {
-                                                xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - TheFontWidth * FontSizeParameters);
+                                                xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY - BoxH + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY - TheFontWidth * FontSizeParameters;
                                                 CurrentXY -= BoxH;
                                             }
                                             else
                                             {
-                                                xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                                xValue = BoxH > TheFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - TheFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                                 CurrentXY += BoxH;
                                             }
                                             strName = GetVar(g, xValue, yValue, wValue, strName, TheFont, ColorThe, true, 0, false);
@@ -2440,7 +2440,7 @@ namespace BriveNex
                                             }
                                             if (imgValueWidth < 0)
                                             {
-                                                yValue = (float)(bwvalue + BoxMargin);
+                                                yValue = bwvalue + BoxMargin;
                                             }
                                             if (ColumnStyle.Equals(2) && IsChangeNewPage)
                                             {
@@ -2462,7 +2462,7 @@ namespace BriveNex
                                     }
                                     if (imgValueWidth < 0)
                                     {
-                                        yValue = (float)(bwvalue + BoxMargin);
+                                        yValue = bwvalue + BoxMargin;
                                     }
                                     if (ColumnStyle.Equals(2) && IsChangeNewPage)
                                     {
@@ -2510,18 +2510,18 @@ namespace BriveNex
                                         float tempCurrentXY = CurrentXY;
                                         if (imgValueWidth > 0)
                                         {
-                                            yValue = (float)(bwvalue + BoxMargin + imgValueHeight);
-                                            wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight);
+                                            yValue = bwvalue + BoxMargin + imgValueHeight;
+                                            wValue = BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight;
                                         }
                                         else
                                         {
-                                            yValue = (float)(bwvalue + BoxMargin);
-                                            wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                                            yValue = bwvalue + BoxMargin;
+                                            wValue = BottomPoint - bwvalue - BoxMargin * 2;
                                         }
                                         CurrentXY = GetWife(g, CurrentXY, yValue, wValue, EndY, 1, true, BoxH);
                                         // The portrait width still uncovered shrinks by the
                                         // columns the wives used.
-                                        imgValueWidth -= Math.Abs((float)CurrentXY - tempCurrentXY);
+                                        imgValueWidth -= Math.Abs(CurrentXY - tempCurrentXY);
                                         if (ColumnStyle.Equals(2) && imgValueWidth < 0)
                                         {
                                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentXY, (int)bwvalue), new Point((int)CurrentXY, (int)yValue));
@@ -2567,16 +2567,16 @@ namespace BriveNex
                                         float tempCurrentXY = CurrentXY;
                                         if (imgValueWidth > 0)
                                         {
-                                            yValue = (float)(bwvalue + BoxMargin + imgValueHeight);
-                                            wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight);
+                                            yValue = bwvalue + BoxMargin + imgValueHeight;
+                                            wValue = BottomPoint - bwvalue - BoxMargin * 2 - imgValueHeight;
                                         }
                                         else
                                         {
-                                            yValue = (float)(bwvalue + BoxMargin);
-                                            wValue = (float)(BottomPoint - bwvalue - BoxMargin * 2);
+                                            yValue = bwvalue + BoxMargin;
+                                            wValue = BottomPoint - bwvalue - BoxMargin * 2;
                                         }
                                         CurrentXY = GetChild(g, CurrentXY, yValue, wValue, EndY, 1, true, BoxH);
-                                        imgValueWidth -= Math.Abs((float)CurrentXY - tempCurrentXY);
+                                        imgValueWidth -= Math.Abs(CurrentXY - tempCurrentXY);
                                         if (ColumnStyle.Equals(2) && imgValueWidth < 0)
                                         {
                                             g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentXY, (int)bwvalue), new Point((int)CurrentXY, (int)yValue));
@@ -2612,12 +2612,12 @@ namespace BriveNex
                                             Arrayzupumemo[1] = "";
                                             if (IsRightPage)
                                             {
-                                                xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters);
+                                                xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters - (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY - ClassDocTitleFontWidth * FontSizeParameters;
                                                 CurrentXY -= BoxH;
                                             }
                                             else
                                             {
-                                                xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : (float)CurrentXY;
+                                                xValue = BoxH > ClassDocTitleFontWidth * FontSizeParameters ? (float)(CurrentXY + (BoxH - ClassDocTitleFontWidth * FontSizeParameters) * 0.5) : CurrentXY;
                                                 CurrentXY += BoxH;
                                             }
                                             strName = GetVar(g, xValue, yValue, wValue, strName, MemoFont, ColorMemo, true, 0, false);
@@ -2653,22 +2653,22 @@ namespace BriveNex
                                 {
                                     if (IsRightPage)
                                     {
-                                        CurrentXY = (float)(CurrentXY - BoxH);
+                                        CurrentXY = CurrentXY - BoxH;
                                     }
                                     else
                                     {
-                                        CurrentXY = (float)(CurrentXY + BoxH);
+                                        CurrentXY = CurrentXY + BoxH;
                                     }
-                                    imgValueWidth -= (float)BoxH;
+                                    imgValueWidth -= BoxH;
                                     if (ColumnStyle.Equals(2))
                                     {
                                         if (imgValueWidth > 0)
                                         {
-                                            yValue = (float)(bwvalue + imgValueHeight);
+                                            yValue = bwvalue + imgValueHeight;
                                         }
                                         else
                                         {
-                                            yValue = (float)bwvalue;
+                                            yValue = bwvalue;
                                         }
                                         g.DrawLine(new Pen(ColorLineFrame), new Point((int)CurrentXY, (int)yValue), new Point((int)CurrentXY, BottomPoint));
                                     }

@@ -20,7 +20,7 @@ namespace BriveNex
         public float GetEraVertical(Graphics g,float AxValue,float AyValue,float AwValue,int Interanumber)
         {
             float x = AxValue, y = AyValue, w = AwValue;
-            float imgfontwidth = (float)(ImgEraFontWidth * FontSizeParameters);
+            float imgfontwidth = ImgEraFontWidth * FontSizeParameters;
             string eratext01 = string.Empty;
             int num=1;
            
@@ -40,7 +40,7 @@ namespace BriveNex
                      // On a right-hand page the column is placed to the left of x, so x is first
                      // moved back by the text width plus three margins, the same width the
                      // left-page branch adds after the loop (less one margin).
-                     x =(float)(x - imgfontwidth - BoxMargin * 3);
+                     x =x - imgfontwidth - BoxMargin * 3;
                 }
                 for (int n = num; n <= BoxNumber; n++)
                 {
@@ -66,15 +66,15 @@ namespace BriveNex
                             eratext01 += GetGeneration(Convert.ToString(Interanumber + n), StrZpClassId, "a");
                         }
                     }
-                    float NewHeight =(float)(w - BoxMargin * 2);
+                    float NewHeight =w - BoxMargin * 2;
                     if (EraStyle.Equals(2))
                     {
                         // The badge is sized to the text: one font width per character plus four
                         // margins, with a floor of four characters, and it never exceeds the row
                         // height less two margins. Example: imgfontwidth 10, BoxMargin 2, 6
                         // characters gives 68, capped by w-4.
-                        NewHeight = eratext01.Length > 4 ? (float)(eratext01.Length * imgfontwidth + BoxMargin * 4) : (float)(4f * imgfontwidth + BoxMargin * 4);
-                        NewHeight = NewHeight > w - BoxMargin * 2 ? (float)(w - BoxMargin * 2) : NewHeight;
+                        NewHeight = eratext01.Length > 4 ? eratext01.Length * imgfontwidth + BoxMargin * 4 : 4f * imgfontwidth + BoxMargin * 4;
+                        NewHeight = NewHeight > w - BoxMargin * 2 ? w - BoxMargin * 2 : NewHeight;
 
                         // Blank rows get no badge, and xValue/yValue/wValue keep the previous
                         // row's values, so the GetVar call below draws the empty string at the old
@@ -117,8 +117,8 @@ namespace BriveNex
                             // Text starts a quarter margin right of the shape's left edge
                             // (BoxMargin*1.5) less the outer inset.
                             xValue = (float)(x + BoxMargin*1.25);
-                            yValue = (float)(y + n * w);
-                            wValue = (float)NewHeight;
+                            yValue = y + n * w;
+                            wValue = NewHeight;
                         }
                     }
                     else
@@ -126,10 +126,10 @@ namespace BriveNex
                         // Style 1 fills the whole row with one thick pen stroke whose width equals
                         // the column width (text plus two margins), centred on the column; the
                         // row's bottom margin stays open as a gap between rows.
-                        g.DrawLine(new Pen(ColorLineFrame,(float)(imgfontwidth+BoxMargin*2)), new Point((int)(x + imgfontwidth*0.5+BoxMargin), (int)(y + n * w)), new Point((int)(x + imgfontwidth*0.5+BoxMargin), (int)(y + (n + 1) * w-BoxMargin)));
-                        xValue = (float)(x + BoxMargin);
-                        yValue = (float)(y + n * w);
-                        wValue = (float)NewHeight;
+                        g.DrawLine(new Pen(ColorLineFrame,imgfontwidth+BoxMargin*2), new Point((int)(x + imgfontwidth*0.5+BoxMargin), (int)(y + n * w)), new Point((int)(x + imgfontwidth*0.5+BoxMargin), (int)(y + (n + 1) * w-BoxMargin)));
+                        xValue = x + BoxMargin;
+                        yValue = y + n * w;
+                        wValue = NewHeight;
                     }
                     GetVar(g, xValue, yValue, wValue, eratext01, ImgEraFont, Color.White, true, 3, false);
                 }
@@ -138,18 +138,18 @@ namespace BriveNex
                 // width of text plus four margins.
                 if (IsRightPage)
                 {
-                    x = (float)(x - BoxMargin);
+                    x = x - BoxMargin;
                 }
                 else
                 {
-                    x = (float)(x + imgfontwidth + BoxMargin*4);
+                    x = x + imgfontwidth + BoxMargin*4;
                 }
             }
             else if (EraStyle.Equals(4))
             {
                 if (IsRightPage)
                 {
-                    x = (float)(x - imgfontwidth - BoxMargin*3);
+                    x = x - imgfontwidth - BoxMargin*3;
                 }
                 for (int n = num; n <= BoxNumber; n++)
                 {
@@ -172,20 +172,20 @@ namespace BriveNex
                             eratext01 += GetGeneration(Convert.ToString(Interanumber + n), StrZpClassId, "a");
                         }
                     }
-                    float NewHeight =(float)( w - BoxMargin * 2);
-                    xValue = (float)(x + BoxMargin);
-                    yValue = (float)(y + n * w);
-                    wValue = (float)NewHeight;
+                    float NewHeight =w - BoxMargin * 2;
+                    xValue = x + BoxMargin;
+                    yValue = y + n * w;
+                    wValue = NewHeight;
 
                     GetVar(g, xValue, yValue, wValue, eratext01, ImgEraFont, ColorImgEra, true, 0, false);
                 }
                 if (IsRightPage)
                 {
-                    x =(float)( x - BoxMargin);
+                    x =x - BoxMargin;
                 }
                 else
                 {
-                    x =(float)( x + imgfontwidth + BoxMargin *4);
+                    x =x + imgfontwidth + BoxMargin *4;
                 }
             }
             else
@@ -197,20 +197,20 @@ namespace BriveNex
                 {
                     if (IsRightPage)
                     {
-                        x = (float)(x - BoxMargin*2);
+                        x = x - BoxMargin*2;
                     }
                     else
                     {
-                        x =(float)(x + BoxMargin*2);
+                        x =x + BoxMargin*2;
                     }
                 }
                 if (IsRightPage)
                 {
-                    xValue = (float)(x + BoxMargin);
+                    xValue = x + BoxMargin;
                 }
                 else
                 {
-                    xValue = (float)(x - BoxMargin);
+                    xValue = x - BoxMargin;
                 }
 
                 // The outer vertical rule of the table, drawn one margin outside x toward the page
@@ -220,15 +220,15 @@ namespace BriveNex
                 {
                     // On right pages x becomes the left side of the cell text; on left pages x is
                     // already there.
-                    x = (float)(x - imgfontwidth);
+                    x = x - imgfontwidth;
                 }
-                wValue = (float)( w - BoxMargin * 2);
+                wValue = w - BoxMargin * 2;
 
                 //zpclass编码
                 if (!string.IsNullOrEmpty(EraTextC) && Interanumber + EraNumberTextC + BoxNumber> 0)
                 {
-                    xValue = (float)x;
-                    yValue =(float)y;
+                    xValue = x;
+                    yValue =y;
                     eratext01 = EraTextC;
 
                     // Row 0 holds the column heading.
@@ -236,7 +236,7 @@ namespace BriveNex
                     for (int n = 1; n <= BoxNumber; n++)
                     {
                         int eranum1 = n + Interanumber + EraNumberTextC;
-                        yValue = (float)(y + n * w);
+                        yValue = y + n * w;
                         if (eranum1 > 0)
                         {
                             eratext01 = string.Empty;
@@ -255,14 +255,14 @@ namespace BriveNex
                                     // Each piece is drawn in a box one font width plus two margins
                                     // wide, shifted 1.25 margins left so it is centred on the
                                     // cell.
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), (float)(imgfontwidth + BoxMargin*2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), (float)(imgfontwidth + BoxMargin*2), EraLastTextTC, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), imgfontwidth + BoxMargin*2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), imgfontwidth + BoxMargin*2, EraLastTextTC, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
                                 else
                                 {
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), (float)(imgfontwidth + BoxMargin*2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), (float)(imgfontwidth + BoxMargin * 2), EraLastTextTC, ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 +imgfontwidth), (float)(imgfontwidth + BoxMargin*2), eratext01, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), imgfontwidth + BoxMargin*2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), imgfontwidth + BoxMargin * 2, EraLastTextTC, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 +imgfontwidth), imgfontwidth + BoxMargin*2, eratext01, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
 
                             }
@@ -276,7 +276,7 @@ namespace BriveNex
                                 {
                                     eratext01 = eranum1.ToString() + EraLastTextTC;
                                 }
-                                wValue = (float)( w - BoxMargin * 2);
+                                wValue = w - BoxMargin * 2;
                                 if (IsPrintGeneration)
                                 {
                                     eratext01 += GetGeneration(Convert.ToString(Interanumber + n), StrZpClassId, "c");
@@ -296,12 +296,12 @@ namespace BriveNex
                         // Step past this column on left pages before drawing its far-side vertical
                         // rule; on right pages the rule is drawn at the current x and x then moves
                         // left by one column width.
-                        x =(float)( x + imgfontwidth + BoxMargin *2);
+                        x =x + imgfontwidth + BoxMargin *2;
                     }
                     g.DrawLine(new Pen(ColorLineFrame), new Point((int)(x - BoxMargin), TopPoint), new Point((int)(x - BoxMargin), BottomPoint));
                     if (IsRightPage)
                     {
-                        x = (float)(x - imgfontwidth - BoxMargin*2);
+                        x = x - imgfontwidth - BoxMargin*2;
                     }
                 }
 
@@ -310,8 +310,8 @@ namespace BriveNex
                 //编码B
                 if (!string.IsNullOrEmpty(EraTextB) && (Interanumber + EraNumberTextB + BoxNumber> 0))
                 {
-                    xValue = (float)x;
-                    yValue = (float)y;
+                    xValue = x;
+                    yValue = y;
                     eratext01 = EraTextB;
 
                     GetVar(g, xValue, yValue, wValue, eratext01, ImgEraFont, ColorImgEra, true, 3, false);
@@ -320,7 +320,7 @@ namespace BriveNex
                     {
                         int eranum1 = n + Interanumber + EraNumberTextB;
 
-                        yValue = (float)(y + n * w);
+                        yValue = y + n * w;
                         if (eranum1 > 0)
                         {
                             eratext01 = string.Empty;
@@ -334,15 +334,15 @@ namespace BriveNex
                                 }
                                 if (string.IsNullOrEmpty(eratext01))
                                 {
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), (float)(imgfontwidth + BoxMargin*2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), (float)(imgfontwidth + BoxMargin*2), EraLastTextTB, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), imgfontwidth + BoxMargin*2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), imgfontwidth + BoxMargin*2, EraLastTextTB, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
                                 else
                                 {
 
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), (float)(imgfontwidth + BoxMargin*2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), (float)(imgfontwidth + BoxMargin * 2), EraLastTextTB, ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth), (float)(imgfontwidth + BoxMargin*2), eratext01, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), imgfontwidth + BoxMargin*2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), imgfontwidth + BoxMargin * 2, EraLastTextTB, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth), imgfontwidth + BoxMargin*2, eratext01, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
                             }
                             else
@@ -374,12 +374,12 @@ namespace BriveNex
 
                     if (!IsRightPage)
                     {
-                        x =(float)(x + imgfontwidth + BoxMargin*2);
+                        x =x + imgfontwidth + BoxMargin*2;
                     }
                     g.DrawLine(new Pen(ColorLineFrame), new Point((int)(x - BoxMargin), TopPoint), new Point((int)(x  - BoxMargin), BottomPoint));
                     if (IsRightPage)
                     {
-                        x = (float) ( x - imgfontwidth - BoxMargin*2);
+                        x = x - imgfontwidth - BoxMargin*2;
                     }
 
                 }
@@ -388,15 +388,15 @@ namespace BriveNex
                 //编码A
                 if ((Interanumber + EraNumberTextA + BoxNumber > 0))
                 {
-                    xValue = (float)x;
-                    yValue =(float) y;
+                    xValue = x;
+                    yValue =y;
                     eratext01 =EraTextA;
                     GetVar(g, xValue, yValue, wValue, eratext01, ImgEraFont, ColorImgEra, true, 3, false);
 
                     for (int n = 1; n <= BoxNumber; n++)
                     {   
                         int eranum1 = n + Interanumber + EraNumberTextA;
-                        yValue = (float)(y + n * w);
+                        yValue = y + n * w;
 
                         if (eranum1 > 0)
                         {
@@ -410,14 +410,14 @@ namespace BriveNex
                                 }
                                 if (string.IsNullOrEmpty(eratext01))
                                 {
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), (float)(imgfontwidth + BoxMargin*2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), (float)(imgfontwidth + BoxMargin*2), EraLastTextTA, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 1.25), imgfontwidth + BoxMargin*2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth * 0.25), imgfontwidth + BoxMargin*2, EraLastTextTA, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
                                 else
                                 {
-                                    GetVar(g, (float)(xValue - BoxMargin * 1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), (float)(imgfontwidth + BoxMargin * 2), eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), (float)(imgfontwidth + BoxMargin * 2), EraLastTextTA, ImgEraFont, ColorImgEra, false, 3, false);
-                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth), (float)(imgfontwidth + BoxMargin*2), eratext01, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)(xValue - BoxMargin * 1.25), (float)(yValue + w * 0.5 - imgfontwidth * 2), imgfontwidth + BoxMargin * 2, eranum1.ToString(), ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 - imgfontwidth * 0.5), imgfontwidth + BoxMargin * 2, EraLastTextTA, ImgEraFont, ColorImgEra, false, 3, false);
+                                    GetVar(g, (float)( xValue - BoxMargin*1.25), (float)(yValue + w * 0.5 + imgfontwidth), imgfontwidth + BoxMargin*2, eratext01, ImgEraFont, ColorImgEra, false, 3, false);
                                 }
                               
                                
@@ -445,7 +445,7 @@ namespace BriveNex
                     g.DrawLine(new Pen(ColorLineFrame), new Point((int)(x - BoxMargin), BottomPoint), new Point((int)(x + imgfontwidth + BoxMargin), BottomPoint));
                     if (!IsRightPage)
                     {
-                        x = (float)(x + imgfontwidth + BoxMargin*2);
+                        x = x + imgfontwidth + BoxMargin*2;
                     }
 
                     // Unlike columns B and C, column A does not step x left after its closing rule
@@ -456,11 +456,11 @@ namespace BriveNex
                 // Leave one margin between the table and whatever the caller draws next.
                 if (IsRightPage)
                 {
-                    x = (float)(x - BoxMargin);
+                    x = x - BoxMargin;
                 }
                 else
                 {
-                    x = (float)(x + BoxMargin);
+                    x = x + BoxMargin;
                 }
 
             }

@@ -84,7 +84,7 @@ namespace BriveNex
                     while (strIndexing.Trim().Length > 0)
                     {
                         strIndexing = GetVar(g, CurrentXY, CurrentY, RightPoint - LeftPoint, strIndexing, CatalogTitleFont, ColorCatalogTitle, false, 3, false, TitleFontMargin);
-                        CurrentY = CurrentY + (float)(CatalogTitleFontWidth * FontSizeParameters * RowMargin);///行距
+                        CurrentY = CurrentY + CatalogTitleFontWidth * FontSizeParameters * RowMargin;///行距
                     } //其中：文字高度为 在增加行距
                     // The page number is recorded when the title is drawn, so it is the page where
                     // the index begins.
@@ -98,14 +98,14 @@ namespace BriveNex
                     // Column width in character cells. For example, with IndexingFontWidth 10 and
                     // FontSizeParameters 1 it is 40. With page codes it is 60. Mode 65 adds 30
                     // more, giving 70 or 90.
-                    wValue = (float)(IndexingFontWidth * FontSizeParameters * (3 + 1) + 0);          //矩形的宽度
+                    wValue = IndexingFontWidth * FontSizeParameters * (3 + 1) + 0;          //矩形的宽度
                     if (PrintModePageCode && !(IndexPagecode.Equals(0)))
                     {
-                        wValue = (float)(IndexingFontWidth * FontSizeParameters * (5 + 1) + 0);          //矩形的宽度
+                        wValue = IndexingFontWidth * FontSizeParameters * (5 + 1) + 0;          //矩形的宽度
                     }
                     if (PrintMode.Equals(65))
                     {
-                        wValue = wValue + (float)(IndexingFontWidth * FontSizeParameters * (3));          //包含索引和派图页码
+                        wValue = wValue + IndexingFontWidth * FontSizeParameters * (3);          //包含索引和派图页码
                     }
 
                     string strLinage = dtZ.Rows[ir]["TreeCode"].ToString();   //辈份
@@ -127,15 +127,15 @@ namespace BriveNex
                         // This predicts the bottom after this name is printed. It adds a heading
                         // row when the head character changes, so a heading is never left alone at
                         // the foot of a column.
-                        StrLinghtCatalog = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                        StrLinghtCatalog = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;
                         if (strIndexing.Length > 5)
                         {
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                            StrLinghtCatalog = StrLinghtCatalog + IndexingFontWidth * FontSizeParameters * RowMargin;
                         }
                         string strRest = strIndexing.Length > 5 ? strIndexing.Substring(5) : strIndexing;
                         if (PrintModePageCode && !(IndexPagecode.Equals(0)) && (strRest.Length > 4 || (strRest.Length.Equals(3) && strLinage.Length + 1 > 4) || (strRest.Length.Equals(4) && strLinage.Length + 1 > 2)))
                         {
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                            StrLinghtCatalog = StrLinghtCatalog + IndexingFontWidth * FontSizeParameters * RowMargin;
                         }
 
                         strWordStr = PageValidate.GetHeadCharacter(strIndexing);
@@ -144,7 +144,7 @@ namespace BriveNex
                         // current one.
                         if ((!string.IsNullOrEmpty(strWordStr)) && (!strWordStr.Equals(strWord)))
                         {
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);
+                            StrLinghtCatalog = StrLinghtCatalog + CatalogFontWidth * FontSizeParameters * RowMargin;
                         }
 
                         if (StrLinghtCatalog > BottomPoint)  ///换页
@@ -203,9 +203,9 @@ namespace BriveNex
                             {
                                 // In mode 65 the heading row also carries this fixed label,
                                 // right-aligned one character width in from the column edge.
-                                GetVar(g, xValue, yValue, wValue - (float)(IndexingFontWidth * FontSizeParameters), "校对者", IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
+                                GetVar(g, xValue, yValue, wValue - IndexingFontWidth * FontSizeParameters, "校对者", IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
                             }
-                            CurrentY = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin;///行距
                         }
 
                         // strWord keeps its last non-empty value, so a name without a head
@@ -222,7 +222,7 @@ namespace BriveNex
                         {
                             GetVar(g, xValue, yValue, wValue, strIndexing.Substring(0, 5), IndexingFont, ColorIndexing, false, 1, false);
                             strIndexing = strIndexing.Substring(5);
-                            CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                             yValue = CurrentY;
                         }
                         GetVar(g, xValue, yValue, wValue, strIndexing, IndexingFont, ColorIndexing, false, 1, false);
@@ -235,7 +235,7 @@ namespace BriveNex
                             // (length 5) wraps, but with "p12" it shares the line.
                             if (strIndexing.Length > 4 || (strIndexing.Length.Equals(3) && strLinage.Length > 4) || (strIndexing.Length.Equals(4) && strLinage.Length > 2))
                             {
-                                CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                                CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                                 yValue = CurrentY;
                             }
                             if (PrintMode.Equals(65))//包含索引和派图页码
@@ -243,15 +243,15 @@ namespace BriveNex
                                 // Page codes are right-aligned. In mode 65 they are inset four
                                 // character widths instead of one, which leaves room on the right
                                 // of the wider column.
-                                GetVar(g, xValue, yValue, wValue - (float)(IndexingFontWidth * FontSizeParameters * 4), strLinage, IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
+                                GetVar(g, xValue, yValue, wValue - IndexingFontWidth * FontSizeParameters * 4, strLinage, IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
                             }
                             else
                             {
-                                GetVar(g, xValue, yValue, wValue - (float)(IndexingFontWidth * FontSizeParameters), strLinage, IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
+                                GetVar(g, xValue, yValue, wValue - IndexingFontWidth * FontSizeParameters, strLinage, IndexingFont, ColorIndexing, false, 2, false); //文字打印方式 靠左 居中 或靠右对齐
                             }
                         }
                         // Advance to the next name slot in the column.
-                        CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                        CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                     }
                 }
                 else  //持续人数统计打印
@@ -291,21 +291,21 @@ namespace BriveNex
                         // beneath those names.
                         if (ir > 0 && CurrentXY > (LeftPoint + BoxMargin))
                         {
-                            CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                             if (PrintModePageCode)
                             {
                                 //多加祭谱页码宽度
-                                CurrentY = CurrentY + (float)(PageCodeFontWidth * FontSizeParameters);
+                                CurrentY = CurrentY + PageCodeFontWidth * FontSizeParameters;
                             }
                         }
 
                         // Space is reserved for the heading plus one name row. This stops a
                         // heading from being printed as the last line of a page.
-                        StrLinghtCatalog = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin) + (float)(IndexingFontWidth * FontSizeParameters);
+                        StrLinghtCatalog = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin + IndexingFontWidth * FontSizeParameters;
                         if (PrintModePageCode)
                         {
                             //多加祭谱页码宽度
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(PageCodeFontWidth * FontSizeParameters);
+                            StrLinghtCatalog = StrLinghtCatalog + PageCodeFontWidth * FontSizeParameters;
                         }
                         if (StrLinghtCatalog > BottomPoint)  //换页
                         {
@@ -338,7 +338,7 @@ namespace BriveNex
                             return true;
                         }
                         // Headings are indented two catalog-character widths from the left edge.
-                        CurrentXY = (float)(LeftPoint + (CatalogFontWidth * FontSizeParameters * 2));
+                        CurrentXY = LeftPoint + (CatalogFontWidth * FontSizeParameters * 2);
 
                         GetVar(g, CurrentXY, CurrentY, RightPoint - CurrentXY, strIndexing, CatalogFont, ColorCatalog, false, 1, false); //文字打印方式 靠左 居中 或靠右对齐
                         if (IsIndexNumber)
@@ -346,7 +346,7 @@ namespace BriveNex
                             // The counts start after the heading text. Its width is estimated as
                             // character count times one catalog character width plus a gap, not
                             // measured.
-                            CurrentXY = CurrentXY + (float)(strIndexing.Length * CatalogFontWidth * FontSizeParameters + BoxMargin * 2);
+                            CurrentXY = CurrentXY + (strIndexing.Length * CatalogFontWidth * FontSizeParameters + BoxMargin * 2);
 
                             strIndexing = "人数：";
                             // Counts are taken over the whole dtZ table, not only the rows printed
@@ -368,7 +368,7 @@ namespace BriveNex
                         }
 
                         CurrentXY = LeftPoint + BoxMargin;
-                        CurrentY = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);///行距
+                        CurrentY = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin;///行距
                     }/// 总分类 和 者老统计
                     else if (PrintMode.Equals(62)
                       && (!(dtZ.Rows[ir]["ZpClassId"].ToString().Equals(StrZpClassId))))//加总族的
@@ -377,19 +377,19 @@ namespace BriveNex
                         strIndexing = DbEngine.GetFieldName("cName", "ClassId=" + dtZ.Rows[ir]["ZpClassId"].ToString(), dtCAll);
                         if (ir > 0 && CurrentXY > (LeftPoint + BoxMargin))
                         {
-                            CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                             if (PrintModePageCode)
                             {
                                 //多加祭谱页码宽度
-                                CurrentY = CurrentY + (float)(PageCodeFontWidth * FontSizeParameters);
+                                CurrentY = CurrentY + PageCodeFontWidth * FontSizeParameters;
                             }
                         }
 
-                        StrLinghtCatalog = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin) + (float)(IndexingFontWidth * FontSizeParameters);
+                        StrLinghtCatalog = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin + IndexingFontWidth * FontSizeParameters;
                         if (PrintModePageCode)
                         {
                             //多加祭谱页码宽度
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(PageCodeFontWidth * FontSizeParameters);
+                            StrLinghtCatalog = StrLinghtCatalog + PageCodeFontWidth * FontSizeParameters;
                         }
                         if (StrLinghtCatalog > BottomPoint)  //换页
                         {
@@ -417,12 +417,12 @@ namespace BriveNex
                             }
                             return true;
                         }
-                        CurrentXY = (float)(LeftPoint + (CatalogFontWidth * FontSizeParameters * 2));
+                        CurrentXY = LeftPoint + (CatalogFontWidth * FontSizeParameters * 2);
 
                         GetVar(g, CurrentXY, CurrentY, RightPoint - CurrentXY, strIndexing, CatalogFont, ColorCatalog, false, 1, false); //文字打印方式 靠左 居中 或靠右对齐
                         if (IsIndexNumber)
                         {
-                            CurrentXY = CurrentXY + (float)(strIndexing.Length * CatalogFontWidth * FontSizeParameters + BoxMargin * 2);
+                            CurrentXY = CurrentXY + (strIndexing.Length * CatalogFontWidth * FontSizeParameters + BoxMargin * 2);
 
                             strIndexing = "人数：";
                             strIndexing = strIndexing + DbEngine.GetCount("ZpClassId=" + dtZ.Rows[ir]["ZpClassId"].ToString(), dtZ);
@@ -440,7 +440,7 @@ namespace BriveNex
                         }
 
                         CurrentXY = LeftPoint + BoxMargin;
-                        CurrentY = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);///行距
+                        CurrentY = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin;///行距
                     }
 
                     strIndexing = dtZ.Rows[ir]["name"].ToString().Trim();//标准纯名字输出姓名
@@ -456,33 +456,33 @@ namespace BriveNex
                             // On wrap, the next name line starts at the left margin. With page
                             // codes, the code row beneath is also skipped over.
                             CurrentXY = LeftPoint + BoxMargin;
-                            CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                             if (PrintModePageCode)
                             {
                                 //多加祭谱页码宽度
-                                CurrentY = CurrentY + (float)(PageCodeFontWidth * FontSizeParameters);
+                                CurrentY = CurrentY + PageCodeFontWidth * FontSizeParameters;
                             }
                         }
 
                         // Height needed for this name row. The page-code font height is added
                         // because the code is drawn under the name.
-                        StrLinghtCatalog = CurrentY + (float)(IndexingFontWidth * FontSizeParameters);
+                        StrLinghtCatalog = CurrentY + IndexingFontWidth * FontSizeParameters;
                         if (PrintModePageCode)
                         {
                             //多加祭谱页码宽度
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(PageCodeFontWidth * FontSizeParameters);
+                            StrLinghtCatalog = StrLinghtCatalog + PageCodeFontWidth * FontSizeParameters;
                         }
                         strWordStr = PageValidate.GetHeadCharacter(strIndexing);
                         if ((!string.IsNullOrEmpty(strWordStr)) && (!strWordStr.Equals(strWord)))
                         {
                             // A change of head character needs both a heading row and a fresh name
                             // row, so both are reserved before the page-break test.
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);
-                            StrLinghtCatalog = StrLinghtCatalog + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);
+                            StrLinghtCatalog = StrLinghtCatalog + CatalogFontWidth * FontSizeParameters * RowMargin;
+                            StrLinghtCatalog = StrLinghtCatalog + IndexingFontWidth * FontSizeParameters * RowMargin;
                             if (PrintModePageCode)
                             {
                                 //多加祭谱页码宽度
-                                StrLinghtCatalog = StrLinghtCatalog + (float)(PageCodeFontWidth * FontSizeParameters);
+                                StrLinghtCatalog = StrLinghtCatalog + PageCodeFontWidth * FontSizeParameters;
                             }
                         }
 
@@ -521,11 +521,11 @@ namespace BriveNex
                             // "already used".
                             if (CurrentXY > (LeftPoint + BoxMargin * 3))
                             {
-                                CurrentY = CurrentY + (float)(IndexingFontWidth * FontSizeParameters * RowMargin);///行距
+                                CurrentY = CurrentY + IndexingFontWidth * FontSizeParameters * RowMargin;///行距
                                 if (PrintModePageCode)
                                 {
                                     //多加祭谱页码宽度
-                                    CurrentY = CurrentY + (float)(PageCodeFontWidth * FontSizeParameters);
+                                    CurrentY = CurrentY + PageCodeFontWidth * FontSizeParameters;
                                 }
                             }
 
@@ -533,7 +533,7 @@ namespace BriveNex
                             xValue = CurrentXY + BoxMargin * 2;
                             yValue = CurrentY;
                             GetVar(g, xValue, yValue, IndexingWidth + BoxMargin, strWordStr, CatalogFont, ColorCatalog, false, 1, false); //文字打印方式 靠左 居中 或靠右对
-                            CurrentY = CurrentY + (float)(CatalogFontWidth * FontSizeParameters * RowMargin);///行距
+                            CurrentY = CurrentY + CatalogFontWidth * FontSizeParameters * RowMargin;///行距
                         }
 
                         if (!string.IsNullOrEmpty(strWordStr))
@@ -580,7 +580,7 @@ namespace BriveNex
                                 if (!(string.IsNullOrEmpty(strIndexCode)) && (!strIndexCode.Equals("0")))
                                 {
                                     //现实的位置在姓名下方。
-                                    GetVar(g, CurrentXY, CurrentY + (float)(IndexingFontWidth * FontSizeParameters), IndexingWidth, strIndexCode, PageCodeFont, ColorPageCode, false, 1, false);
+                                    GetVar(g, CurrentXY, CurrentY + IndexingFontWidth * FontSizeParameters, IndexingWidth, strIndexCode, PageCodeFont, ColorPageCode, false, 1, false);
                                 }
                             }
 

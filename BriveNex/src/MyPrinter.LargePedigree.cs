@@ -39,19 +39,19 @@ namespace BriveNex
             // The father column holds 4 characters, or 5 when IsObiitZP, because that mode can
             // append "公" to the father's name. For example, FatherFontWidth 20, FontMargin 1 and
             // BoxMargin 5 give 85, or 105 with IsObiitZP.
-            float BoxFatherWidth = IsPrintFather.Equals(1) ? IsObiitZP ? (float)(FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(FatherFontWidth * FontMargin * 4 + BoxMargin) : 0;
+            float BoxFatherWidth = IsPrintFather.Equals(1) ? IsObiitZP ? FatherFontWidth * FontMargin * 5 + BoxMargin : FatherFontWidth * FontMargin * 4 + BoxMargin : 0;
             // The era column exists only for EraStyle 11. It is 4 characters wide when the number
             // is written in Chinese numerals (EraCodePA) and 2.5 when it is written in digits. For
             // example, EraFontWidth 20 and BoxMargin 5 give 90 or 60.
-            float BoxEraWidth = EraStyle.Equals(11) ? EraCodePA ? (float)(EraFontWidth * FontMargin * 4 + BoxMargin * 2) : (float)(EraFontWidth * FontMargin * 2.5 + BoxMargin * 2) : 0;
+            float BoxEraWidth = EraStyle.Equals(11) ? EraCodePA ? EraFontWidth * FontMargin * 4 + BoxMargin * 2 : (float)(EraFontWidth * FontMargin * 2.5 + BoxMargin * 2) : 0;
 
             // The name column fits 3 name characters plus padding on both sides.
-            float BoxNameWidth = (float)(NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+            float BoxNameWidth = NameFontWidth * FontMargin * 3 + BoxMargin * 2;
             // EraStyle 12 prints the era inside the name column. The column is widened when 4 era
             // characters need more room than 3 name characters.
             if (EraStyle.Equals(12) && EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3)
             {
-                BoxNameWidth = (float)(EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                BoxNameWidth = EraFontWidth * FontMargin * 4 + BoxMargin * 2;
             }
             if (PrintMode.Equals(72))
             {
@@ -61,8 +61,8 @@ namespace BriveNex
             }
             // BoxTheX is where the description text column starts. It must be recomputed whenever
             // LeftPoint moves, which the A3 branches below do.
-            float BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
-            float BoxTheWidth = (float)(BoxH - BoxFatherWidth - BoxEraWidth - BoxNameWidth);
+            float BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
+            float BoxTheWidth = BoxH - BoxFatherWidth - BoxEraWidth - BoxNameWidth;
             string strDataMemo = string.Empty; System.Data.DataRow[] drp = dtp.Select(""); System.Data.DataRow[] drW = dtW.Select(""); System.Data.DataRow[] drImg = dtImg.Select("");
 
             // Up to five photos per row: the member's own photo plus those of his wives. drImage
@@ -91,7 +91,7 @@ namespace BriveNex
                 CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin;
                 // The text column stops at the half's right edge. For the left half it stops at
                 // the page centre less half the gutter.
-                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                 BoxTheWidth = IsRightPage ? RightPoint - BoxTheX : (float)(PageWidth * 0.5 - A3MidlWidth * 0.5 - BoxMargin - BoxTheX);
                 BoxH = RightPoint - LeftPoint;
             }
@@ -132,14 +132,14 @@ namespace BriveNex
                 // The header row is as tall as the largest of the three column fonts.
                 float LeftWidth = NameFontWidth > FatherFontWidth && NameFontWidth > TheFontWidth ? NameFontWidth : FatherFontWidth > TheFontWidth ? FatherFontWidth : TheFontWidth;
                 // The caption font is sized so that three characters fill the father column.
-                CurrentY = (float)(TopPoint + BoxMargin * 2 + LeftWidth); float FontSize70 = (float)((BoxFatherWidth - BoxMargin) / 3); CurrentFont = new Font(FatherFont.Name, FontSize70, GraphicsUnit.Pixel);
+                CurrentY = TopPoint + BoxMargin * 2 + LeftWidth; float FontSize70 = (BoxFatherWidth - BoxMargin) / 3; CurrentFont = new Font(FatherFont.Name, FontSize70, GraphicsUnit.Pixel);
                 GetVar(g, LeftPoint, CurrentY - FatherFontWidth * FontMargin - (BoxMargin * 2 + LeftWidth - FatherFontWidth * FontMargin) * 0.5f, BoxFatherWidth, "父亲名", this.CurrentFont, this.ColorFather, false, 3, false);
                 CurrentFont = new Font(NameFont.Name, FontSize70, GraphicsUnit.Pixel);
                 GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth, CurrentY - NameFontWidth * FontMargin - (BoxMargin * 2 + LeftWidth - NameFontWidth * FontMargin) * 0.5f, BoxNameWidth, "本人名", this.CurrentFont, this.ColorName, false, 3, false);
                 GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth + BoxNameWidth, CurrentY - TheFontWidth * FontMargin - (BoxMargin * 2 + LeftWidth - TheFontWidth * FontMargin) * 0.5f, BoxTheWidth, "简        介", this.TheFont, this.ColorThe, false, 3, false);
                 g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth), (int)(CurrentY)), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth), (int)(BoxFrameYB)));
                 g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth + BoxNameWidth), (int)(CurrentY)), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth + BoxNameWidth), (int)(BoxFrameYB)));
-                g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(LeftPoint), (int)(CurrentY)), new System.Drawing.Point((int)(RightPoint), (int)(CurrentY)));
+                g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point(LeftPoint, (int)(CurrentY)), new System.Drawing.Point(RightPoint, (int)(CurrentY)));
                 // The first member row frame starts under the header rule.
                 BoxFrameYB = CurrentY;
                 CurrentY = CurrentY + BoxMargin;
@@ -189,7 +189,7 @@ namespace BriveNex
                         }
                         CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2;
                         BoxFrameYB = TopPoint;
-                        BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                        BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                         this.IsA3FirstBox = false;
                         strDataMemo = string.Empty;
                         // When the two halves carry separate page numbers (IsDifferent), the
@@ -230,7 +230,7 @@ namespace BriveNex
                         // CurrentY is advanced before the line is drawn. The line is then drawn at
                         // CurrentY minus one line height, so CurrentY always points below the
                         // text.
-                        CurrentY = CurrentY + (float)(TheFontWidth * this.FontSizeParameters * this.RowMargin);
+                        CurrentY = CurrentY + TheFontWidth * this.FontSizeParameters * this.RowMargin;
                         // The overflow test allows for the leading below a line. With RowMargin
                         // 1.5 and FontSizeParameters 1, it tolerates a line whose nominal bottom
                         // lies up to half a line height past BoxFrameYB2.
@@ -284,7 +284,7 @@ namespace BriveNex
                     codeText = strName;
                     while (strName.Trim().Length > 0)
                     {
-                        CurrentY = CurrentY + (float)(MemoFontWidth * FontSizeParameters * this.RowMargin);
+                        CurrentY = CurrentY + MemoFontWidth * FontSizeParameters * this.RowMargin;
                         if (CurrentY - MemoFontWidth * FontSizeParameters * (this.RowMargin - 1 - (1 - this.FontSizeParameters)) > BoxFrameYB2)
                         {
                             Arrayzupumemo[1] = strName; BoxInt = 1;
@@ -324,7 +324,7 @@ namespace BriveNex
                         {
                             LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                         }
-                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                         this.IsA3FirstBox = false;
                         strDataMemo = string.Empty;
                         if (this.IsDifferent)
@@ -521,7 +521,7 @@ namespace BriveNex
                                 {
                                     LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                                 }
-                                CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                                CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                                 this.IsA3FirstBox = false;
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
@@ -560,7 +560,7 @@ namespace BriveNex
                     // The heading is closed with a horizontal rule that opens the next row frame.
                     if (this.IsLineAddZP && BoxFrameYB < BoxFrameYB2)
                     {
-                        g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(LeftPoint), (int)CurrentY), new System.Drawing.Point((int)(RightPoint), (int)CurrentY));
+                        g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point(LeftPoint, (int)CurrentY), new System.Drawing.Point(RightPoint, (int)CurrentY));
                         BoxFrameYB = CurrentY; CurrentY = CurrentY + BoxMargin;
                     }
                 }
@@ -620,7 +620,7 @@ namespace BriveNex
                                         {
                                             LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                                         }
-                                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                                         this.IsA3FirstBox = false;
                                         strDataMemo = string.Empty;
                                         if (this.IsDifferent)
@@ -643,7 +643,7 @@ namespace BriveNex
                                 }
                                 while (strName.Trim().Length > 0)
                                 {
-                                    CurrentY += (float)(ClassDocTitleFontWidth * this.FontSizeParameters * this.RowMargin);
+                                    CurrentY += ClassDocTitleFontWidth * this.FontSizeParameters * this.RowMargin;
                                     strName = GetVar(g, CurrentXY + BoxMargin, CurrentY - ClassDocTitleFontWidth * this.FontSizeParameters * this.RowMargin, BoxH - BoxMargin * 2, strName, this.ClassDocTitleFont, this.ColorClassDocTitle, false, 3, false);
                                 }
                             }
@@ -656,7 +656,7 @@ namespace BriveNex
                             yesFiveText = true; CurrentY = CurrentY + BoxMargin;
                             while (strName.Trim().Length > 0)
                             {
-                                CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                 // The body text may span pages. The unprinted rest goes into
                                 // StrClassDoc, so the next call resumes it.
                                 if (CurrentY > BoxFrameYB2)
@@ -671,7 +671,7 @@ namespace BriveNex
                                         {
                                             LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                                         }
-                                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                                         this.IsA3FirstBox = false;
                                         strDataMemo = string.Empty;
                                         if (this.IsDifferent)
@@ -692,7 +692,7 @@ namespace BriveNex
                                         // StrClassDoc is cleared first, so it is not printed
                                         // twice.
                                         StrClassDoc = "";
-                                        strName = GetVar(g, CurrentXY + BoxMargin, CurrentY, BoxH - BoxMargin * 2, strName, this.ClassDocFont, this.ColorClassDoc, false, 0, false); CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                        strName = GetVar(g, CurrentXY + BoxMargin, CurrentY, BoxH - BoxMargin * 2, strName, this.ClassDocFont, this.ColorClassDoc, false, 0, false); CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                         continue;
                                     }
                                     else { return true; }
@@ -706,7 +706,7 @@ namespace BriveNex
                         // The branch intro is closed with a rule only when some of it was printed.
                         if (yesFiveText && this.IsLineAddZP)
                         {
-                            g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(LeftPoint), (int)CurrentY), new System.Drawing.Point((int)(RightPoint), (int)CurrentY));
+                            g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point(LeftPoint, (int)CurrentY), new System.Drawing.Point(RightPoint, (int)CurrentY));
                             BoxFrameYB = CurrentY; CurrentY = CurrentY + BoxMargin;
                         }
                     }
@@ -732,7 +732,7 @@ namespace BriveNex
                         {
                             LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                         }
-                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                        CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                         this.IsA3FirstBox = false;
                         strDataMemo = string.Empty;
                         if (this.IsDifferent)
@@ -926,7 +926,7 @@ namespace BriveNex
                                 {
                                     LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                                 }
-                                CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                                CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                                 this.IsA3FirstBox = false;
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
@@ -961,7 +961,7 @@ namespace BriveNex
                     }
                     if (this.IsLineAddZP && BoxFrameYB < BoxFrameYB2)
                     {
-                        g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(LeftPoint), (int)CurrentY), new System.Drawing.Point((int)(RightPoint), (int)CurrentY));
+                        g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point(LeftPoint, (int)CurrentY), new System.Drawing.Point(RightPoint, (int)CurrentY));
                         BoxFrameYB = CurrentY; CurrentY = CurrentY + BoxMargin;
                     }
                 }
@@ -1042,7 +1042,7 @@ namespace BriveNex
                                     LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                                 }
                                 CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint;
-                                BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                                BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                                 this.IsA3FirstBox = false;
                                 strDataMemo = string.Empty;
                                 if (this.IsDifferent)
@@ -1065,7 +1065,7 @@ namespace BriveNex
                         }
                         if (IsPrintImg && dtImg.Rows.Count > 0)
                         {
-                            float BoxImgX = (float)(BoxImgWidthSum - BoxMargin * 2);
+                            float BoxImgX = BoxImgWidthSum - BoxMargin * 2;
                             // Photos are drawn from right to left inside the frame's right edge,
                             // each one ImgWidth plus a margin from the last.
                             for (int s = 0; s < 5; s++)
@@ -1105,7 +1105,7 @@ namespace BriveNex
                             // shrunk to fit the column width divided by its length.
                             if (BoxEraWidthR > BoxNameWidth - BoxMargin)
                             {
-                                float FontSizeEra = (float)((BoxNameWidth - BoxMargin) / strEraText.Length); CurrentFont = new Font(EraFont.Name, FontSizeEra, GraphicsUnit.Pixel);
+                                float FontSizeEra = (BoxNameWidth - BoxMargin) / strEraText.Length; CurrentFont = new Font(EraFont.Name, FontSizeEra, GraphicsUnit.Pixel);
                                 GetVar(g, CurrentXY + BoxFatherWidth, Y2, BoxNameWidth, strEraText, this.CurrentFont, this.ColorEra, false, 3); Y2 = Y2 + EraFontWidth;
                             }
                             else
@@ -1122,7 +1122,7 @@ namespace BriveNex
                                 // font.
                                 if (GetStrNumber(strName).Equals(3) && !NewsCode.IsSemiangle(strName))
                                 {
-                                    float FontSize70 = (float)((BoxNameWidth - BoxMargin) / 3); CurrentFont = new Font(NameFont.Name, FontSize70, GraphicsUnit.Pixel);
+                                    float FontSize70 = (BoxNameWidth - BoxMargin) / 3; CurrentFont = new Font(NameFont.Name, FontSize70, GraphicsUnit.Pixel);
                                     GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth, Y2, BoxNameWidth, strName, this.CurrentFont, this.ColorName, false, 3, false); strName = string.Empty;
                                 }
                                 else { strName = GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth, Y2, BoxNameWidth, strName, this.NameFont, this.ColorName, false, 3, false); } Y2 = Y2 + NameFontWidth;
@@ -1136,7 +1136,7 @@ namespace BriveNex
                                 // names instead.
                                 if (GetStrNumber(strName).Equals(4) && !NewsCode.IsSemiangle(strName))
                                 {
-                                    float FontSize70 = (float)((BoxNameWidth - BoxMargin) / 4); CurrentFont = new Font(NameFont.Name, FontSize70, GraphicsUnit.Pixel);
+                                    float FontSize70 = (BoxNameWidth - BoxMargin) / 4; CurrentFont = new Font(NameFont.Name, FontSize70, GraphicsUnit.Pixel);
                                     GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth, Y2, BoxNameWidth, strName, this.CurrentFont, this.ColorName, false, 3, false); strName = string.Empty;
                                 }
                                 else { strName = GetVar(g, CurrentXY + BoxFatherWidth + BoxEraWidth, Y2, BoxNameWidth, strName, this.NameFont, this.ColorName, false, 3, false); } Y2 = Y2 + NameFontWidth;
@@ -1240,7 +1240,7 @@ namespace BriveNex
                             {
                                 if (GetStrNumber(strName).Equals(3) && !NewsCode.IsSemiangle(strName))
                                 {
-                                    float FontSize70 = (float)((BoxFatherWidth - BoxMargin) / 3); CurrentFont = new Font(FatherFont.Name, FontSize70, GraphicsUnit.Pixel);
+                                    float FontSize70 = (BoxFatherWidth - BoxMargin) / 3; CurrentFont = new Font(FatherFont.Name, FontSize70, GraphicsUnit.Pixel);
                                     GetVar(g, CurrentXY - BoxMargin, CY, BoxFatherWidth, strName, this.CurrentFont, this.ColorFather, false, 3, false); strName = string.Empty;
                                 }
                                 else
@@ -1256,7 +1256,7 @@ namespace BriveNex
                             {
                                 // The wrap width matches the father column: 4 or 5 characters
                                 // depending on IsObiitZP.
-                                float LeftWedth = IsObiitZP ? (float)(FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(FatherFontWidth * FontMargin * 4 + BoxMargin);
+                                float LeftWedth = IsObiitZP ? FatherFontWidth * FontMargin * 5 + BoxMargin : FatherFontWidth * FontMargin * 4 + BoxMargin;
                                 strName = GetVar(g, CurrentXY - BoxMargin, CY, LeftWedth, strName, this.FatherFont, this.ColorFather, false, 2, false);
                                 CY = CY + FatherFontWidth;
                             }
@@ -1305,7 +1305,7 @@ namespace BriveNex
                             // that it fits in 4 character widths.
                             if (EraCodePA && strEraText.Length > 4)
                             {
-                                float FontSizeEra = (float)((EraFontWidth * FontMargin * 4) / strEraText.Length);
+                                float FontSizeEra = (EraFontWidth * FontMargin * 4) / strEraText.Length;
                                 CurrentFont = new Font(EraFont.Name, FontSizeEra, GraphicsUnit.Pixel);
                                 GetVar(g, CurrentXY + BoxFatherWidth, CurrentY, EraFontWidth * 4 + BoxMargin * 2, strEraText, this.CurrentFont, this.ColorEra, false, 3);
                             }
@@ -1324,12 +1324,12 @@ namespace BriveNex
                     {
                         while (strName.Trim().Length > 0)
                         {
-                            CurrentY = CurrentY + (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                            CurrentY = CurrentY + TheFontWidth * FontSizeParameters * RowMargin;
                             // BoxImgHeightMax is reduced by the height each text line uses. While
                             // it stays positive, the text runs beside the photos and is narrowed
                             // by BoxImgWidthSum. Once it is used up, the text takes the full
                             // width.
-                            BoxImgHeightMax = BoxImgHeightMax - (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                            BoxImgHeightMax = BoxImgHeightMax - TheFontWidth * FontSizeParameters * RowMargin;
                             if (CurrentY - TheFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters)) > BoxFrameYB2)
                             {
                                 Arraynamememo[1] = strName; BoxInt = 1; strName = string.Empty;
@@ -1365,7 +1365,7 @@ namespace BriveNex
                             float _CY = CurrentY;
                             CurrentY = GetWife(g, BoxTheX, CurrentY, BoxTheWidth - BoxImgWidthSum, BoxFrameYB2, 1, false);
                             // The photo height left over is reduced by what the wife block used.
-                            BoxImgHeightMax = BoxImgHeightMax - (float)(CurrentY - _CY); BoxImgWidthSum = BoxImgHeightMax > 0 ? BoxImgWidthSum : 0;
+                            BoxImgHeightMax = BoxImgHeightMax - (CurrentY - _CY); BoxImgWidthSum = BoxImgHeightMax > 0 ? BoxImgWidthSum : 0;
                             // When not even one more text line fits, the page is marked full.
                             if (CurrentY + TheFontWidth * FontSizeParameters + BoxMargin > BoxFrameYB2)
                             {
@@ -1405,7 +1405,7 @@ namespace BriveNex
                             {
                                 float _CY = CurrentY;
                                 CurrentY = GetChild(g, BoxTheX, CurrentY, BoxTheWidth - BoxImgWidthSum, BoxFrameYB2, 1, false);
-                                BoxImgHeightMax = BoxImgHeightMax - (float)(CurrentY - _CY); BoxImgWidthSum = BoxImgHeightMax > 0 ? BoxImgWidthSum : 0;
+                                BoxImgHeightMax = BoxImgHeightMax - (CurrentY - _CY); BoxImgWidthSum = BoxImgHeightMax > 0 ? BoxImgWidthSum : 0;
                                 if (CurrentY + TheFontWidth * FontSizeParameters + BoxMargin > BoxFrameYB2)
                                 {
                                     BoxInt = 1;
@@ -1419,8 +1419,8 @@ namespace BriveNex
                     {
                         while (strName.Trim().Length > 0)
                         {
-                            CurrentY = CurrentY + (float)(MemoFontWidth * FontSizeParameters * RowMargin);
-                            BoxImgHeightMax = BoxImgHeightMax - (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                            CurrentY = CurrentY + MemoFontWidth * FontSizeParameters * RowMargin;
+                            BoxImgHeightMax = BoxImgHeightMax - MemoFontWidth * FontSizeParameters * RowMargin;
                             // The zupumemo goes to the next page whole when any earlier section is
                             // still pending, so it never prints before them.
                             if (CurrentY - MemoFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters)) > BoxFrameYB2 || !string.IsNullOrEmpty(ArrayChilNA[1] + ArrayChilA[1] + ArrayChilNB[1] + ArrayChilB[1] + ArrayChilF[1] + ArrayChilN[1] + ArrayChilP[1] + ArrayWifeType[1] + ArrayWifeName[1] + ArrayWifeMemoA[1] + ArrayWifeMemoB[1] + Arraynamememo[1]))
@@ -1474,7 +1474,7 @@ namespace BriveNex
                             {
                                 LeftPoint = (int)(PageWidth * 0.5 + A3MidlWidth * 0.5 + PageBoxMargin); RightPoint = PageWidth - RightMargin - PageBoxMargin;
                             }
-                            CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = (float)(LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth);
+                            CurrentXY = LeftPoint + BoxMargin; CurrentY = TopPoint + BoxMargin * 2; BoxFrameYB = TopPoint; BoxTheX = LeftPoint + BoxMargin + BoxFatherWidth + BoxEraWidth + BoxNameWidth;
                             this.IsA3FirstBox = false;
                             strDataMemo = string.Empty;
                             if (this.IsDifferent)
@@ -1527,7 +1527,7 @@ namespace BriveNex
                                     g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth), (int)CurrentY), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth), (int)(BoxFrameYB)));
                                 }
                                 g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth + BoxNameWidth), (int)CurrentY), new System.Drawing.Point((int)(CurrentXY + BoxFatherWidth + BoxEraWidth + BoxNameWidth), (int)(BoxFrameYB)));
-                                g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point((int)(LeftPoint), (int)CurrentY), new System.Drawing.Point((int)(RightPoint), (int)CurrentY));
+                                g.DrawLine(new Pen(this.ColorLineFrame), new System.Drawing.Point(LeftPoint, (int)CurrentY), new System.Drawing.Point(RightPoint, (int)CurrentY));
                             }
                             BoxFrameYB = CurrentY; CurrentY = CurrentY + BoxMargin;
                         }

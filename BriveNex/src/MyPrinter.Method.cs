@@ -32,7 +32,7 @@ namespace BriveNex {
             // CurrentXY. When the father column is printed, the top of the page is reserved for
             // it: five father-font cells when IsObiit is set (room for the added 公), four
             // otherwise, plus four box margins.
-            float FatherstartXY = IsPrintFather.Equals(1) ? IsObiit ? (float)(TopMargin + FatherFontWidth * 5 + BoxMargin * 4) : (float)(TopMargin + FatherFontWidth * 4 + BoxMargin * 4) : TopMargin + BoxMargin * 2;
+            float FatherstartXY = IsPrintFather.Equals(1) ? IsObiit ? TopMargin + FatherFontWidth * 5 + BoxMargin * 4 : TopMargin + FatherFontWidth * 4 + BoxMargin * 4 : TopMargin + BoxMargin * 2;
             // EndXY is the usable column length below FatherstartXY, less the bottom margin and
             // one box margin. It is used as the rectangle height for names and headings.
             float EndXY = PageHeight - FatherstartXY - BottomMargin - BoxMargin;
@@ -403,10 +403,10 @@ namespace BriveNex {
                                 new Point((int)(iwdith+BoxH-PageBoxMargin*3.5+PageBoxMargin),(int)(FatherstartXY+180+icount*0.95)),
                                 new Point((int)(iwdith+BoxH-PageBoxMargin*3.5+PageBoxMargin*0.75),(int)(FatherstartXY+180+PageBoxMargin*0.75+icount*0.95)),
                                 new Point((int)(iwdith+BoxH-PageBoxMargin*3.5),(int)(FatherstartXY+180+PageBoxMargin+icount*0.95)),
-                                new Point((int)(iwdith),(int)(FatherstartXY+180+PageBoxMargin+icount*0.95)),
+                                new Point(iwdith,(int)(FatherstartXY+180+PageBoxMargin+icount*0.95)),
                                 new Point((int)(iwdith-PageBoxMargin*0.75),(int)(FatherstartXY+180+PageBoxMargin*0.75+icount*0.95)),
-                                new Point((int)(iwdith-PageBoxMargin),(int)(FatherstartXY+180+icount*0.95)),
-                                new Point((int)(iwdith-PageBoxMargin),(int)(FatherstartXY+180+PageBoxMargin)),
+                                new Point(iwdith-PageBoxMargin,(int)(FatherstartXY+180+icount*0.95)),
+                                new Point(iwdith-PageBoxMargin,(int)(FatherstartXY+180+PageBoxMargin)),
                                 new Point((int)(iwdith-PageBoxMargin*0.75),(int)(FatherstartXY+180+PageBoxMargin*0.25))
 
                             });
@@ -417,16 +417,16 @@ namespace BriveNex {
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith + BoxH - PageBoxMargin * 3.5 + PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + icount * 0.95)), new Point((int)(iwdith + BoxH - PageBoxMargin * 3.5 + PageBoxMargin), (int)(FatherstartXY + 180 + icount * 0.95 + PageBoxMargin)));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith + BoxH - PageBoxMargin * 3.5 + PageBoxMargin), (int)(FatherstartXY + 180 + icount * 0.95 + PageBoxMargin)), new Point((int)(iwdith + BoxH - PageBoxMargin * 3.5), (int)(FatherstartXY + 180 + PageBoxMargin * 1.5 + icount * 0.95)));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(iwdith, (int)(FatherstartXY + 180 + PageBoxMargin * 1.5 + icount * 0.95)), new Point((int)(iwdith + BoxH - PageBoxMargin * 3.5), (int)(FatherstartXY + 180 + PageBoxMargin * 1.5 + icount * 0.95)));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(iwdith, (int)(FatherstartXY + 180 + PageBoxMargin * 1.5 + icount * 0.95)), new Point((int)(iwdith - PageBoxMargin), (int)(FatherstartXY + 180 + PageBoxMargin + icount * 0.95)));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith - PageBoxMargin), (int)(FatherstartXY + 180 + PageBoxMargin + icount * 0.95)), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + icount * 0.95)));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(iwdith, (int)(FatherstartXY + 180 + PageBoxMargin * 1.5 + icount * 0.95)), new Point(iwdith - PageBoxMargin, (int)(FatherstartXY + 180 + PageBoxMargin + icount * 0.95)));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(iwdith - PageBoxMargin, (int)(FatherstartXY + 180 + PageBoxMargin + icount * 0.95)), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + icount * 0.95)));
                             g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + PageBoxMargin)), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + icount * 0.95)));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + PageBoxMargin)), new Point((int)(iwdith - PageBoxMargin), (int)(FatherstartXY + 180)));
-                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith - PageBoxMargin), (int)(FatherstartXY + 180)), new Point(iwdith, (int)(FatherstartXY + 180 - PageBoxMargin * 0.5)));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point((int)(iwdith - PageBoxMargin * 1.5), (int)(FatherstartXY + 180 + PageBoxMargin)), new Point(iwdith - PageBoxMargin, (int)(FatherstartXY + 180)));
+                            g.DrawLine(new Pen(ColorLineBox, LineWidth), new Point(iwdith - PageBoxMargin, (int)(FatherstartXY + 180)), new Point(iwdith, (int)(FatherstartXY + 180 - PageBoxMargin * 0.5)));
                             GetVar(
                                    g
                                   , (float)(CurrentY + (BoxH - EraFontWidth) * 0.5)
                                   , (float)(FatherstartXY + 170 + PageBoxMargin * 1.5)
-                                  , (float)icount
+                                  , icount
                                   , strClassDoc
                                   , EraFont
                                   , Color.White
@@ -550,7 +550,7 @@ namespace BriveNex {
                         // The father text is written upward from the right of the name column into
                         // the top band. Each pass moves one father-font line left until the text
                         // is used up.
-                        float startY = (float)(CurrentY + BoxH - FatherFontWidth * FontMargin - BoxMargin);
+                        float startY = CurrentY + BoxH - FatherFontWidth * FontMargin - BoxMargin;
                         while (strTheInt.Trim().Length > 0) {
                             widthA = IsObiit ? FatherFontWidth * 5 + BoxMargin : FatherFontWidth * 4 + BoxMargin;
                             strTheInt = GetVar(

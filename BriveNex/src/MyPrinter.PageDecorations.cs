@@ -282,29 +282,29 @@ namespace BriveNex
 				if (!String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0))
 				{
 					StrTitleShow = TitleTextA;
-					strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthA * FontSizeParameters), false);
+					strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthA * FontSizeParameters, false);
 					wValue = widthT;
-					yValue = (TopMargin - BoxMargin - (float)(TitleFontWidthA * FontSizeParameters));
+					yValue = (TopMargin - BoxMargin - TitleFontWidthA * FontSizeParameters);
 					if (strTitleShowWidth > wValue || StrTitleShow.IndexOf("\n") != -1)
 					{ //如果文字长度超过了一行的长度
 						// The first call runs for text that is too wide or contains a line break.
 						// Its return value, the part still to print, is drawn one line lower by
 						// the next call.
-						StrTitleShow = GetVar(g, xValue, yValue - (float)(TitleFontWidthA * FontSizeParameters), wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 3, false);
+						StrTitleShow = GetVar(g, xValue, yValue - TitleFontWidthA * FontSizeParameters, wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 3, false);
 					}
 					GetVar(g, xValue, yValue, wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 3, false, 0.9);
 				}
 				// The room left beside title A is estimated as its character count times the
 				// character height. With widthT 600, 10 characters and height 20, wValue is 400.
-				wValue = !String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0) ? widthT - TitleTextA.Length * (float)(TitleFontWidthA * FontSizeParameters) : (float)widthT;
+				wValue = !String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0) ? widthT - TitleTextA.Length * (TitleFontWidthA * FontSizeParameters) : widthT;
 				if (odd)
 				{ //右侧
 					if (!string.IsNullOrEmpty(this.StrBranch))
 					{
 						StrTitleShow = this.StrBranch;
 						xValue = PageWidth - RightMargin - BoxMargin - wValue;
-						yValue = TopMargin - BoxMargin - (float)(TitleFontWidthE * FontSizeParameters);
-						strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthE * FontSizeParameters), false);
+						yValue = TopMargin - BoxMargin - TitleFontWidthE * FontSizeParameters;
+						strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthE * FontSizeParameters, false);
 						if (strTitleShowWidth > wValue)
 						{
 							// When the branch name does not fit, a pixel font is built so that
@@ -327,11 +327,11 @@ namespace BriveNex
 					if (!string.IsNullOrEmpty(TitleTextB))
 					{
 						StrTitleShow = TitleTextB;
-						strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthB * FontSizeParameters), false);
-						yValue = TopMargin - BoxMargin - (float)(TitleFontWidthB * FontSizeParameters);
+						strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthB * FontSizeParameters, false);
+						yValue = TopMargin - BoxMargin - TitleFontWidthB * FontSizeParameters;
 						if (strTitleShowWidth > wValue || StrTitleShow.IndexOf("\n") != -1)
 						{ //如果文字长度超过了一行的长度
-							StrTitleShow = GetVar(g, xValue, yValue - (float)(TitleFontWidthB * FontSizeParameters), wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 1, false);
+							StrTitleShow = GetVar(g, xValue, yValue - TitleFontWidthB * FontSizeParameters, wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 1, false);
 						}
 						GetVar(g, xValue, yValue, wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 1, false);
 					}
@@ -342,39 +342,39 @@ namespace BriveNex
 				if (!string.IsNullOrEmpty(TitleTextB))
 				{
 					StrTitleShow = TitleTextB;
-					strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthB * FontSizeParameters), false);
+					strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthB * FontSizeParameters, false);
 					wValue = widthT;
-					yValue = TopMargin - BoxMargin - (float)(TitleFontWidthB * FontSizeParameters);
+					yValue = TopMargin - BoxMargin - TitleFontWidthB * FontSizeParameters;
 					if (strTitleShowWidth > wValue || StrTitleShow.IndexOf("\n") != -1)
 					{ //如果文字长度超过了一行的长度
-						StrTitleShow = GetVar(g, xValue, yValue - (float)(TitleFontWidthB * FontSizeParameters), wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 3, false);
+						StrTitleShow = GetVar(g, xValue, yValue - TitleFontWidthB * FontSizeParameters, wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 3, false);
 					}
 					GetVar(g, xValue, yValue, wValue, StrTitleShow, TitleFontB, ColorTitleB, false, 3, false);
 				}
 				//标题区A,标题区C
-				wValue = !String.IsNullOrEmpty(TitleTextB) ? widthT * 0.5f - TitleTextB.Length * (float)(TitleFontWidthB * FontSizeParameters) * 0.5f : string.IsNullOrEmpty(this.StrBranch) ? (float)widthT : widthT * 0.5f;
+				wValue = !String.IsNullOrEmpty(TitleTextB) ? widthT * 0.5f - TitleTextB.Length * (TitleFontWidthB * FontSizeParameters) * 0.5f : string.IsNullOrEmpty(this.StrBranch) ? widthT : widthT * 0.5f;
 				strTitleShowWidth = 0;
 				if (!String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0))
 				{
 					StrTitleShow = TitleTextA;
-					yValue = TopMargin - BoxMargin - (float)(TitleFontWidthA * FontSizeParameters);
-					strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthA * FontSizeParameters), false);
+					yValue = TopMargin - BoxMargin - TitleFontWidthA * FontSizeParameters;
+					strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthA * FontSizeParameters, false);
 					if (strTitleShowWidth > wValue || StrTitleShow.IndexOf("\n") != -1)
 					{ //如果文字长度超过了一行的长度
-						StrTitleShow = GetVar(g, xValue, yValue - (float)(TitleFontWidthA * FontSizeParameters), wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 1, false);
+						StrTitleShow = GetVar(g, xValue, yValue - TitleFontWidthA * FontSizeParameters, wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 1, false);
 					}
 					GetVar(g, xValue, yValue, wValue, StrTitleShow, TitleFontA, ColorTitleA, false, 1, false, 0.9);
 				}
 				if (!string.IsNullOrEmpty(TitleTextC))
 				{
 					StrTitleShow = TitleTextC;
-					yValue = TopMargin - BoxMargin - (float)(TitleFontWidthC * FontSizeParameters);
+					yValue = TopMargin - BoxMargin - TitleFontWidthC * FontSizeParameters;
 					// Title C follows directly after title A, overlapping it by 5% of A's measured
 					// width. If A is not printed, strTitleShowWidth is still 0 here and C starts
 					// at the left.
 					xValue = xValue + strTitleShowWidth * 0.95f;
 					wValue = wValue - strTitleShowWidth * 0.95f;
-					strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthC * FontSizeParameters), false);
+					strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthC * FontSizeParameters, false);
 					if (strTitleShowWidth > wValue)
 					{
 						float dropWidth = (float)(wValue / StrTitleShow.Length * 0.88);
@@ -388,7 +388,7 @@ namespace BriveNex
 					}
 				}
 				//标题区右侧
-				wValue = !String.IsNullOrEmpty(TitleTextB) ? widthT * 0.5f - TitleTextB.Length * (float)(TitleFontWidthB * FontSizeParameters) * 0.5f : string.IsNullOrEmpty(TitleTextA) || TitleTextAPrintType.Equals(0) ? (float)widthT : widthT * 0.5f;
+				wValue = !String.IsNullOrEmpty(TitleTextB) ? widthT * 0.5f - TitleTextB.Length * (TitleFontWidthB * FontSizeParameters) * 0.5f : string.IsNullOrEmpty(TitleTextA) || TitleTextAPrintType.Equals(0) ? widthT : widthT * 0.5f;
 				xValue = PageWidth - RightMargin - BoxMargin * 3;
 
 				if (!string.IsNullOrEmpty(this.StrBranch))
@@ -398,20 +398,20 @@ namespace BriveNex
 						StrTitleShow = Volume;
 						// The volume number's width is taken off first, so the branch name leaves
 						// room for it on the right.
-						wValue = wValue - GetBoxWidth(StrTitleShow, (float)(TitleFontWidthD * FontSizeParameters), false);
+						wValue = wValue - GetBoxWidth(StrTitleShow, TitleFontWidthD * FontSizeParameters, false);
 					}
 					StrTitleShow = this.StrBranch;
 					xValue = PageWidth - RightMargin - BoxMargin - wValue;
-					yValue = TopMargin - BoxMargin - (float)(TitleFontWidthE * FontSizeParameters);
-					strTitleShowWidth = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthE * FontSizeParameters), false);
+					yValue = TopMargin - BoxMargin - TitleFontWidthE * FontSizeParameters;
+					strTitleShowWidth = GetBoxWidth(StrTitleShow, TitleFontWidthE * FontSizeParameters, false);
 					if (strTitleShowWidth > wValue)
 					{
 						float dropWidth = (float)(wValue / StrTitleShow.Length * 0.88);
 						this.CurrentFont = new Font(TitleFontE.Name, dropWidth, GraphicsUnit.Pixel);
-						yValue = (float) (TopMargin - BoxMargin - g.MeasureString("字宽", this.CurrentFont).Height);
+						yValue = TopMargin - BoxMargin - g.MeasureString("字宽", this.CurrentFont).Height;
 						GetVar(g, xValue, yValue, wValue, StrTitleShow, this.CurrentFont, ColorTitleE, false, 1, false, 0.9);
 						// After shrinking, the branch is treated as filling the whole area.
-						strTitleShowWidth = (float)wValue;
+						strTitleShowWidth = wValue;
 					}
 					else
 					{
@@ -424,8 +424,8 @@ namespace BriveNex
 				if (!string.IsNullOrEmpty(Volume))
 				{ //处理册号
 					StrTitleShow = Volume;
-					yValue = TopMargin - BoxMargin - (float)(TitleFontWidthD * FontSizeParameters);
-					wValue = GetBoxWidth(StrTitleShow, (float)(TitleFontWidthD * FontSizeParameters), false);
+					yValue = TopMargin - BoxMargin - TitleFontWidthD * FontSizeParameters;
+					wValue = GetBoxWidth(StrTitleShow, TitleFontWidthD * FontSizeParameters, false);
 					// The volume number is placed to the left of the current xValue. That is the
 					// branch's start when a branch is drawn, otherwise PageWidth - RightMargin -
 					// BoxMargin * 3.
@@ -464,17 +464,17 @@ namespace BriveNex
 		{
 			xValue = LeftMargin + PageBoxMargin;
 			wValue = PageWidth - LeftMargin - RightMargin - PageBoxMargin * 2;
-			yValue = TopMargin - BoxMargin - (float)(TitleFontWidthE * FontSizeParameters);
+			yValue = TopMargin - BoxMargin - TitleFontWidthE * FontSizeParameters;
 			if (!string.IsNullOrEmpty(this.StrBranch))
 			{
 				GetVar(g, xValue, yValue, wValue, this.StrBranch, TitleFontE, ColorTitleE, false, 3);
 				// With a branch name, title A moves up by one more BoxMargin and one TitleE line
 				// so that it sits below the branch name.
-				yValue = (float)(TopMargin - BoxMargin * 2 - TitleFontWidthA * FontSizeParameters - TitleFontWidthE * FontSizeParameters);
+				yValue = TopMargin - BoxMargin * 2 - TitleFontWidthA * FontSizeParameters - TitleFontWidthE * FontSizeParameters;
 			}
 			else
 			{
-				yValue = TopMargin - BoxMargin - (float)(TitleFontWidthA * FontSizeParameters);
+				yValue = TopMargin - BoxMargin - TitleFontWidthA * FontSizeParameters;
 			}
 			if (!String.IsNullOrEmpty(TitleTextA) && !TitleTextAPrintType.Equals(0))
 			{

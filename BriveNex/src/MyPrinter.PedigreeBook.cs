@@ -48,27 +48,27 @@ namespace BriveNex
             // n is the X of the line to the right of the father column. With the father column on,
             // it is 4 father-character widths wide, or 5 when IsObiitZP adds a suffix character.
             // With it off, n collapses to the left text origin.
-            float n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+            float n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
             // In mode 72 the father column is always shown and is fixed at 3 characters wide,
             // whatever IsPrintFather says.
             if (PrintMode.Equals(72)) //折叠版每页4排
             {
-                n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
             }
             // EraWidth is non-zero only for EraStyle 11, where a generation column sits between
             // the father and name columns. It is 4 characters wide for Chinese numerals and 2.5
             // for digits. For example, with EraFontWidth 10, FontMargin 1 and BoxMargin 3, the
             // widths are 46 and 31.
-            float EraWidth = EraStyle.Equals(11) ? (EraCodePA ? (float)(EraFontWidth * FontMargin * 4 + BoxMargin * 2) : (float)(EraFontWidth * FontMargin * 2.5 + BoxMargin * 2)) : 0;
+            float EraWidth = EraStyle.Equals(11) ? (EraCodePA ? EraFontWidth * FontMargin * 4 + BoxMargin * 2 : (float)(EraFontWidth * FontMargin * 2.5 + BoxMargin * 2)) : 0;
             // u is the X of the line to the right of the name column. The name column is 3
             // name-font characters wide plus margins, so the notes column runs from u to
             // RightPoint.
-            float u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+            float u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
             // EraStyle 12 prints the generation title inside the name column. The column is
             // widened when 4 era characters are wider than 3 name characters.
             if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
             {
-                u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
             }
             float TheBoxW = u;
             float NameBoxW = RightPoint - TheBoxW;
@@ -105,15 +105,15 @@ namespace BriveNex
                 }
                 CurrentXY = LeftPoint + BoxMargin;
                 CurrentY = TopPoint + BoxMargin;
-                n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                 if (PrintMode.Equals(72)) //折叠版每页4排
                 {
-                    n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                    n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                 }
-                u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                 if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                 {
-                    u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                    u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                 }
                 TheBoxW = u;
                 // On the left half, the name box width is measured to the gutter edge minus
@@ -168,7 +168,7 @@ namespace BriveNex
                 // Each caption is centred vertically in the header band: it is placed half of the
                 // leftover band height above the baseline.
                 GetVar(g, LeftPoint, (float)(CurrentY - FatherFontWidth * FontMargin - (BoxMargin * 2 + fw1 - FatherFontWidth * FontMargin) * 0.5), n - LeftPoint, "父亲名", FatherFont, ColorFather, false, 3, false);
-                GetVar(g, (float)(n + EraWidth), (float)(CurrentY - NameFontWidth * FontMargin - (BoxMargin * 2 + fw1 - NameFontWidth * FontMargin) * 0.5), u - n - EraWidth, "本人名", NameFont, ColorName, false, 3, false);
+                GetVar(g, n + EraWidth, (float)(CurrentY - NameFontWidth * FontMargin - (BoxMargin * 2 + fw1 - NameFontWidth * FontMargin) * 0.5), u - n - EraWidth, "本人名", NameFont, ColorName, false, 3, false);
                 GetVar(g, u, (float)(CurrentY - TheFontWidth * FontMargin - (BoxMargin * 2 + fw1 - TheFontWidth * FontMargin) * 0.5), RightPoint - u, "简        介", TheFont, ColorThe, false, 3, false);
                 g.DrawLine(new Pen(ColorLineFrame), new Point((int)n, (int)CurrentY), new Point((int)n, (int)m));
                 g.DrawLine(new Pen(ColorLineFrame), new Point((int)u, (int)CurrentY), new Point((int)u, (int)m));
@@ -232,15 +232,15 @@ namespace BriveNex
                         CurrentXY = LeftPoint + BoxMargin;
                         CurrentY = TopPoint + BoxMargin * 2;
                         m = TopPoint;
-                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                         if (PrintMode.Equals(72)) //折叠版每页4排
                         {
-                            n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                            n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                         }
-                        u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                        u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                         if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                         {
-                            u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                            u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                         }
                         TheBoxW = u;
                         IsA3FirstBox = false;
@@ -285,7 +285,7 @@ namespace BriveNex
                         strBoxText = strTemp;
                         while (strTemp.Trim().Length > 0)
                         {
-                            CurrentY += (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                            CurrentY += TheFontWidth * FontSizeParameters * RowMargin;
                             // The overflow test pulls back a fraction of a line from CurrentY, so
                             // a last line whose glyphs fit above endY is still accepted.
                             if (CurrentY - TheFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters)) > endY)
@@ -297,7 +297,7 @@ namespace BriveNex
                             else
                             {
                                 Arraynamememo[1] = "";
-                                strTemp = GetVar(g, u + BoxMargin, (float)(CurrentY - TheFontWidth * FontSizeParameters * RowMargin), NameBoxW, strTemp, TheFont, ColorThe, false);
+                                strTemp = GetVar(g, u + BoxMargin, CurrentY - TheFontWidth * FontSizeParameters * RowMargin, NameBoxW, strTemp, TheFont, ColorThe, false);
                             }
                         }
                     }
@@ -353,7 +353,7 @@ namespace BriveNex
                             strBoxText = strTemp;
                             while (strTemp.Trim().Length > 0)
                             {
-                                CurrentY += (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                                CurrentY += MemoFontWidth * FontSizeParameters * RowMargin;
                                 if (CurrentY - MemoFontWidth * FontSizeParameters * (RowMargin - 1-(1 - FontSizeParameters))  > endY)
                                 {
                                     Arrayzupumemo[1] = strTemp;
@@ -363,7 +363,7 @@ namespace BriveNex
                                 else
                                 {
                                     Arrayzupumemo[1] = "";
-                                    strTemp = GetVar(g, u + BoxMargin, (float)(CurrentY - MemoFontWidth * FontSizeParameters * RowMargin), NameBoxW, strTemp, MemoFont, ColorMemo, false);
+                                    strTemp = GetVar(g, u + BoxMargin, CurrentY - MemoFontWidth * FontSizeParameters * RowMargin, NameBoxW, strTemp, MemoFont, ColorMemo, false);
                                 }
                             }
                         }
@@ -403,15 +403,15 @@ namespace BriveNex
                             CurrentXY = LeftPoint + BoxMargin;
                             CurrentY = TopPoint + BoxMargin * 2;
                             m = TopPoint;
-                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                             if (PrintMode.Equals(72)) //折叠版每页4排
                             {
-                                n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                             }
-                            u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                            u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                             if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                             {
-                                u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                             }
                             TheBoxW = u;
                             IsA3FirstBox = false;
@@ -638,15 +638,15 @@ namespace BriveNex
                                         CurrentXY = LeftPoint + BoxMargin;
                                         CurrentY = TopPoint + BoxMargin * 2;
                                         m = TopPoint;
-                                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                         if (PrintMode.Equals(72)) //折叠版每页4排
                                         {
-                                            n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                            n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                         }
-                                        u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                        u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                         if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                         {
-                                            u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                            u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                         }
                                         TheBoxW = u;
                                         IsA3FirstBox = false;
@@ -675,7 +675,7 @@ namespace BriveNex
                                         return true;
                                     }
                                 }
-                                float whst = GetBoxWidth(strTemp, (float)(EraFontWidth * FontMargin), false);
+                                float whst = GetBoxWidth(strTemp, EraFontWidth * FontMargin, false);
                                 // When a title is too wide, it is redrawn in a pixel font sized at
                                 // 80% of BoxH divided by its length. For example, BoxH 400 and 10
                                 // characters give a 32px font.
@@ -692,7 +692,7 @@ namespace BriveNex
                             }
                             if (IsLineAddZP && m < endY)
                             {
-                                g.DrawLine(new Pen(ColorLineFrame), new Point((int)LeftPoint, (int)CurrentY), new Point((int)RightPoint, (int)CurrentY));
+                                g.DrawLine(new Pen(ColorLineFrame), new Point(LeftPoint, (int)CurrentY), new Point(RightPoint, (int)CurrentY));
                                 m = CurrentY;
                                 CurrentY += BoxMargin;
                             }
@@ -739,7 +739,7 @@ namespace BriveNex
                                     if (!string.IsNullOrEmpty(strTemp))
                                     {
                                         a1 = true;
-                                        CurrentY += (float)(BoxMargin + ClassDocTitleFontWidth * FontSizeParameters * (RowMargin - 1));
+                                        CurrentY += BoxMargin + ClassDocTitleFontWidth * FontSizeParameters * (RowMargin - 1);
                                         if (CurrentY + ClassDocTitleFontWidth * FontSizeParameters * RowMargin > endY)
                                         {
                                             currentIndexZJ = i;
@@ -759,15 +759,15 @@ namespace BriveNex
                                                 CurrentXY = LeftPoint + BoxMargin;
                                                 CurrentY = TopPoint + BoxMargin * 2;
                                                 m = TopPoint;
-                                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                                 if (PrintMode.Equals(72)) //折叠版每页4排
                                                 {
-                                                    n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                                    n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                                 }
-                                                u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                                u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                                 if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                                 {
-                                                    u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                                    u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                                 }
                                                 TheBoxW = u;
                                                 IsA3FirstBox = false;
@@ -798,8 +798,8 @@ namespace BriveNex
                                         }
                                         while (strTemp.Trim().Length > 0)
                                         {
-                                            CurrentY += (float)(ClassDocTitleFontWidth * FontSizeParameters * RowMargin);
-                                            strTemp = GetVar(g, CurrentXY + BoxMargin, (float)(CurrentY - ClassDocTitleFontWidth * FontSizeParameters * RowMargin), BoxH - BoxMargin * 2,
+                                            CurrentY += ClassDocTitleFontWidth * FontSizeParameters * RowMargin;
+                                            strTemp = GetVar(g, CurrentXY + BoxMargin, CurrentY - ClassDocTitleFontWidth * FontSizeParameters * RowMargin, BoxH - BoxMargin * 2,
                                                 strTemp, ClassDocTitleFont, ColorClassDocTitle, false, 3, false);
                                         }
                                     }
@@ -813,7 +813,7 @@ namespace BriveNex
                                     CurrentY += BoxMargin;
                                     while (strTemp.Trim().Length > 0)
                                     {
-                                        CurrentY += (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                        CurrentY += ClassDocFontWidth * FontSizeParameters * RowMargin;
                                         // Body text that overflows is stored in StrClassDoc. The
                                         // next call, or the other A3 half, prints it first in
                                         // place of the title.
@@ -837,15 +837,15 @@ namespace BriveNex
                                                 CurrentXY = LeftPoint + BoxMargin;
                                                 CurrentY = TopPoint + BoxMargin * 2;
                                                 m = TopPoint;
-                                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                                 if (PrintMode.Equals(72)) //折叠版每页4排
                                                 {
-                                                    n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                                    n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                                 }
-                                                u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                                u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                                 if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                                 {
-                                                    u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                                    u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                                 }
                                                 TheBoxW = u;
                                                 IsA3FirstBox = false;
@@ -871,7 +871,7 @@ namespace BriveNex
                                                 // overflowed is drawn at the top of the new half
                                                 // before the loop goes on.
                                                 strTemp = GetVar(g, CurrentXY + BoxMargin, CurrentY, BoxH - BoxMargin * 2, strTemp, ClassDocFont, ColorClassDoc, false, 0, false);
-                                                CurrentY += (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                                CurrentY += ClassDocFontWidth * FontSizeParameters * RowMargin;
                                                 continue;
                                             }
                                             else
@@ -882,7 +882,7 @@ namespace BriveNex
                                         else
                                         {
                                             StrClassDoc = string.Empty;
-                                            strTemp = GetVar(g, CurrentXY + BoxMargin, (float)(CurrentY - ClassDocFontWidth * FontSizeParameters * RowMargin), BoxH - BoxMargin * 2, strTemp, ClassDocFont, ColorClassDoc, false, 0, false);
+                                            strTemp = GetVar(g, CurrentXY + BoxMargin, CurrentY - ClassDocFontWidth * FontSizeParameters * RowMargin, BoxH - BoxMargin * 2, strTemp, ClassDocFont, ColorClassDoc, false, 0, false);
                                         }
                                     }
                                 }
@@ -920,15 +920,15 @@ namespace BriveNex
                                 CurrentXY = LeftPoint + BoxMargin;
                                 CurrentY = TopPoint + BoxMargin * 2;
                                 m = TopPoint;
-                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                 if (PrintMode.Equals(72)) //折叠版每页4排
                                 {
-                                    n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                    n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                 }
-                                u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                 if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                 {
-                                    u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                    u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                 }
                                 TheBoxW = u;
                                 IsA3FirstBox = false;
@@ -1026,7 +1026,7 @@ namespace BriveNex
                                 }
                                 // The total photo width gets a margin on both sides, but only when
                                 // there is at least one photo.
-                                ImgWidthto = ImgWidthto > 0 ? (float)(ImgWidthto + BoxMargin * 2) : 0;
+                                ImgWidthto = ImgWidthto > 0 ? ImgWidthto + BoxMargin * 2 : 0;
                             }
                             // Multi-era mode: the header key joins generation and class, so the
                             // same generation number in a new class prints a new header.
@@ -1174,15 +1174,15 @@ namespace BriveNex
                                             CurrentXY = LeftPoint + BoxMargin;
                                             CurrentY = TopPoint + BoxMargin * 2;
                                             m = TopPoint;
-                                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                             if (PrintMode.Equals(72)) //折叠版每页4排
                                             {
-                                                n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                                n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                             }
-                                            u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                            u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                             if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                             {
-                                                u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                                u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                             }
                                             TheBoxW = u;
                                             IsA3FirstBox = false;
@@ -1211,7 +1211,7 @@ namespace BriveNex
                                             return true;
                                         }
                                     }
-                                    float whst = GetBoxWidth(strTemp, (float)(EraFontWidth * FontMargin), false);
+                                    float whst = GetBoxWidth(strTemp, EraFontWidth * FontMargin, false);
                                     if (whst > BoxH)
                                     {
                                         float whs = (float)(BoxH / strTemp.Length * 0.8);
@@ -1323,15 +1323,15 @@ namespace BriveNex
                                             CurrentXY = LeftPoint + BoxMargin;
                                             CurrentY = TopPoint + BoxMargin * 2;
                                             m = TopPoint;
-                                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                            n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                             if (PrintMode.Equals(72)) //折叠版每页4排
                                             {
-                                                n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                                n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                             }
-                                            u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                            u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                             if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                             {
-                                                u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                                u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                             }
                                             TheBoxW = u;
                                             IsA3FirstBox = false;
@@ -1407,12 +1407,12 @@ namespace BriveNex
                                             }
                                         }
                                         strEraTitle = string.IsNullOrEmpty(strEraTitle) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : strEraTitle;
-                                        float EraStrW = GetBoxWidth(strEraTitle, (float)(EraFontWidth * FontMargin), false);
+                                        float EraStrW = GetBoxWidth(strEraTitle, EraFontWidth * FontMargin, false);
                                         // If the generation title is wider than the name column,
                                         // it is shrunk to the column width divided by its length.
                                         if (EraStrW > (u - n - BoxMargin))
                                         {
-                                            float whs = (float)(u - n - BoxMargin) / strEraTitle.Length;
+                                            float whs = (u - n - BoxMargin) / strEraTitle.Length;
                                             CurrentFont = new System.Drawing.Font(EraFont.Name, whs, System.Drawing.GraphicsUnit.Pixel);
                                             GetVar(g, n, FFWidthto, u - n, strEraTitle, CurrentFont, ColorEra, false, 3);
                                             FFWidthto += EraFontWidth;
@@ -1544,7 +1544,7 @@ namespace BriveNex
                                         FFWidthto1 = CurrentY;
                                         while (strTemp.Trim().Length > 0)
                                         {
-                                            float FFW1 = (float)(FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                            float FFW1 = FatherFontWidth * FontMargin * 3 + BoxMargin;
                                             if (GetStrNumber(strTemp).Equals(4) && !NewsCode.IsSemiangle(strTemp))
                                             {
                                                 float NameW2 = FFW1 / 4f;
@@ -1564,7 +1564,7 @@ namespace BriveNex
                                         FFWidthto1 = CurrentY;
                                         while (strTemp.Trim().Length > 0)
                                         {
-                                            float FFW1 = IsObiitZP ? (float)(FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(FatherFontWidth * FontMargin * 4 + BoxMargin);
+                                            float FFW1 = IsObiitZP ? FatherFontWidth * FontMargin * 5 + BoxMargin : FatherFontWidth * FontMargin * 4 + BoxMargin;
                                             strTemp = GetVar(g, CurrentXY - BoxMargin, FFWidthto1, FFW1, strTemp, FatherFont, ColorFather, false, 2, false);
                                             FFWidthto1 += FatherFontWidth;
                                         }
@@ -1612,13 +1612,13 @@ namespace BriveNex
                                             }
                                         }
                                         strTemp = string.IsNullOrEmpty(strTemp) && int.Parse(EraNumber) > 0 ? NewsCode.GetEraNmaeChnia(int.Parse(EraNumber)) + "世" : strTemp;
-                                        float EraStrW = GetBoxWidth(strTemp, (float)(EraFontWidth * FontMargin), false);
+                                        float EraStrW = GetBoxWidth(strTemp, EraFontWidth * FontMargin, false);
                                         // When a Chinese-numeral era label is longer than 4
                                         // characters, its font is scaled so it fits 4 characters'
                                         // width.
                                         if (EraCodePA && strTemp.Length>4)
                                         {
-                                            float whs = (float)(EraFontWidth * FontMargin * 4 / strTemp.Length);
+                                            float whs = EraFontWidth * FontMargin * 4 / strTemp.Length;
                                             CurrentFont = new System.Drawing.Font(EraFont.Name, whs, System.Drawing.GraphicsUnit.Pixel);
                                             GetVar(g, n, CurrentY, EraFontWidth * 4f+BoxMargin * 2, strTemp, CurrentFont, ColorEra, false, 3);
                                         }
@@ -1637,11 +1637,11 @@ namespace BriveNex
                                 {
                                     while (strzupumemo.Trim().Length > 0)//经历
                                     {
-                                        CurrentY += (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                                        CurrentY += TheFontWidth * FontSizeParameters * RowMargin;
                                         // ImgHeightMax counts down as text lines pass beside the
                                         // photos. Once it drops below zero, text takes the full
                                         // width again.
-                                        ImgHeightMax -= (float)(TheFontWidth * FontSizeParameters * RowMargin);
+                                        ImgHeightMax -= TheFontWidth * FontSizeParameters * RowMargin;
                                         if (CurrentY - TheFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters))  > endY)
                                         {
                                             // Notes that do not fit go into Arraynamememo for the
@@ -1654,7 +1654,7 @@ namespace BriveNex
                                         {
                                             Arraynamememo[1] = "";
                                             ImgWidthto = ImgHeightMax + TheFontWidth * FontSizeParameters * RowMargin > 0 ? ImgWidthto : 0;
-                                            strzupumemo = GetVar(g, u + BoxMargin, (float)(CurrentY - TheFontWidth * FontSizeParameters * RowMargin), NameBoxW - ImgWidthto, strzupumemo, TheFont, ColorThe, false);
+                                            strzupumemo = GetVar(g, u + BoxMargin, CurrentY - TheFontWidth * FontSizeParameters * RowMargin, NameBoxW - ImgWidthto, strzupumemo, TheFont, ColorThe, false);
                                         }
                                     }
                                 }
@@ -1740,8 +1740,8 @@ namespace BriveNex
                                 {
                                     while (strzupumemo.Trim().Length > 0)
                                     {
-                                        CurrentY += (float)(MemoFontWidth * FontSizeParameters * RowMargin);
-                                        ImgHeightMax -= (float)(MemoFontWidth * FontSizeParameters * RowMargin);
+                                        CurrentY += MemoFontWidth * FontSizeParameters * RowMargin;
+                                        ImgHeightMax -= MemoFontWidth * FontSizeParameters * RowMargin;
                                         // The memo is also deferred whenever any earlier buffer
                                         // still holds text, so that it always comes last.
                                         if (CurrentY - MemoFontWidth * FontSizeParameters * (RowMargin - 1 - (1 - FontSizeParameters))  > endY || !string.IsNullOrEmpty(ArrayChilNA[1] + ArrayChilA[1] + ArrayChilNB[1] + ArrayChilB[1] + ArrayChilF[1] + ArrayChilN[1] + ArrayChilP[1] + ArrayWifeType[1] + ArrayWifeName[1] + ArrayWifeMemoA[1] + ArrayWifeMemoB[1] + Arraynamememo[1])) //若是段落、妻等显示了直接另起一段
@@ -1754,7 +1754,7 @@ namespace BriveNex
                                         {
                                             Arrayzupumemo[1] = "";
                                             ImgWidthto = ImgHeightMax + MemoFontWidth * FontSizeParameters * RowMargin > 0 ? ImgWidthto : 0;
-                                            strzupumemo = GetVar(g, u + BoxMargin, (float)(CurrentY - MemoFontWidth * FontSizeParameters * RowMargin), NameBoxW - ImgWidthto, strzupumemo, MemoFont, ColorMemo, false);
+                                            strzupumemo = GetVar(g, u + BoxMargin, CurrentY - MemoFontWidth * FontSizeParameters * RowMargin, NameBoxW - ImgWidthto, strzupumemo, MemoFont, ColorMemo, false);
                                         }
                                     }
                                 }
@@ -1802,15 +1802,15 @@ namespace BriveNex
                                         CurrentXY = LeftPoint + BoxMargin;
                                         CurrentY = TopPoint + BoxMargin * 2;
                                         m = TopPoint;
-                                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? (float)(CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin) : (float)(CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin)) : CurrentXY;
+                                        n = IsPrintFather.Equals(1) ? (IsObiitZP ? CurrentXY + FatherFontWidth * FontMargin * 5 + BoxMargin : CurrentXY + FatherFontWidth * FontMargin * 4 + BoxMargin) : CurrentXY;
                                         if (PrintMode.Equals(72)) //折叠版每页4排
                                         {
-                                            n = (float)(CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin);
+                                            n = CurrentXY + FatherFontWidth * FontMargin * 3 + BoxMargin;
                                         }
-                                        u = (float)(n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2);
+                                        u = n + EraWidth + NameFontWidth * FontMargin * 3 + BoxMargin * 2;
                                         if (EraStyle.Equals(12) && (EraFontWidth * FontMargin * 4 > NameFontWidth * FontMargin * 3))
                                         {
-                                            u = (float)(n + EraFontWidth * FontMargin * 4 + BoxMargin * 2);
+                                            u = n + EraFontWidth * FontMargin * 4 + BoxMargin * 2;
                                         }
                                         TheBoxW = u;
                                         IsA3FirstBox = false;

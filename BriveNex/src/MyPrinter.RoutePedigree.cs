@@ -32,7 +32,7 @@ namespace BriveNex
             float TheBodyEndY = PageHeight - BottomMargin - BoxMargin;// 结束行
             // Extra leading per memo line beyond the single line height. An overflow test
             // subtracts it so a line whose text still fits is not pushed to the next page.
-            float ImgMemoJianGeH = (float)(ImgMemoFontWidth * FontSizeParameters * (RowMargin - 1));
+            float ImgMemoJianGeH = ImgMemoFontWidth * FontSizeParameters * (RowMargin - 1);
             float ImgNameH = BoxH - BoxMargin * 3;
             // CurrentXY is the running Y of the shared header area (class title, class document,
             // generation header) and starts each page at the top of the body.
@@ -153,14 +153,14 @@ namespace BriveNex
                                 iPrintClassDoc = DbEngine.GetFieldName("Title", "ClassId=" + dt.Rows[i1]["ZpClassId"].ToString(), dtCAll);
                                 if (!string.IsNullOrEmpty(iPrintClassDoc))
                                 {
-                                    CurrentXY += (float)(BoxMargin + ClassDocTitleFontWidth * FontSizeParameters * (RowMargin - 1));
+                                    CurrentXY += BoxMargin + ClassDocTitleFontWidth * FontSizeParameters * (RowMargin - 1);
                                     // GetVar draws what fits on one line and returns the rest. The
                                     // loop advances one line height per call until nothing is
                                     // left.
                                     while (iPrintClassDoc.Trim().Length > 0)
                                     {
-                                        CurrentXY += (float)(ClassDocTitleFontWidth * FontSizeParameters * RowMargin);
-                                        iPrintClassDoc = GetVar(g, LeftMargin + BoxMargin * 2, (float)(CurrentXY - ClassDocTitleFontWidth * FontSizeParameters * RowMargin), PageWidth - LeftMargin - RightMargin - BoxMargin * 2, iPrintClassDoc, ClassDocTitleFont, ColorClassDocTitle, false, 3);
+                                        CurrentXY += ClassDocTitleFontWidth * FontSizeParameters * RowMargin;
+                                        iPrintClassDoc = GetVar(g, LeftMargin + BoxMargin * 2, CurrentXY - ClassDocTitleFontWidth * FontSizeParameters * RowMargin, PageWidth - LeftMargin - RightMargin - BoxMargin * 2, iPrintClassDoc, ClassDocTitleFont, ColorClassDocTitle, false, 3);
                                     }
                                 }
                                 // The class document body is read from cOtherUrl after the title
@@ -172,7 +172,7 @@ namespace BriveNex
                                 CurrentXY += BoxMargin;
                                 while (iPrintClassDoc.Trim().Length > 0)
                                 {
-                                    CurrentXY += (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                    CurrentXY += ClassDocFontWidth * FontSizeParameters * RowMargin;
                                     // When the class document runs past the body end, the rest is
                                     // kept in StrClassDoc and the page ends at this row. The next
                                     // call continues it without drawing the title again.
@@ -184,7 +184,7 @@ namespace BriveNex
                                         return true;
                                     }
                                     StrClassDoc = "";
-                                    iPrintClassDoc = GetVar(g, LeftMargin + BoxMargin * 2, (float)(CurrentXY - ClassDocFontWidth * FontSizeParameters * RowMargin), PageWidth - LeftMargin - RightMargin - BoxMargin * 2, iPrintClassDoc, ClassDocFont, ColorClassDoc, false);
+                                    iPrintClassDoc = GetVar(g, LeftMargin + BoxMargin * 2, CurrentXY - ClassDocFontWidth * FontSizeParameters * RowMargin, PageWidth - LeftMargin - RightMargin - BoxMargin * 2, iPrintClassDoc, ClassDocFont, ColorClassDoc, false);
                                 }
                                 CurrentXY += BoxMargin;
                             }
@@ -234,7 +234,7 @@ namespace BriveNex
                     // Room left for the header: body end minus the tallest block, minus page code
                     // spacing, minus the generation bar height.
                     float TheMaxHY = TheBodyEndY - FloatH;
-                    TheMaxHY -= this.PrintModePageCode ? (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;// 显示页码 便利页码间距
+                    TheMaxHY -= this.PrintModePageCode ? this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2 : 0;// 显示页码 便利页码间距
                     // ImgEraFontWidth + BoxMargin * 5 是世代文字的宽度
                     TheMaxHY -= ImgEraFontWidth + BoxMargin * 5;
 
@@ -284,7 +284,7 @@ namespace BriveNex
                             // written on it in white. The order matters, because drawing the bar
                             // second would cover the text.
                             g.DrawLine(new Pen(Color.Black, ImgEraFontWidth * FontSizeParameters + BoxMargin * 2), new System.Drawing.Point((int)(CurrentXC + j * BoxH + BoxMargin * 0.5), (int)(CurrentXY + ImgEraFontWidth * 0.45 + BoxMargin)), new System.Drawing.Point((int)(CurrentXC + (j + 1) * BoxH - BoxMargin), (int)(CurrentXY + ImgEraFontWidth * 0.45 + BoxMargin)));
-                            this.GetVar(g, (float)(CurrentXC + j * BoxH + BoxMargin * 0.5), (float)(CurrentXY + BoxMargin), BoxHT, Memo, ImgEraFont, System.Drawing.Color.White, false, 3, false, 0.8);
+                            this.GetVar(g, (float)(CurrentXC + j * BoxH + BoxMargin * 0.5), CurrentXY + BoxMargin, BoxHT, Memo, ImgEraFont, System.Drawing.Color.White, false, 3, false, 0.8);
                         }
                     }
                     CurrentXY += ImgEraFontWidth + BoxMargin * 2;
@@ -308,11 +308,11 @@ namespace BriveNex
                         {
                             // The memo may use two column widths only when the next column is both
                             // higher and unconnected.
-                            float TheBoxH = ImgMemo2 < BoxNumber && CurrentX[ImgMemo2] > CurrentX[ImgMemo2 + 1] && dt.Rows[i][string.Concat("line", ImgMemo2 + 1)].ToString().Equals("0") ? (float) (BoxH * 2f) : (float) BoxH;
+                            float TheBoxH = ImgMemo2 < BoxNumber && CurrentX[ImgMemo2] > CurrentX[ImgMemo2 + 1] && dt.Rows[i][string.Concat("line", ImgMemo2 + 1)].ToString().Equals("0") ? BoxH * 2f : BoxH;
                             float GetBoxWidth = this.GetBoxWidth(Memo, ImgMemoFontWidth * FontMargin, false);
                             while (Memo.Trim().Length > 0)
                             {
-                                this.CurrentX[ImgMemo2] += ImgMemoFontWidth * FontSizeParameters * (float) RowMargin;
+                                this.CurrentX[ImgMemo2] += ImgMemoFontWidth * FontSizeParameters * RowMargin;
                                 // The memo still does not fit on this page, so its remainder stays
                                 // in ArrayHangMemo. BoxInt records the column that spilled.
                                 if (CurrentX[ImgMemo2] - ImgMemoJianGeH > TheBodyEndY)
@@ -323,7 +323,7 @@ namespace BriveNex
                                     break;
                                 }
                                 this.ArrayHangMemo[ImgMemo2] = "";
-                                Memo = this.GetVar(g, (ImgMemo2 > 0 ? (CurrentXC + ImgMemo2 * BoxH - BoxMargin) : (CurrentXC + ImgMemo2 * BoxH)), this.CurrentX[ImgMemo2] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(this.CurrentX[ImgMemo2] - ImgMemoFontWidth * FontSizeParameters * RowMargin), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                Memo = this.GetVar(g, (ImgMemo2 > 0 ? (CurrentXC + ImgMemo2 * BoxH - BoxMargin) : (CurrentXC + ImgMemo2 * BoxH)), this.CurrentX[ImgMemo2] > TheBodyEndY ? TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : this.CurrentX[ImgMemo2] - ImgMemoFontWidth * FontSizeParameters * RowMargin, TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                             }
                             // A memo that spilled into the next column pushes that column down to
                             // the same Y, so the two cannot overlap.
@@ -420,7 +420,7 @@ namespace BriveNex
                                     // 设置最大图腾宽度
                                     ImgMemoF = ImgMemoF > PageHeight * 0.3 ? 0 : ImgMemoF;
                                     // 增加页码宽度
-                                    ImgMemoF += this.PrintModePageCode ? BoxNumber < 8 ? (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin) : (float)(this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;// 显示页码 便利页码间距
+                                    ImgMemoF += this.PrintModePageCode ? BoxNumber < 8 ? this.PageCodeFontWidth * FontSizeParameters * RowMargin : this.PageCodeFontWidth * FontSizeParameters * RowMargin * 2 : 0;// 显示页码 便利页码间距
 
                                     // The row no longer fits. Before the page ends, each column's
                                     // open line is finished by drawing the remaining siblings that
@@ -464,7 +464,7 @@ namespace BriveNex
                                                             iPrintMemo = GetImgMemo(dr1["NameCode"].ToString());
                                                             float ImgWidth = GetImgMemoWidth(iPrintMemo, ImgMemoW, false);
                                                             ImgWidth += GetImgNameWidth(dr1["NameCode"].ToString(), ImgNameH, false);
-                                                            ImgWidth += PrintModePageCode ? (float)(PageCodeFontWidth * FontSizeParameters * RowMargin) : 0;// 显示页码 便利页码间距
+                                                            ImgWidth += PrintModePageCode ? PageCodeFontWidth * FontSizeParameters * RowMargin : 0;// 显示页码 便利页码间距
                                                             // The sibling would not fit on this page, so the
                                                             // line runs to the bottom and this column stops.
                                                             if (CurrentX[j] + ImgWidth > TheBodyEndY)
@@ -506,14 +506,14 @@ namespace BriveNex
                                                             ImgStartX[j] = (int)(CurrentXC + j * BoxH + NameTopLine + ImgNameFontWidth * FontSizeParameters * addClassDoc.Length + BoxMargin);
                                                             while (addClassDoc.Trim().Length > 0)
                                                             {
-                                                                CurrentX[j] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
-                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + NameTopLine, (float)(CurrentX[j] - ImgNameFontWidth * FontSizeParameters - BoxMargin), ImgNameH, addClassDoc, ImgNameFont, ColorImgName, false, 1, false);
+                                                                CurrentX[j] += ImgNameFontWidth * FontSizeParameters + BoxMargin;
+                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + NameTopLine, CurrentX[j] - ImgNameFontWidth * FontSizeParameters - BoxMargin, ImgNameH, addClassDoc, ImgNameFont, ColorImgName, false, 1, false);
                                                             }
                                                             addClassDoc = string.IsNullOrEmpty(dr1["PageCode"].ToString()) ? "" : "P" + dr1["PageCode"].ToString();
                                                             while (addClassDoc.Trim().Length > 0)
                                                             {
-                                                                CurrentX[j] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
-                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? (float)(TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, PageCodeFont, ColorPageCode, false, 1);
+                                                                CurrentX[j] += PageCodeFontWidth * FontSizeParameters * RowMargin;
+                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[j] - PageCodeFontWidth * FontSizeParameters * RowMargin), BoxH, addClassDoc, PageCodeFont, ColorPageCode, false, 1);
                                                             }
                                                             addClassDoc = "";
                                                             // A familyId of 400 or above marks the person with
@@ -550,7 +550,7 @@ namespace BriveNex
                                                             // cleared, so only iPrintMemo is drawn below.
                                                             if (!string.IsNullOrEmpty(addClassDoc))
                                                             {
-                                                                addClassDoc = this.GetVar(g, ImgStartX[j] - EndBoxMargin, (float)(NameStartX + ImgNameFontWidth - ImgMemoFontWidth), (float)(ImgNameFontWidth + BoxMargin), addClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
+                                                                addClassDoc = this.GetVar(g, ImgStartX[j] - EndBoxMargin, NameStartX + ImgNameFontWidth - ImgMemoFontWidth, ImgNameFontWidth + BoxMargin, addClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
 
                                                                 ImgStartX[x] += (int)ImgMemoFontWidth;
                                                                 addClassDoc = string.Empty;
@@ -561,9 +561,9 @@ namespace BriveNex
                                                             addClassDoc += iPrintMemo;
                                                             while (addClassDoc.Trim().Length > 0)
                                                             {
-                                                                CurrentX[j] += (float)(ImgMemoFontWidth * FontSizeParameters * (float)RowMargin);
+                                                                CurrentX[j] += ImgMemoFontWidth * FontSizeParameters * RowMargin;
 
-                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[j] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), BoxH, addClassDoc, ImgMemoFont, ColorImgMemo, false);
+                                                                addClassDoc = this.GetVar(g, CurrentXC + j * BoxH + BoxMargin, (CurrentX[j] > TheBodyEndY ? TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[j] - ImgMemoFontWidth * FontSizeParameters * RowMargin), BoxH, addClassDoc, ImgMemoFont, ColorImgMemo, false);
                                                             }
                                                         }
                                                     }
@@ -615,7 +615,7 @@ namespace BriveNex
                                                         }
                                                     }
                                                 }
-                                                float TheAdd = PrintModePageCode ? (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin + PageCodeFontWidth * FontSizeParameters * RowMargin) : (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                float TheAdd = PrintModePageCode ? ImgNameFontWidth * FontSizeParameters + BoxMargin + PageCodeFontWidth * FontSizeParameters * RowMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                 // Example: StartX 200, TheAdd 30 and three siblings
                                                 // with no memo give 200 + 30 - 90 = 140.
                                                 float nnn = StartX[x - 1] + TheAdd - TheGeneration.Length * TheAdd - TheAddMemo;
@@ -630,7 +630,7 @@ namespace BriveNex
                                     // StartX is the Y where this person's name begins. Connector
                                     // lines attach to it.
                                     StartX[x] = (int)CurrentX[x];
-                                    CurrentX[x] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                    CurrentX[x] += ImgNameFontWidth * FontSizeParameters + BoxMargin;
 
                                     Memo = MyArrDr1[0]["name"].ToString();
                                     ImgStartX[x] = (int)(CurrentXC + x * BoxH);
@@ -647,7 +647,7 @@ namespace BriveNex
                                         ImgStartX[x] += (int)(ImgNameFontWidth * FontSizeParameters * Memo.Length + BoxMargin + EndBoxMargin + NameTopLine);
                                         // Cancels the advance made above, because the name loop
                                         // re-adds one line height per line it draws.
-                                        CurrentX[x] -= (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                        CurrentX[x] -= ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                         float ImgNameXY = CurrentXC + x * BoxH + NameTopLine + EndBoxMargin;
                                         if (LineIsDrawEllipse)
                                         {
@@ -655,7 +655,7 @@ namespace BriveNex
                                         }
                                         while (Memo.Trim().Length > 0)
                                         {
-                                            CurrentX[x] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                            CurrentX[x] += ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                             Memo = GetVar(g, ImgNameXY, (CurrentX[x] - ImgNameFontWidth * FontSizeParameters - BoxMargin), ImgNameH, Memo, ImgNameFont, ColorImgName, false, 1, false);
                                         }
                                         // 显示上一代投影
@@ -680,7 +680,7 @@ namespace BriveNex
                                                 {
                                                     Memo = GetVar(g, FatherX, CurrentX[x - 1], ImgNameH, Memo, ImgNameFont, ColorImgName, false, 1, false);
 
-                                                    CurrentX[x - 1] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                    CurrentX[x - 1] += ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                 }
                                                 if (this.PrintModePageCode)
                                                 {
@@ -688,7 +688,7 @@ namespace BriveNex
                                                     if (!string.IsNullOrEmpty(Memo.Trim()))
                                                     {
                                                         this.GetVar(g, CurrentXC + (x - 1) * BoxH, CurrentX[x - 1], BoxH, Memo, PageCodeFont, ColorPageCode, false, 1);
-                                                        CurrentX[x - 1] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
+                                                        CurrentX[x - 1] += PageCodeFontWidth * FontSizeParameters * RowMargin;
                                                     }
                                                 }
                                                 Memo = GetImgMemo(TheGeneration[0]["NameCode"].ToString());
@@ -696,7 +696,7 @@ namespace BriveNex
                                                 {
                                                     while (Memo.Trim().Length > 0)
                                                     {
-                                                        CurrentX[x - 1] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMargin);
+                                                        CurrentX[x - 1] += ImgMemoFontWidth * FontSizeParameters * RowMargin;
                                                         // Memo overflow in the father's column is carried to
                                                         // the next page through ArrayHangMemo and ArrayLine.
                                                         if (CurrentX[x - 1] - ImgMemoJianGeH > TheBodyEndY)
@@ -710,7 +710,7 @@ namespace BriveNex
                                                         {
                                                             this.ArrayHangMemo[x - 1] = "";
                                                             this.ArrayLine[x - 1] = "0";
-                                                            Memo = this.GetVar(g, CurrentXC + (x - 1) * BoxH, CurrentX[x - 1] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x - 1] - ImgMemoFontWidth * FontSizeParameters * RowMargin), BoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                                            Memo = this.GetVar(g, CurrentXC + (x - 1) * BoxH, CurrentX[x - 1] > TheBodyEndY ? TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[x - 1] - ImgMemoFontWidth * FontSizeParameters * RowMargin, BoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                                                         }
                                                     }
                                                 }
@@ -766,8 +766,8 @@ namespace BriveNex
                                             }
                                             while (Memo.Trim().Length > 0)
                                             {
-                                                CurrentX[x] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
-                                                Memo = GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? (float)(TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - PageCodeFontWidth * FontSizeParameters * RowMargin)), BoxH, Memo, PageCodeFont, ColorPageCode, false, 1);
+                                                CurrentX[x] += PageCodeFontWidth * FontSizeParameters * RowMargin;
+                                                Memo = GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? TheBodyEndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[x] - PageCodeFontWidth * FontSizeParameters * RowMargin), BoxH, Memo, PageCodeFont, ColorPageCode, false, 1);
                                             }
                                         }
                                         // 记录最后标记
@@ -819,7 +819,7 @@ namespace BriveNex
                                                     // below.
                                                     if (Memo.Trim().Length.Equals(1) && ((x < BoxNumber && this.IsImgInlay < 2 && dt.Rows[i]["line" + (x + 1).ToString()].ToString().Equals("0")) || (ImgStartX[x] + ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) < CurrentXC + (x + 1) * BoxH - BoxMargin))
                                                     {
-                                                        this.GetVar(g, ImgStartX[x] - EndBoxMargin, (float)(StartX[x] + ImgNameFontWidth - ImgMemoFontWidth), BoxH, Memo, ImgMemoFont, ColorImgMemo, false, 1);
+                                                        this.GetVar(g, ImgStartX[x] - EndBoxMargin, StartX[x] + ImgNameFontWidth - ImgMemoFontWidth, BoxH, Memo, ImgMemoFont, ColorImgMemo, false, 1);
 
                                                         ImgStartX[x] += (int)ImgMemoFontWidth;
                                                         Memo = string.Empty;
@@ -834,12 +834,12 @@ namespace BriveNex
                                         Memo = ImgAddSpaceBool ? Memo.Trim() : Memo.Trim().Replace(" ", "");
                                         if (!string.IsNullOrEmpty(Memo))
                                         {
-                                            float TheBoxH = x < BoxNumber && CurrentX[x] > CurrentX[x + 1] && dt.Rows[i]["line" + (x + 1).ToString()].ToString().Equals("0") ? (float)(BoxH * 2f) : BoxH;
+                                            float TheBoxH = x < BoxNumber && CurrentX[x] > CurrentX[x + 1] && dt.Rows[i]["line" + (x + 1).ToString()].ToString().Equals("0") ? BoxH * 2f : BoxH;
 
                                             float GetBoxWidth = this.GetBoxWidth(Memo, ImgMemoFontWidth * FontMargin, false);
                                             while (Memo.Trim().Length > 0)
                                             {
-                                                CurrentX[x] += ImgMemoFontWidth * FontSizeParameters * (float)RowMargin;
+                                                CurrentX[x] += ImgMemoFontWidth * FontSizeParameters * RowMargin;
                                                 // The memo does not fit, so the remainder is carried
                                                 // over and drawn first on the next page.
                                                 if (CurrentX[x] - ImgMemoJianGeH > TheBodyEndY)
@@ -853,7 +853,7 @@ namespace BriveNex
                                                 {
                                                     ArrayHangMemo[x] = "";
                                                     ArrayLine[x] = "0";
-                                                    Memo = this.GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? (float)(TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin) : (float)(CurrentX[x] - ImgMemoFontWidth * FontSizeParameters * RowMargin)), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
+                                                    Memo = this.GetVar(g, CurrentXC + x * BoxH + BoxMargin, (CurrentX[x] > TheBodyEndY ? TheBodyEndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[x] - ImgMemoFontWidth * FontSizeParameters * RowMargin), TheBoxH, Memo, ImgMemoFont, ColorImgMemo, false);
                                                 }
                                             }
                                             // A wide memo spilling into the unconnected next
@@ -902,7 +902,7 @@ namespace BriveNex
                                         // 显示开始连接线
                                         if (dt.Rows[i]["line" + x.ToString()].ToString().Equals("1") || dt.Rows[i]["line" + x.ToString()].ToString().Equals("2") || dt.Rows[i]["line" + x.ToString()].ToString().Equals("6"))
                                         {
-                                            g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point((int)(ImgFatherLeft), ImgFatherTop), new System.Drawing.Point(ImgLeft, ImgFatherTop));
+                                            g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point(ImgFatherLeft, ImgFatherTop), new System.Drawing.Point(ImgLeft, ImgFatherTop));
                                         }
                                         g.DrawLine(new Pen(ColorLine, LineWidth), new System.Drawing.Point(ImgLeft, ImgRight), new System.Drawing.Point(ImgLeft, ImgYTop));
                                         // The next sibling's vertical line starts from this

@@ -85,7 +85,7 @@ namespace BriveNex
             // With the father block shown, the header takes five font widths when death data is
             // printed and four otherwise, plus three box margins. Without it, only one box margin
             // is used.
-            float DocHeadA = IsPrintFather.Equals(1) ? (IsObiit ? ((float)(TopMargin + FatherFontWidth * 5) + BoxMargin * 3) : ((float)(TopMargin + FatherFontWidth * 4) + BoxMargin * 3)) : TopMargin + BoxMargin;
+            float DocHeadA = IsPrintFather.Equals(1) ? (IsObiit ? (TopMargin + FatherFontWidth * 5 + BoxMargin * 3) : (TopMargin + FatherFontWidth * 4 + BoxMargin * 3)) : TopMargin + BoxMargin;
             // This is the column width across the full page. With PageWidth 1000, margins of 50
             // each, BoxMargin 10 and 5 columns, it is 890 / 5 = 178.
             BoxH = (PageWidth - LeftMargin - RightMargin - BoxMargin) / ColumnNumber;
@@ -117,7 +117,7 @@ namespace BriveNex
         /// <param name="g"></param>
         public void DrawHeader10(Graphics g)
         {
-            float DocHeadA = IsPrintFather.Equals(1) ? (IsObiit ? ((float)(TopMargin + FatherFontWidth * 5) + BoxMargin * 3) : ((float)(TopMargin + FatherFontWidth * 4) + BoxMargin * 3)) : TopMargin + BoxMargin;
+            float DocHeadA = IsPrintFather.Equals(1) ? (IsObiit ? (TopMargin + FatherFontWidth * 5 + BoxMargin * 3) : (TopMargin + FatherFontWidth * 4 + BoxMargin * 3)) : TopMargin + BoxMargin;
             // Each page half holds ColumnNumber columns, so the width left after the spine and two
             // box margins is split ColumnNumber * 2 ways.
             BoxH = (PageWidth - LeftMargin - RightMargin - A3MidlWidth - BoxMargin * 2) / (ColumnNumber * 2);

@@ -147,7 +147,7 @@ namespace BriveNex
                         g.DrawLine(new Pen(this.ColorLineFrame), new Point(LeftPoint, (int)CurrentY), new Point(RightPoint, (int)CurrentY));
                         CurrentY = CurrentY + BoxMargin * 2;
 
-                        yValue = (float)CurrentY;
+                        yValue = CurrentY;
                         xValue = (float)LeftPoint;
                         wValue = ManNameWidth;
                         // ManTableHead is split on '|' into column titles. Any missing title falls
@@ -159,7 +159,7 @@ namespace BriveNex
                             strMz = str[0];
                         }
                         GetVar(g, xValue, yValue, wValue, strMz, ManBranchFont, ColorManBranch, false, 3, false, ManFontMargin);
-                        xValue = (float)(LeftPoint + ManNameWidth);
+                        xValue = LeftPoint + ManNameWidth;
                         wValue = ManFatherWidth;
                         strMz = "父或夫";
                         if (str != null && str.Length > 1)
@@ -167,7 +167,7 @@ namespace BriveNex
                             strMz = str[1];
                         }
                         GetVar(g, xValue, yValue, wValue, strMz, ManBranchFont, ColorManBranch, false, 3, false, ManFontMargin);
-                        xValue = (float)(LeftPoint + ManNameWidth + ManFatherWidth);
+                        xValue = LeftPoint + ManNameWidth + ManFatherWidth;
                         wValue = ManChushengWidth;
                         strMz = "学历";
                         if (str != null && str.Length > 2)
@@ -175,15 +175,15 @@ namespace BriveNex
                             strMz = str[2];
                         }
                         GetVar(g, xValue, yValue, wValue, strMz, ManBranchFont, ColorManBranch, false, 3, false, ManFontMargin);
-                        xValue = (float)(LeftPoint + ManNameWidth + ManFatherWidth + ManChushengWidth);
-                        wValue = (float)(RightPoint - LeftPoint - ManNameWidth - ManFatherWidth - ManChushengWidth - (BoxMargin + BoxMargin));
+                        xValue = LeftPoint + ManNameWidth + ManFatherWidth + ManChushengWidth;
+                        wValue = RightPoint - LeftPoint - ManNameWidth - ManFatherWidth - ManChushengWidth - (BoxMargin + BoxMargin);
                         strMz = "毕业学校、工作单位、职务";
                         if (str != null && str.Length > 3)
                         {
                             strMz = str[3];
                         }
                         GetVar(g, xValue, yValue, wValue, strMz, ManBranchFont, ColorManBranch, false, 3, false, ManFontMargin);
-                        CurrentY = (float)(CurrentY + ManBranchFontWidth * FontSizeParameters + BoxMargin * 2);
+                        CurrentY = CurrentY + ManBranchFontWidth * FontSizeParameters + BoxMargin * 2;
                         g.DrawLine(new Pen(this.ColorLineFrame), new Point(LeftPoint, (int)CurrentY), new Point(RightPoint, (int)CurrentY));
 
                         int StrZpClassLeft = LeftPoint;
@@ -220,8 +220,8 @@ namespace BriveNex
                         CurrentY = CurrentY + BoxMargin * 2; //打印宗支类别
                     }
 
-                    yValue = (float)CurrentY;
-                    xValue = (float)(CurrentXY + ManNameWidth);
+                    yValue = CurrentY;
+                    xValue = CurrentXY + ManNameWidth;
                     wValue = (RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin));
                     while (strMz.Trim().Length > 0)
                     {
@@ -285,8 +285,8 @@ namespace BriveNex
                                 CurrentXY = LeftPoint + BoxMargin;
                                 CurrentY = TopPoint + BoxMargin;
 
-                                xValue = (float)(CurrentXY + ManNameWidth);
-                                yValue = (float)CurrentY;
+                                xValue = CurrentXY + ManNameWidth;
+                                yValue = CurrentY;
                                 wValue = (RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin));
                                 LineEndY = (int)CurrentY;
 
@@ -305,7 +305,7 @@ namespace BriveNex
                         {
                             strMz = GetVar(g, xValue, yValue, wValue, strMz, ManTheFont, ColorManThe, false, 0, false, ManFontMargin);
                             CurrentY = (float)(CurrentY + ManTheFontWidth * FontSizeParameters * ManRowMargin);
-                            yValue = (float)CurrentY;
+                            yValue = CurrentY;
                         }
 
                     }
@@ -357,7 +357,7 @@ namespace BriveNex
                         manimgwidth = ManImgWidth;
                         // Keep the photo's aspect ratio at the configured width. For example,
                         // ManImgWidth 100 with a 300x600 image gives a height of 200.
-                        manimgheight = (float)(manimgwidth * ImgMan.Height / ImgMan.Width);
+                        manimgheight = manimgwidth * ImgMan.Height / ImgMan.Width;
                     }
                 }
                 #region 男方分支类别
@@ -446,7 +446,7 @@ namespace BriveNex
                                 xValue = CurrentXY + ManNameWidth;
 
                                 CurrentY = (float)(CurrentY + ManBranchFontWidth * FontSizeParameters * 0.3);
-                                yValue = (float)CurrentY;
+                                yValue = CurrentY;
                                 GetVar(g, xValue, yValue, wValue, strMz, ManBranchFont, ColorManBranch, false, 1, false, ManFontMargin);
 
                                 CurrentY = (float)(CurrentY + ManBranchFontWidth * FontSizeParameters * ManRowMargin);
@@ -567,10 +567,10 @@ namespace BriveNex
 
                     if (IsManImgPrintLeft && manimgheight > 0)
                     {
-                        xValue = (float)(CurrentXY + manimgwidth + BoxMargin + BoxMargin);
+                        xValue = CurrentXY + manimgwidth + BoxMargin + BoxMargin;
                     }
 
-                    yValue = (float)CurrentY;
+                    yValue = CurrentY;
                     if (IsManBoxPrint) //如果是横排排版
                     {
                         // In boxed layout the notes column starts after the three fixed columns,
@@ -637,16 +637,16 @@ namespace BriveNex
                         strMz = NewsCode.GetSymbolToNull(strMz, 2);
                     }
 
-                    xValue = (float)(CurrentXY + strMzWidth);
-                    wValue = (float)(RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin));
+                    xValue = CurrentXY + strMzWidth;
+                    wValue = RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin);
 
                     if (IsManImgPrintLeft && manimgheight > 0)
                     {
-                        xValue = (float)(CurrentXY + strMzWidth + manimgwidth + BoxMargin + BoxMargin);
+                        xValue = CurrentXY + strMzWidth + manimgwidth + BoxMargin + BoxMargin;
                     }
                     if (manimgheight > 0)
                     {
-                        wValue = (float)(RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin));
+                        wValue = RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin);
                     }
 
                     strMz = GetVar(g, xValue, yValue, wValue, strMz, ManTheFont, ColorManThe, false, 0, false, ManFontMargin);
@@ -667,7 +667,7 @@ namespace BriveNex
                         manimgheight = (float)(manimgheight - (ManTheFontWidth * FontSizeParameters * ManRowMargin));
                     }
 
-                    yValue = (float)CurrentY;
+                    yValue = CurrentY;
                     // Continue the notes line by line, checking for overflow before each line.
                     while (strMz.Trim().Length > 0)
                     {
@@ -736,7 +736,7 @@ namespace BriveNex
                                 CurrentXY = LeftPoint + BoxMargin;
                                 CurrentY = TopPoint + BoxMargin;
 
-                                yValue = (float)CurrentY;
+                                yValue = CurrentY;
                                 LineEndY = (int)CurrentY;
 
                                 IsA3FirstBox = false;
@@ -752,41 +752,41 @@ namespace BriveNex
                             // they are indented by the fixed name width.
                             if (IsManBoxPrint) //如果是横排排版
                             {
-                                xValue = (float)(CurrentXY + strMzWidth);
-                                wValue = (float)(RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin));
+                                xValue = CurrentXY + strMzWidth;
+                                wValue = RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin);
                                 if (IsManImgPrintLeft && manimgheight > 0)
                                 {
-                                    xValue = (float)(CurrentXY + strMzWidth + manimgwidth + BoxMargin + BoxMargin);
+                                    xValue = CurrentXY + strMzWidth + manimgwidth + BoxMargin + BoxMargin;
                                 }
                                 if (manimgheight > 0)
                                 {
-                                    wValue = (float)(RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin));
+                                    wValue = RightPoint - LeftPoint - strMzWidth - (BoxMargin + BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin);
                                 }
                             }
                             else
                             {
-                                xValue = (float)(CurrentXY + ManNameWidth);
-                                wValue = (float)(RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin));
+                                xValue = CurrentXY + ManNameWidth;
+                                wValue = RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin);
                                 if (IsManImgPrintLeft && manimgheight > 0)
                                 {
-                                    xValue = (float)(CurrentXY + ManNameWidth + manimgwidth + BoxMargin + BoxMargin);
+                                    xValue = CurrentXY + ManNameWidth + manimgwidth + BoxMargin + BoxMargin;
                                 }
                                 if (manimgheight > 0)
                                 {
-                                    wValue = (float)(RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin));
+                                    wValue = RightPoint - LeftPoint - ManNameWidth - (BoxMargin + BoxMargin + manimgwidth + BoxMargin + BoxMargin);
                                 }
                             }
                             strMz = GetVar(g, xValue, yValue, wValue, strMz, ManTheFont, ColorManThe, false, 0, false, ManFontMargin);
 
                             CurrentY = (float)(CurrentY + (ManTheFontWidth * FontSizeParameters * ManRowMargin));
                             manimgheight = (float)(manimgheight - ManTheFontWidth * FontSizeParameters * ManRowMargin);
-                            yValue = (float)CurrentY;
+                            yValue = CurrentY;
                         }
                     }
 
                     // If the text ended before the photo did, skip the rest of the photo plus
                     // padding so the next member starts below it.
-                    CurrentY += manimgheight > 0 ? (float)(manimgheight + BoxMargin * 2) : 0;
+                    CurrentY += manimgheight > 0 ? manimgheight + BoxMargin * 2 : 0;
 
                     // Close the member's cell. The horizontal line goes at the new CurrentY, and
                     // the column dividers run down from LineEndY.

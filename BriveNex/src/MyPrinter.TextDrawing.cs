@@ -325,7 +325,7 @@ namespace BriveNex
             // length of 300 and a measured 280 scale a step of 28 by 300/280 to 30.
             if (Align == 4 || (Align == 0 && (boolTrim || wValue - boxMargin - blankSizeT < FontWidthH)))
             {
-                FLWidth = (wValue - boxMargin) / (float)blankSizeT * FLWidth;   //调整 行字符总长度调整为整行.
+                FLWidth = (wValue - boxMargin) / blankSizeT * FLWidth;   //调整 行字符总长度调整为整行.
             }
             // Right/bottom and centre alignment only move the start when there is spare room;
             // otherwise the text starts at the box origin.
@@ -418,7 +418,7 @@ namespace BriveNex
                             }
                             else
                             {
-                                V = (V > yValue + wValue - FontWidthH * (float)fontmargin * 1.2 - boxMargin) ? (float)(yValue + wValue - FontWidthH * (float)fontmargin - boxMargin) : V;
+                                V = (V > yValue + wValue - FontWidthH * (float)fontmargin * 1.2 - boxMargin) ? yValue + wValue - FontWidthH * (float)fontmargin - boxMargin : V;
                             }
                         }
                     }
@@ -502,7 +502,7 @@ namespace BriveNex
                             }
                             else
                             {
-                                V = (V > yValue + wValue - FontWidthH * (float)fontmargin * 1.2 - boxMargin) ? (float)(yValue + wValue - FontWidthH * (float)fontmargin - boxMargin) : V;
+                                V = (V > yValue + wValue - FontWidthH * (float)fontmargin * 1.2 - boxMargin) ? yValue + wValue - FontWidthH * (float)fontmargin - boxMargin : V;
                             }
                         }
                     }
@@ -525,7 +525,7 @@ namespace BriveNex
                     }
                     else if (RotationLR.Equals(5) && NewsCode.GetSemiangleList().IndexOf(a) == -1)
                     {
-                        g.TranslateTransform((float)(HXY + FontWidthH * 0.18), (float)V + FontWidthH * 0.95f, System.Drawing.Drawing2D.MatrixOrder.Prepend);
+                        g.TranslateTransform((float)(HXY + FontWidthH * 0.18), V + FontWidthH * 0.95f, System.Drawing.Drawing2D.MatrixOrder.Prepend);
                         g.RotateTransform((float)(270));
                         g.DrawString(a, AFont, new SolidBrush(AFontColor), 0, 0);
                         g.Transform = T;

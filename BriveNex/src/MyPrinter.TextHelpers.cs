@@ -214,9 +214,9 @@ namespace BriveNex
 
 			// The +0.1 rounds a ratio of 0.9 or more up, so a 190-wide caption on 100-wide lines
 			// gives row 2; any newline adds just one row however many there are.
-			int row = (int)(GetBoxWidth(var, (float)(ImgMemoFontWidth * FontMargin), boolH) / Textwidth + 0.1)+(var.IndexOf("\n") == - 1 ? 0 : 1);
+			int row = (int)(GetBoxWidth(var, ImgMemoFontWidth * FontMargin, boolH) / Textwidth + 0.1)+(var.IndexOf("\n") == - 1 ? 0 : 1);
 			// One row more than counted is always reserved, so row 2 yields 3 row sizes.
-			imgMemoWidth = (float)((row + 1) * ImgMemoFontWidth * FontSizeParameters * RowMargin);
+			imgMemoWidth = (row + 1) * ImgMemoFontWidth * FontSizeParameters * RowMargin;
 			return imgMemoWidth;
 		}
 		
@@ -227,8 +227,8 @@ namespace BriveNex
 				return imgNameWidth;
 			// Unlike the caption there is no rounding margin: a 250-wide name on 100-wide lines
 			// gives col 2, so 3 name widths with margins.
-			int col = (int)(GetBoxWidth(GetFieldValueforNamecode("Name",NameCode), (float)(ImgNameFontWidth * FontMargin), boolH) / Textwidth);
-			imgNameWidth = (float)((col + 1) * (ImgNameFontWidth + BoxMargin));
+			int col = (int)(GetBoxWidth(GetFieldValueforNamecode("Name",NameCode), ImgNameFontWidth * FontMargin, boolH) / Textwidth);
+			imgNameWidth = (col + 1) * (ImgNameFontWidth + BoxMargin);
 			return imgNameWidth;
 		}
 		/// <summary>

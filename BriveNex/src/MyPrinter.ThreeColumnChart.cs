@@ -212,8 +212,8 @@ namespace BriveNex
                                 xValue = LeftPoint + BoxMargin;
                                 while (TextPrintClassDoc.Trim().Length > 0)
                                 {
-                                    yValue = (float)CurrentY;
-                                    CurrentY = CurrentY + (float)(ClassDocTitleFontWidth * FontSizeParameters * RowMargin);
+                                    yValue = CurrentY;
+                                    CurrentY = CurrentY + ClassDocTitleFontWidth * FontSizeParameters * RowMargin;
                                     TextPrintClassDoc = GetVar(g, xValue, yValue, wValue, TextPrintClassDoc, ClassDocTitleFont, ColorClassDocTitle, false, 3,false);
                                 }
                                 // Moving TopPoint below the title keeps later page restarts within
@@ -285,8 +285,8 @@ namespace BriveNex
                                         // new half directly, so StrClassDoc is cleared again.
                                         StrClassDoc = "";
                                         xValue = LeftPoint + BoxMargin;
-                                        yValue = (float)CurrentY;
-                                        CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                        yValue = CurrentY;
+                                        CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                         TextPrintClassDoc = GetVar(g, xValue, yValue, wValue, TextPrintClassDoc, ClassDocFont, ColorClassDoc, IsVertical, 0,false);
                                     }
                                     else
@@ -300,8 +300,8 @@ namespace BriveNex
                                 {
                                     StrClassDoc = "";
                                     xValue = LeftPoint + BoxMargin;
-                                    yValue = (float)CurrentY;
-                                    CurrentY = CurrentY + (float)(ClassDocFontWidth * FontSizeParameters * RowMargin);
+                                    yValue = CurrentY;
+                                    CurrentY = CurrentY + ClassDocFontWidth * FontSizeParameters * RowMargin;
                                     TextPrintClassDoc = GetVar(g, xValue, yValue, wValue, TextPrintClassDoc, ClassDocFont, ColorClassDoc, IsVertical,0,false);
                                 }
                             }
@@ -390,7 +390,7 @@ namespace BriveNex
                 {
                     Pen pens = new Pen(Color.Black, 1);
                     pens.DashStyle = DashStyle.Dot;
-                    g.DrawLine(pens, LeftPoint + (float)((RightPoint - LeftPoint) * 0.5 + BoxMargin * 0.5), (float)CurrentY, LeftPoint + (float)((RightPoint - LeftPoint) * 0.5 + BoxMargin * 0.5), BottomPoint);
+                    g.DrawLine(pens, LeftPoint + (float)((RightPoint - LeftPoint) * 0.5 + BoxMargin * 0.5), CurrentY, LeftPoint + (float)((RightPoint - LeftPoint) * 0.5 + BoxMargin * 0.5), BottomPoint);
                     TextIsDrawSpace = false;
                 }
 
@@ -466,8 +466,8 @@ namespace BriveNex
                     //换页计算
                     float Era = EndY - maxF;
                     //需要打印世代名的长度
-                    Era -= PrintModePageCode ? (float)(PageCodeFontWidth * FontSizeParameters * RowMargin * 2) : 0;
-                    Era -= (float)(ImgEraFontWidth + BoxMargin * 5);
+                    Era -= PrintModePageCode ? PageCodeFontWidth * FontSizeParameters * RowMargin * 2 : 0;
+                    Era -= ImgEraFontWidth + BoxMargin * 5;
                     //取得打印开始数值,计算会用到
                     int Intlg = int.Parse(dt.Rows[IsJstart]["EraNumber"].ToString());
                     //打印世代
@@ -792,12 +792,12 @@ namespace BriveNex
                             {
                                 if (EraStyle.Equals(3))
                                 {
-                                    GetVar(g, (float)((i * BoxH) + CurrentXY), (float)(CurrentY + BoxMargin), LinMargin, TextPrintClassDoc, ImgEraFont, ColorImgEra, false, 3, false, 0.8d);
+                                    GetVar(g, (i * BoxH) + CurrentXY, CurrentY + BoxMargin, LinMargin, TextPrintClassDoc, ImgEraFont, ColorImgEra, false, 3, false, 0.8d);
                                 }
                                 else
                                 {
-                                    g.DrawLine(new Pen(Color.Black, (float)(ImgEraFontWidth * FontSizeParameters + BoxMargin * 2)), new Point((int)((i * BoxH) + CurrentXY), (int)(ImgEraFontWidth * 0.45d + CurrentY + BoxMargin)), new Point((int)((i + 1f) * BoxH - BoxMargin * 1.5d + CurrentXY), (int)(ImgEraFontWidth * 0.45d + CurrentY + BoxMargin)));
-                                    GetVar(g, (float)((i * BoxH) + CurrentXY), (float)(CurrentY + BoxMargin), LinMargin, TextPrintClassDoc, ImgEraFont, Color.White, false, 3, false, 0.8d);
+                                    g.DrawLine(new Pen(Color.Black, ImgEraFontWidth * FontSizeParameters + BoxMargin * 2), new Point((int)((i * BoxH) + CurrentXY), (int)(ImgEraFontWidth * 0.45d + CurrentY + BoxMargin)), new Point((int)((i + 1f) * BoxH - BoxMargin * 1.5d + CurrentXY), (int)(ImgEraFontWidth * 0.45d + CurrentY + BoxMargin)));
+                                    GetVar(g, (i * BoxH) + CurrentXY, CurrentY + BoxMargin, LinMargin, TextPrintClassDoc, ImgEraFont, Color.White, false, 3, false, 0.8d);
                                 }
                             }
                         }
@@ -848,7 +848,7 @@ namespace BriveNex
                                 // Each memo line advances the column before drawing; when it
                                 // passes EndY by more than LinMemo, the rest is stored again and
                                 // BoxInt records the column.
-                                CurrentX[i] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMarginT);
+                                CurrentX[i] += ImgMemoFontWidth * FontSizeParameters * RowMarginT;
                                 if (CurrentX[i] - LinMemo > EndY)
                                 {
                                     ArrayHangMemo[i] = TextPrintClassDoc.TrimEnd();
@@ -861,7 +861,7 @@ namespace BriveNex
                                     // Columns after the first shift left by a margin so the memo
                                     // aligns with the connector line; drawing is clamped to stay
                                     // above EndY.
-                                    TextPrintClassDoc = GetVar(g, (float)((i > 0) ? CurrentXY + (i * BoxH) - BoxMargin : CurrentXY + (i * BoxH)), (float)((CurrentX[i] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i] - ImgMemoFontWidth * FontSizeParameters * RowMarginT), LinMargin_1, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false,1);
+                                    TextPrintClassDoc = GetVar(g, (i > 0) ? CurrentXY + (i * BoxH) - BoxMargin : CurrentXY + (i * BoxH), (CurrentX[i] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i] - ImgMemoFontWidth * FontSizeParameters * RowMarginT, LinMargin_1, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false,1);
                                 }
 
 
@@ -1239,7 +1239,7 @@ namespace BriveNex
                                                                         // The short marker is printed to the right of the
                                                                         // name on the name's line; the rest goes to the memo
                                                                         // lines below.
-                                                                        TextPrintClassDoc = GetVar(g, (float)(ImgStartX[ig] - EndBoxMargin), (float)LinMarment + ImgNameFontWidth - ImgMemoFontWidth, ImgNameFontWidth + BoxMargin, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
+                                                                        TextPrintClassDoc = GetVar(g, (float)(ImgStartX[ig] - EndBoxMargin), LinMarment + ImgNameFontWidth - ImgMemoFontWidth, ImgNameFontWidth + BoxMargin, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
                                                                         ImgStartX[i] = ImgStartX[i] + (int)ImgMemoFontWidth;
                                                                     }
 
@@ -1256,9 +1256,9 @@ namespace BriveNex
 
                                                                     while (TextPrintClassDoc.Trim().Length > 0)
                                                                     {
-                                                                        CurrentX[ig] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMarginT);
+                                                                        CurrentX[ig] += ImgMemoFontWidth * FontSizeParameters * RowMarginT;
 
-                                                                        TextPrintClassDoc = GetVar(g, (float)(CurrentXY + ig * BoxH + BoxMargin), (float)((CurrentX[ig] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[ig] - ImgMemoFontWidth * FontSizeParameters * RowMarginT), BoxH , TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
+                                                                        TextPrintClassDoc = GetVar(g, CurrentXY + ig * BoxH + BoxMargin, (CurrentX[ig] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[ig] - ImgMemoFontWidth * FontSizeParameters * RowMarginT, BoxH , TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
                                                                     }
                                                                 }
                                                             }
@@ -1433,7 +1433,7 @@ namespace BriveNex
                                     // StartX keeps the name's top edge; connector lines from the
                                     // left and from children meet at its mid-height.
                                     StartX[i] = (int)CurrentX[i];
-                                    CurrentX[i] = CurrentX[i] + (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                    CurrentX[i] = CurrentX[i] + (ImgNameFontWidth * FontSizeParameters + BoxMargin);
                                     TextPrintClassDoc = dr[0]["name"].ToString();
 
 
@@ -1455,7 +1455,7 @@ namespace BriveNex
                                             if (TextPrintClassDoc.Equals("▽") || TextPrintClassDoc.Equals("▽公"))
                                             {
                                                 TextPrintClassDoc = string.Empty;
-                                                CurrentX[i] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                CurrentX[i] += ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                             }
                                         }
                                         if (IsNameAndAlias)
@@ -1467,9 +1467,9 @@ namespace BriveNex
                                         ImgStartX[i] += (int)(ImgNameFontWidth * FontSizeParameters * TextPrintClassDoc.Length + BoxMargin + EndBoxMargin + NameTopLine);
                                         // Undo the advance made above, because the name loop
                                         // advances once per printed line.
-                                        CurrentX[i] -= (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                        CurrentX[i] -= ImgNameFontWidth * FontSizeParameters + BoxMargin;
 
-                                        float IsLinName = (float)(CurrentXY + i * BoxH + NameTopLine + EndBoxMargin);
+                                        float IsLinName = CurrentXY + i * BoxH + NameTopLine + EndBoxMargin;
                                         if (LineIsDrawEllipse)
                                         {
                                             if (string.IsNullOrEmpty(TextPrintClassDoc))
@@ -1487,7 +1487,7 @@ namespace BriveNex
                                         //打印一行姓名时验证是否过长，并分两行打印
                                         while (TextPrintClassDoc.Trim().Length > 0)
                                         {
-                                            CurrentX[i] += (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);                                          
+                                            CurrentX[i] += ImgNameFontWidth * FontSizeParameters + BoxMargin;                                          
                                             TextPrintClassDoc = GetVar(g, IsLinName, CurrentX[i] - (ImgNameFontWidth * FontSizeParameters) - BoxMargin, LinName, TextPrintClassDoc, ImgNameFont, ColorImgName, false, 1, false);
                                         }
 
@@ -1499,7 +1499,7 @@ namespace BriveNex
                                             // column is lowered to match.
                                             if (ListLoseFamily.IndexOf(dr[0]["FamilyId"].ToString()) != -1)
                                             {
-                                                float IsLinObiit = IsLinName - (float)(ImgMemoFontWidth * FontSizeParameters * 4);   
+                                                float IsLinObiit = IsLinName - ImgMemoFontWidth * FontSizeParameters * 4;   
                                               
                                              
                                                 if (LineIsDrawEllipse)
@@ -1531,7 +1531,7 @@ namespace BriveNex
                                                     g.DrawLine(new Pen(ColorLine, LineWidth), new Point((int)LinLine, (int)(StartX[i] + ImgNameFontWidth * 0.5)), new Point((int)(LineIsDrawEllipse ? CurrentXY + i * BoxH : CurrentXY + i * BoxH + NameTopLine), (int)(StartX[i] + ImgNameFontWidth * 0.5)));
                                                     while (TextPrintClassDoc.Trim().Length > 0)
                                                     {
-                                                        TextPrintClassDoc = GetVar(g, (float)B, (float)CurrentX[i - 1], LinName, TextPrintClassDoc, ImgNameFont, ColorImgName, false, 1, false);
+                                                        TextPrintClassDoc = GetVar(g, B, CurrentX[i - 1], LinName, TextPrintClassDoc, ImgNameFont, ColorImgName, false, 1, false);
                                                         CurrentX[i - 1] = CurrentX[i - 1] + (ImgNameFontWidth * FontSizeParameters + BoxMargin);
                                                     }
 
@@ -1554,7 +1554,7 @@ namespace BriveNex
                                                     {
                                                         while (TextPrintClassDoc.Trim().Length > 0)
                                                         {
-                                                            CurrentX[i - 1] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMarginT);
+                                                            CurrentX[i - 1] += ImgMemoFontWidth * FontSizeParameters * RowMarginT;
                                                             // Father's memo that does not fit is kept with its
                                                             // line code for the next page, as for ordinary
                                                             // memos.
@@ -1569,7 +1569,7 @@ namespace BriveNex
                                                             {
                                                                 ArrayHangMemo[(i - 1)] = "";
                                                                 ArrayLine[(i - 1)] = "0";
-                                                                TextPrintClassDoc = GetVar(g, (float)(CurrentXY + (i - 1) * BoxH), (float)((CurrentX[i - 1] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i - 1] - ImgMemoFontWidth * FontSizeParameters * RowMarginT), BoxH , TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false);
+                                                                TextPrintClassDoc = GetVar(g, CurrentXY + (i - 1) * BoxH, (CurrentX[i - 1] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i - 1] - ImgMemoFontWidth * FontSizeParameters * RowMarginT, BoxH , TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false);
                                                             }
                                                         }
                                                     }
@@ -1638,8 +1638,8 @@ namespace BriveNex
                                             while (TextPrintClassDoc.Trim().Length > 0)
                                             {
 
-                                                CurrentX[i] += (float)(PageCodeFontWidth * FontSizeParameters * RowMargin);
-                                                TextPrintClassDoc = GetVar(g, (float)(CurrentXY + i * BoxH + BoxMargin), (CurrentX[i] > EndY ? EndY - PageCodeFontWidth * FontSizeParameters : CurrentX[i] - PageCodeFontWidth * FontSizeParameters * RowMargin), BoxH , TextPrintClassDoc, PageCodeFont, ColorPageCode,false, 1);
+                                                CurrentX[i] += PageCodeFontWidth * FontSizeParameters * RowMargin;
+                                                TextPrintClassDoc = GetVar(g, CurrentXY + i * BoxH + BoxMargin, (CurrentX[i] > EndY ? EndY - PageCodeFontWidth * FontSizeParameters : CurrentX[i] - PageCodeFontWidth * FontSizeParameters * RowMargin), BoxH , TextPrintClassDoc, PageCodeFont, ColorPageCode,false, 1);
                                             }
                                         }
                                         // Codes 2 and 6 leave the column open for later sibling
@@ -1793,7 +1793,7 @@ namespace BriveNex
                                             float IsSeamless = GetBoxWidth(TextPrintClassDoc, ImgMemoFontWidth * FontMargin);
                                             while (TextPrintClassDoc.Trim().Length > 0)
                                             {
-                                                CurrentX[i] += (float)(ImgMemoFontWidth * FontSizeParameters * RowMarginT);
+                                                CurrentX[i] += ImgMemoFontWidth * FontSizeParameters * RowMarginT;
                                                 if (CurrentX[i] - LinMemo > EndY)
                                                 {
                                                     ArrayHangMemo[i] = TextPrintClassDoc.TrimEnd();
@@ -1805,7 +1805,7 @@ namespace BriveNex
                                                 {
                                                     ArrayHangMemo[i] = "";
                                                     ArrayLine[i] = "0";
-                                                    TextPrintClassDoc = GetVar(g, (float)(CurrentXY + i * BoxH + BoxMargin), (float)((CurrentX[i] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i] - ImgMemoFontWidth * FontSizeParameters * RowMarginT), LinMargin_1, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
+                                                    TextPrintClassDoc = GetVar(g, CurrentXY + i * BoxH + BoxMargin, (CurrentX[i] > EndY) ? EndY - ImgMemoFontWidth * FontSizeParameters - EndBoxMargin : CurrentX[i] - ImgMemoFontWidth * FontSizeParameters * RowMarginT, LinMargin_1, TextPrintClassDoc, ImgMemoFont, ColorImgMemo, false, 1);
                                                   
                                                 }
                                             }
@@ -1873,7 +1873,7 @@ namespace BriveNex
                                             //正常父线
                                             if (!dt.Rows[j]["line" + i.ToString()].ToString().Equals("3"))
                                             {
-                                                g.DrawLine(new Pen(ColorLine, LineWidth), new Point((int)Iy, (int)Io), new Point((int)Ip, (int)Io));
+                                                g.DrawLine(new Pen(ColorLine, LineWidth), new Point(Iy, Io), new Point(Ip, Io));
                                             }
                                             if ((dt.Rows[j]["line" + i.ToString()].ToString().Equals("1") || dt.Rows[j]["line" + i.ToString()].ToString().Equals("2")|| dt.Rows[j]["line" + i.ToString()].ToString().Equals("6")))
                                             {
@@ -1881,11 +1881,11 @@ namespace BriveNex
                                             }
                                             //正常关联线   
                                            
-                                            g.DrawLine(new Pen(ColorLine, LineWidth), new Point((int)Iy, (int)IT), new Point((int)Iy, (int)Io));
+                                            g.DrawLine(new Pen(ColorLine, LineWidth), new Point(Iy, IT), new Point(Iy, Io));
                                         }
                                         // EndX records where this column's vertical line stops, so
                                         // the next sibling's line starts there.
-                                        EndX[i] = (int)Io;
+                                        EndX[i] = Io;
 
                                     }
 

@@ -1285,7 +1285,7 @@ namespace BriveNex
                                                                             // The first segment joins the box's last line end to
                                                                             // the arrow. The second is a short, thick segment
                                                                             // with an arrow cap pointing to the page edge.
-                                                                            g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)xValue, (int)(CurrentY + j1 * BoxH)));
+                                                                            g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)xValue, (int)(CurrentY + j1 * BoxH)));
 
                                                                             System.Drawing.Pen PenLine = new Pen(ColorLine, (float)(LineWidth * 5));
                                                                             if (IsRightPage)
@@ -1344,7 +1344,7 @@ namespace BriveNex
                                                                                 break;
                                                                             }
                                                                             else//打印线
-                                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)LineEndY, (int)(CurrentY + j1 * BoxH)));
+                                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point(LineEndY, (int)(CurrentY + j1 * BoxH)));
                                                                         }
                                                                         break;
                                                                     }
@@ -1387,7 +1387,7 @@ namespace BriveNex
                                                                                     xValue = ((xValue + PageCodeFontWidth * FontSizeParameters + EndBoxMargin * 2 + LineWidth * 5) > EndY) ? EndY - PageCodeFontWidth * FontSizeParameters - EndBoxMargin * 2 - LineWidth * 5 : xValue + EndBoxMargin;
 
                                                                                 }
-                                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)xValue, (int)(CurrentY + j1 * BoxH)));
+                                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)xValue, (int)(CurrentY + j1 * BoxH)));
 
                                                                                 System.Drawing.Pen PenLine = new Pen(ColorLine, (float)(LineWidth * 5));
                                                                                 if (IsRightPage)
@@ -1439,7 +1439,7 @@ namespace BriveNex
                                                                                 else
                                                                                 {
                                                                                     //打印线
-                                                                                    g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)LineEndY, (int)(CurrentY + j1 * BoxH)));
+                                                                                    g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point(LineEndY, (int)(CurrentY + j1 * BoxH)));
                                                                                     break;
                                                                                 }
                                                                             }
@@ -1496,7 +1496,7 @@ namespace BriveNex
                                                                         else
                                                                             g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)imgstratx, (int)(CurrentY + j1 * BoxH)), new Point((int)imgstratx, (int)(CurrentY + j1 * BoxH + NameTopLine)));
                                                                         //横笔
-                                                                        g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)imgstratx, (int)(CurrentY + j1 * BoxH)));
+                                                                        g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)imgstratx, (int)(CurrentY + j1 * BoxH)));
                                                                         // The y just below the name is held inside the box,
                                                                         // one end margin above its lower edge.
                                                                         float ImgCurrenY = ((CurrentY + j1 * BoxH + NameTopLine + EndBoxMargin + GetBoxWidth(rowname.TrimEnd(), ImgNameFontWidth * FontMargin, true) + EndBoxMargin) > (CurrentY + (j1 + 1) * BoxH)) ? CurrentY + (j1 + 1) * BoxH - EndBoxMargin : (CurrentY + j1 * BoxH + NameTopLine + EndBoxMargin + GetBoxWidth(rowname.TrimEnd(), ImgNameFontWidth * FontMargin, true) + EndBoxMargin);
@@ -1695,7 +1695,7 @@ namespace BriveNex
                                                         {
                                                             if (ListLoseFamily.IndexOf(ArrayPerson[0]["FamilyId"].ToString()) == -1)
                                                             {
-                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)LineEndY, (int)(CurrentY + j1 * BoxH)));
+                                                                g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point(LineEndY, (int)(CurrentY + j1 * BoxH)));
                                                             }
                                                         }
                                                     }
@@ -1707,7 +1707,7 @@ namespace BriveNex
 
                                                         if (ListLoseFamily.IndexOf(ArrayPerson[0]["FamilyId"].ToString()) == -1)
                                                         {
-                                                            g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)LineEndY, (int)(CurrentY + j1 * BoxH)));
+                                                            g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point(LineEndY, (int)(CurrentY + j1 * BoxH)));
                                                         }
 
                                                     }
@@ -1727,7 +1727,7 @@ namespace BriveNex
                                                 {
                                                     if (ListLoseFamily.IndexOf(ArrayPerson[0]["FamilyId"].ToString()) == -1)
                                                     {
-                                                        g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point((int)EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point((int)LineEndY, (int)(CurrentY + j1 * BoxH)));
+                                                        g.DrawLine(new Pen(ColorLine, (float)LineWidth), new Point(EndX[j1], (int)(CurrentY + j1 * BoxH)), new Point(LineEndY, (int)(CurrentY + j1 * BoxH)));
                                                     }
                                                     if (IsRightPage)
                                                     {
@@ -1902,7 +1902,7 @@ namespace BriveNex
                                                     {
                                                         if (!string.IsNullOrEmpty(dt.Rows[i]["NameCode" + (i1 - 1).ToString()].ToString()))
                                                         {
-                                                            float BoxHV1 = (float)(BoxHV);
+                                                            float BoxHV1 = BoxHV;
                                                             float BoxMargin2 = BoxMargin * 2;
                                                             float wvalue = BoxHV1 - BoxMargin2;
                                                             float strimgmemo = GetImgMemoWidth(GetImgMemo(dt.Rows[i]["nameCode" + (i1 - 1).ToString()].ToString()), wvalue, true);
@@ -1926,7 +1926,7 @@ namespace BriveNex
                                                     {
                                                         if ((CurrentX[j - 1] + ImgNameFontWidth * FontSizeParameters + BoxMargin + imgmomowidth) > EndY)
                                                         {
-                                                            CurrentX[j - 1] = CurrentX[j] = (float)(EndY - ImgNameFontWidth * FontSizeParameters - BoxMargin - imgmomowidth);
+                                                            CurrentX[j - 1] = CurrentX[j] = EndY - ImgNameFontWidth * FontSizeParameters - BoxMargin - imgmomowidth;
                                                         }
                                                     }
                                                 }
@@ -2087,7 +2087,7 @@ namespace BriveNex
                                                 {
                                                     if (!string.IsNullOrEmpty(dt.Rows[i]["NameCode" + (i1 - 1).ToString()].ToString()))
                                                     {
-                                                        float BoxHV1 = (float)(BoxHV);
+                                                        float BoxHV1 = BoxHV;
                                                         float BoxMargin2 = BoxMargin * 2;
                                                         float wvalue = BoxHV1 - BoxMargin2;
                                                         float strimgmemo = GetImgMemoWidth(GetImgMemo(dt.Rows[i]["nameCode" + (i1 - 1).ToString()].ToString()), wvalue, true);
@@ -2106,7 +2106,7 @@ namespace BriveNex
                                                 {
                                                     if ((CurrentX[j] + ImgNameFontWidth * FontSizeParameters + BoxMargin + imgmomowidth) > EndY)
                                                     {
-                                                        CurrentX[j] = (float)(EndY - ImgNameFontWidth * FontSizeParameters - BoxMargin - imgmomowidth);
+                                                        CurrentX[j] = EndY - ImgNameFontWidth * FontSizeParameters - BoxMargin - imgmomowidth;
                                                     }
                                                     CurrentX[j] = CurrentX[j] + ImgNameFontWidth * FontSizeParameters + PageCodeFontWidth > EndY ? EndY - ImgNameFontWidth * FontSizeParameters - PageCodeFontWidth : CurrentX[j];
                                                 }
@@ -2376,7 +2376,7 @@ namespace BriveNex
                                                     {
                                                         ysate = GetBoxWidth(imgname, PageCodeFontWidth * FontMargin);
                                                         xValue = ImgStartX[j] - ImgNameFontWidth * FontSizeParameters * 0.5f - BoxMargin * 0.5f;
-                                                        wValue = (float)((ysate > ImgNameFontWidth * FontSizeParameters) ? ysate + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                        wValue = (ysate > ImgNameFontWidth * FontSizeParameters) ? ysate + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                         yValue = imgtemp;
                                                         if (isJSFont)
                                                         {
@@ -2536,7 +2536,7 @@ namespace BriveNex
                                                 // bottom margin, so long names cannot push it off
                                                 // the page.
                                                 ImgStartY[j] = (j < BoxNumber && ImgStartY[j] + PageCodeFontWidth + BoxMargin > CurrentY + (j + 1) * BoxH) ? (int)(CurrentY + (j + 1) * BoxH - PageCodeFontWidth - BoxMargin) : (ImgStartY[j] + PageCodeFontWidth > PageHeight - BottomMargin - BoxMargin - PageCodeFontWidth) ? (int)(PageHeight - BottomMargin - BoxMargin - PageCodeFontWidth * 2) : ImgStartY[j];
-                                                wValue = (float)((a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                wValue = (a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                 if (IsRightPage)
                                                 {
                                                     xValue = ImgStartX[j] - ImgNameFontWidth * FontSizeParameters * 0.5f - BoxMargin * 0.5f - WidthBetweenFatherImgMemo;
@@ -2569,8 +2569,8 @@ namespace BriveNex
                                             {
                                                 a3 = GetBoxWidth(strScode, PageCodeFontWidth * FontMargin);
                                                 codeWidth = a3 > codeWidth ? a3 : codeWidth;
-                                                float yScode = ImgStartY[j] + PageCodeFontWidth * 0.8f > PageHeight - BottomMargin - BoxMargin ? (float)(PageHeight - BottomMargin - BoxMargin - PageCodeFontWidth * 0.8f) : ImgStartY[j];
-                                                wValue = (float)((a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                float yScode = ImgStartY[j] + PageCodeFontWidth * 0.8f > PageHeight - BottomMargin - BoxMargin ? PageHeight - BottomMargin - BoxMargin - PageCodeFontWidth * 0.8f : ImgStartY[j];
+                                                wValue = (a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                 if (IsRightPage)
                                                 {
                                                     xValue = ImgStartX[j] - ImgNameFontWidth * FontSizeParameters * 0.5f - BoxMargin * 0.5f;
@@ -2592,7 +2592,7 @@ namespace BriveNex
                                                     StrCode = (string.IsNullOrEmpty(ArrayPcode[0]["TreeCode"].ToString()) || ArrayPcode[0]["TreeCode"].ToString().Equals("0")) ? "" : "▲" + ArrayPcode[0]["TreeCode"].ToString();
                                                     a3 = GetBoxWidth(StrCode, PageCodeFontWidth * FontMargin);
                                                     codeWidth = a3 > codeWidth ? a3 : codeWidth;
-                                                    wValue = (float)((a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                    wValue = (a3 > ImgNameFontWidth * FontSizeParameters) ? a3 + BoxMargin : ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                     if (IsRightPage)
                                                     {
                                                         xValue = ImgStartX[j] - ImgNameFontWidth * FontSizeParameters * 0.5f - BoxMargin * 0.5f;
@@ -2904,10 +2904,10 @@ namespace BriveNex
                                                     xValue = StartX[j];
                                                     if (IsRightPage)
                                                     {
-                                                        xValue = (float)(StartX[j] - ImgNameFontWidth * FontSizeParameters);
+                                                        xValue = StartX[j] - ImgNameFontWidth * FontSizeParameters;
                                                     }
                                                     yValue = memoTop;
-                                                    wValue = (float)(ImgNameFontWidth * FontSizeParameters + BoxMargin);
+                                                    wValue = ImgNameFontWidth * FontSizeParameters + BoxMargin;
                                                     if (strt.Length > 1 && ListUnit.IndexOf(strt.Substring(0, 2)) != -1)//单位
                                                     {
                                                         float fonwidth = wValue * 0.5f;
@@ -2953,7 +2953,7 @@ namespace BriveNex
                                             }
                                             // a1 counts the boxes the note may span, using the
                                             // same rule as linshu above.
-                                            wValue = (float)(BoxHV * a1);
+                                            wValue = BoxHV * a1;
                                             float widthmemo = GetBoxWidth(strt, ImgMemoFontWidth * FontMargin, true);
                                             yValue = CurrentY + j * BoxH + BoxMargin * 2;
                                             while (strt.Trim().Length > 0)

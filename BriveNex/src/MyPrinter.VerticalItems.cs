@@ -97,7 +97,7 @@ namespace BriveNex
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         // The left margin has been reached. The rest is stored for the next page
                         // and the loop stops. A later page picks it up from the same slot.
                         if (CurrentY <= LeftMargin)
@@ -140,7 +140,7 @@ namespace BriveNex
                         CurrentY -= BoxH;
                         // Carried obituary text starts part way down the column, at half the
                         // column length less four FatherFont widths, not at the name position.
-                        CurrentXY = (float)(FatherX + BoxWidth / 2 - FatherFontWidth * 4);
+                        CurrentXY = FatherX + BoxWidth / 2 - FatherFontWidth * 4;
                         if (CurrentY <= LeftMargin)
                         {
                             Arrayobiit[1] = strText.Trim();
@@ -164,7 +164,7 @@ namespace BriveNex
                         {
                             strText = string.Empty;
                         }
-                        rectBox = new RectangleF((float)((CurrentY) + (BoxH - TheFontWidth) / 2f), CurrentXY, TheFontWidth, BoxWidth);
+                        rectBox = new RectangleF((CurrentY) + (BoxH - TheFontWidth) / 2f, CurrentXY, TheFontWidth, BoxWidth);
 
 
                         g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
@@ -199,7 +199,7 @@ namespace BriveNex
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         if (CurrentY <= LeftMargin)
                         {
                             Arraynamememo[1] = strText;
@@ -241,7 +241,7 @@ namespace BriveNex
                     if (!string.IsNullOrEmpty(StauWifeName + strText))
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                         // There is no room for a new column. All three spouse fields are stored
                         // unchanged for the next page. Clearing the locals skips drawing them
@@ -263,13 +263,13 @@ namespace BriveNex
 
                         if (!string.IsNullOrEmpty(StauWifeName))
                         {
-                            rectBox = new RectangleF((float)(CurrentY + BoxH - TheFontWidth - BoxMargin), CurrentXY, TheFontWidth, BoxWidth);
+                            rectBox = new RectangleF(CurrentY + BoxH - TheFontWidth - BoxMargin, CurrentXY, TheFontWidth, BoxWidth);
                             //JS
                             StauWifeType = JSFont > 0 ? NewsCode.GetJSFont(StauWifeType, JSFont) : StauWifeType;
                             g.DrawString(StauWifeType, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                             CurrentXY += TheFontWidth * StauWifeType.Length + BoxMargin;
 
-                            rectBox = new RectangleF((float)(CurrentY + (BoxH - WifeFontWidth) / 2f), CurrentXY, WifeFontWidth, BoxWidth);
+                            rectBox = new RectangleF(CurrentY + (BoxH - WifeFontWidth) / 2f, CurrentXY, WifeFontWidth, BoxWidth);
                             //JS
                             StauWifeName = JSFont > 0 ? NewsCode.GetJSFont(StauWifeName, JSFont) : StauWifeName;
                             g.DrawString(StauWifeName, WifeFont, new SolidBrush(ColorWife), rectBox, strFormat3);
@@ -293,13 +293,13 @@ namespace BriveNex
                                 {
                                     strText = string.Empty;
                                 }
-                                rectBox = new RectangleF((float)((CurrentY + (BoxH - TheFontWidth) / 2)), CurrentXY, TheFontWidth, BoxWidth);
+                                rectBox = new RectangleF(CurrentY + (BoxH - TheFontWidth) / 2, CurrentXY, TheFontWidth, BoxWidth);
                                 g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                             }
                             while (strText.Trim().Length > 0)
                             {
                                 CurrentY -= BoxH;
-                                CurrentXY = (float)(FatherX + NameFontWidth);
+                                CurrentXY = FatherX + NameFontWidth;
                                 if (CurrentY <= LeftMargin)
                                 {
                                     ArrayWifeMemoA[1] = strText.Trim();
@@ -323,7 +323,7 @@ namespace BriveNex
                                 {
                                     strText = string.Empty;
                                 }
-                                rectBox = new RectangleF((float)((CurrentY + (BoxH - TheFontWidth) / 2)), CurrentXY, TheFontWidth, BoxWidth);
+                                rectBox = new RectangleF(CurrentY + (BoxH - TheFontWidth) / 2, CurrentXY, TheFontWidth, BoxWidth);
                                 g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                             }
                         }
@@ -339,7 +339,7 @@ namespace BriveNex
                         while (strText.Trim().Length > 0)
                         {
                             CurrentY -= BoxH;
-                            CurrentXY = (float)(FatherX + NameFontWidth);
+                            CurrentXY = FatherX + NameFontWidth;
                             if (CurrentY <= LeftMargin)
                             {
                                 ArrayWifeMemoB[1] = strText.Trim();
@@ -363,7 +363,7 @@ namespace BriveNex
                             {
                                 strText = string.Empty;
                             }
-                            rectBox = new RectangleF((float)((CurrentY + (BoxH - TheFontWidth) / 2)), CurrentXY, TheFontWidth, BoxWidth);
+                            rectBox = new RectangleF(CurrentY + (BoxH - TheFontWidth) / 2, CurrentXY, TheFontWidth, BoxWidth);
                             g.DrawString(pstrText, TheFont, new SolidBrush(ColorThe), rectBox, strFormat3);
                         }
                     }
@@ -397,7 +397,7 @@ namespace BriveNex
                     while (czupumemo.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         if (CurrentY <= LeftMargin)
                         {
                             Arrayzupumemo[1] = czupumemo;
@@ -487,7 +487,7 @@ namespace BriveNex
                         // at the page end. Clearing EraNumber forces it to be drawn again on the
                         // next page.
                         if (CurrentY <= LeftMargin + BoxH) { EraNumber = ""; currentIndex = i; return true; }
-                        rectBox = new RectangleF((float)(CurrentY + (BoxH - EraFontWidth) * 0.5), (float)(FatherX + EraFontWidth * 2), EraFontWidth, BoxWidth);
+                        rectBox = new RectangleF((float)(CurrentY + (BoxH - EraFontWidth) * 0.5), FatherX + EraFontWidth * 2, EraFontWidth, BoxWidth);
                         g.DrawString(strText.Trim(), EraFont, new SolidBrush(ColorEra), rectBox, strFormat3);
                     }
                 }
@@ -506,13 +506,13 @@ namespace BriveNex
                         // This uses the same rule as the generation heading: the title must be
                         // followed by room for at least one member column.
                         if (CurrentY <= LeftMargin + BoxH) { FatherCode = ""; currentIndex = i; return true; }
-                        rectBox = new RectangleF((float)(CurrentY + (BoxH - TitleFontWidthE) * 0.5), (float)(FatherX + TitleFontWidthE * 2), TitleFontWidthE, BoxWidth);
+                        rectBox = new RectangleF((float)(CurrentY + (BoxH - TitleFontWidthE) * 0.5), FatherX + TitleFontWidthE * 2, TitleFontWidthE, BoxWidth);
                         g.DrawString(strText.Trim(), TitleFontE, new SolidBrush(ColorTitleE), rectBox, strFormat3);
                     }
                 }
                 CurrentY -= BoxH;
                 // Every member begins in a new column just inside the father block.
-                CurrentXY = (float)(FatherX + BoxMargin);
+                CurrentXY = FatherX + BoxMargin;
                 // No room is left for the member column. Row i is done again in full on the next
                 // page.
                 if (CurrentY <= LeftMargin) { currentIndex = i; return true; }
@@ -606,7 +606,7 @@ namespace BriveNex
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         if (CurrentY <= LeftMargin)
                         {
                             // Overflow from the alias line goes to the same slot that is drawn at
@@ -743,7 +743,7 @@ namespace BriveNex
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         if (CurrentY <= LeftMargin)
                         {
                             // Overflow from this run is carried in the same slot as the note text.
@@ -833,7 +833,7 @@ namespace BriveNex
                     while (strText.Trim().Length > 0)
                     {
                         CurrentY -= BoxH;
-                        CurrentXY = (float)(FatherX + NameFontWidth);
+                        CurrentXY = FatherX + NameFontWidth;
                         if (CurrentY <= LeftMargin)
                         {
                             Arrayzupumemo[1] = strText;

@@ -48,7 +48,7 @@ namespace BriveNex
             // The caption length is estimated from the glyph width times the character count,
             // times FontSizeParameters, not measured. For example, a width of 40, 5 characters and
             // a parameter of 1.0 give 200.
-            TitleWidth = (float)(TitleFontWidthA * TitleTextA.Length * FontSizeParameters);
+            TitleWidth = TitleFontWidthA * TitleTextA.Length * FontSizeParameters;
             // xCoord is the centre of the outer strip between the bleed and the text margin. For
             // example, with PageWidth 2100, RightMargin 200 and PrintBleeds 40 on a left page, it
             // is 2100 - 200 + 80 = 1980.
@@ -106,11 +106,11 @@ namespace BriveNex
                 if (TitleTextAPrintType.Equals(2)) { GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontA, Color.White, true, 3, false); }
                 else { GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontA, ColorTitleA, true, 3, false); }
                 // The next label down starts 50 units below the end of the top caption.
-                yValue = (float)(yValue + wValue + 50);
+                yValue = yValue + wValue + 50;
             }
             // TitleWidth and xValue are now reused for the bottom caption C, with its own glyph
             // width.
-            TitleWidth = (float)(TitleFontWidthC * TitleTextC.Length * FontSizeParameters);
+            TitleWidth = TitleFontWidthC * TitleTextC.Length * FontSizeParameters;
             xValue = (float)(xCoord - TitleFontWidthC * 0.5);
             #region 下角框
             if (TitleTextAPrintType.Equals(2))
@@ -151,8 +151,8 @@ namespace BriveNex
                 // The bottom caption takes up its length above the bottom limit. The page number
                 // and the other labels then have to fit above this new aValue.
                 aValue -= wValue;
-                if (TitleTextAPrintType.Equals(2)) { GetVar(g, xValue, (float)(aValue - BoxMargin), wValue, strPrintTitle, TitleFontC, Color.White, true, 3, false); }
-                else { GetVar(g, xValue, (float)(aValue - BoxMargin), wValue, strPrintTitle, TitleFontC, ColorTitleC, true, 3, false); }
+                if (TitleTextAPrintType.Equals(2)) { GetVar(g, xValue, aValue - BoxMargin, wValue, strPrintTitle, TitleFontC, Color.White, true, 3, false); }
+                else { GetVar(g, xValue, aValue - BoxMargin, wValue, strPrintTitle, TitleFontC, ColorTitleC, true, 3, false); }
             }
             // This branch is for an A3 sheet printed as two different facing pages, where each
             // half gets its own labels on either side of the middle gap.
@@ -168,8 +168,8 @@ namespace BriveNex
                     strPrintTitle = NewsCode.GetNumberToCNStr(Convert.ToString(PageChinaNumber - 1));
                     string Numberb = NewsCode.GetNumberToCNStr(PageChinaNumber.ToString());
                     // The column is made one glyph longer than the measured text.
-                    wValue = GetBoxWidth(strPrintTitle, (float)PageFontWidth, true) + (float)PageFontWidth;
-                    aValue = aValue - (float)(wValue + 50);
+                    wValue = GetBoxWidth(strPrintTitle, PageFontWidth, true) + PageFontWidth;
+                    aValue = aValue - (wValue + 50);
                     // The two numbers are centred in the two halves of the middle gap, one to the
                     // right of the fold and one to the left.
                     xValue = (float)(xCoord + (A3MidlWidth * 0.5 - PageFontWidth) * 0.5);
@@ -199,12 +199,12 @@ namespace BriveNex
                     if (!string.IsNullOrEmpty(strPrintTitle))
                     {
                         strPrintTitle = JSFont > 0 ? NewsCode.GetJSFont(strPrintTitle, JSFont) : strPrintTitle;
-                        wValue = GetBoxWidth(strPrintTitle, (float)TitleFontWidthD, true);
+                        wValue = GetBoxWidth(strPrintTitle, TitleFontWidthD, true);
                         xValue = (float)(xCoord + (A3MidlWidth * 0.5 - TitleFontWidthD) * 0.5);
                         GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontD, ColorTitleD, true, 3, false);
                         xValue = (float)(xCoord - TitleFontWidthD - (A3MidlWidth * 0.5 - TitleFontWidthD) * 0.5);
                         GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontD, ColorTitleD, true, 3, false);
-                        yValue = (float)(yValue + wValue);
+                        yValue = yValue + wValue;
                     }
                     // The branch names fill whatever space is left between the current y position
                     // and the bottom limit.
@@ -249,11 +249,11 @@ namespace BriveNex
                     if (!string.IsNullOrEmpty(Volume))
                     {
                         strPrintTitle = JSFont > 0 ? NewsCode.GetJSFont(Volume, JSFont) : Volume;
-                        wValue = GetBoxWidth(strPrintTitle, (float)TitleFontWidthD, true);
+                        wValue = GetBoxWidth(strPrintTitle, TitleFontWidthD, true);
                         if (IsRightPage) { xValue = (float)(xCoord - TitleFontWidthD - (A3MidlWidth * 0.5 - TitleFontWidthD) * 0.5); }
                         else { xValue = (float)(xCoord + (A3MidlWidth * 0.5 - TitleFontWidthD) * 0.5); }
                         GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontD, ColorTitleD, true, 3, false);
-                        yValue = (float)(yValue + wValue);
+                        yValue = yValue + wValue;
                     }
                     if (!string.IsNullOrEmpty(TitleTextB))
                     {
@@ -273,19 +273,19 @@ namespace BriveNex
                 if (!string.IsNullOrEmpty(Volume))
                 {
                     strPrintTitle = JSFont > 0 ? NewsCode.GetJSFont(Volume, JSFont) : Volume;
-                    wValue = GetBoxWidth(strPrintTitle, (float)TitleFontWidthD, true);
+                    wValue = GetBoxWidth(strPrintTitle, TitleFontWidthD, true);
                     xValue = (float)(xCoord - TitleFontWidthD * 0.5);
                     GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontD, ColorTitleD, true, 3, false);
-                    yValue = (float)(yValue + wValue);
+                    yValue = yValue + wValue;
                 }
                 //侧边页码
                 if (IsPrintChinaPageCode)
                 {
                     strPrintTitle = NewsCode.GetNumberToCNStr(PageChinaNumber.ToString());
-                    wValue = GetBoxWidth(strPrintTitle, (float)PageFontWidth, true);
+                    wValue = GetBoxWidth(strPrintTitle, PageFontWidth, true);
                     // The page number sits 50 units above the bottom caption, or above the bottom
                     // inset when caption C is empty.
-                    aValue = aValue - (float)(wValue + 50);
+                    aValue = aValue - (wValue + 50);
                     xValue = (float)(xCoord - PageFontWidth * 0.5);
                     GetVar(g, xValue, aValue, wValue, strPrintTitle, PageFont, ColorPage, true, 3, false);
                 }
@@ -300,7 +300,7 @@ namespace BriveNex
                     }
                     else
                     {
-                        wValue = GetBoxWidth(strPrintTitle, (float)TitleFontWidthB, true);
+                        wValue = GetBoxWidth(strPrintTitle, TitleFontWidthB, true);
                         xValue = (float)(xCoord - TitleFontWidthB * 0.5);
                         // Caption B is printed as a short label on every page, except when pages
                         // differ and it is not A3. In that case it appears only on the right-hand
@@ -308,13 +308,13 @@ namespace BriveNex
                         if (!IsDifferent || IsA3Page)
                         {
                             GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontB, ColorTitleB, true, 3, false);
-                            yValue = (float)(yValue + wValue);
+                            yValue = yValue + wValue;
                         }
                         else if (IsDifferent && !IsLeftPage)
                         {
                             // Two glyph widths of clearance are kept above the bottom limit.
                             wValue = aValue - yValue - TitleFontWidthB * 2.0f;
-                            TitleWidth = GetBoxWidth(strPrintTitle, (float)(TitleFontWidthB * FontSizeParameters), true);
+                            TitleWidth = GetBoxWidth(strPrintTitle, TitleFontWidthB * FontSizeParameters, true);
                             // When the estimated length does not fit, the text is split into two
                             // parallel columns. The string returned by the first GetVar call is
                             // passed to the second call, for the adjacent column.
@@ -323,9 +323,9 @@ namespace BriveNex
                                 // The first column goes on the inner side, which depends on
                                 // IsRightPage, and the second column mirrors it one glyph width
                                 // across.
-                                xValue = IsRightPage ? (float)(xCoord) : (float)(xCoord - TitleFontWidthB);
+                                xValue = IsRightPage ? xCoord : xCoord - TitleFontWidthB;
                                 strPrintTitle = GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontE, ColorTitleE, true, 1, false);
-                                xValue = IsRightPage ? (float)(xCoord - TitleFontWidthB) : (float)(xCoord);
+                                xValue = IsRightPage ? xCoord - TitleFontWidthB : xCoord;
                                 GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontE, ColorTitleE, true, 1, false);
                             }
                             else
@@ -347,12 +347,12 @@ namespace BriveNex
                         // clearance, and a split into two columns when the estimated length is
                         // longer than the space left.
                         wValue = aValue - yValue - TitleFontWidthE * 2.0f;
-                        TitleWidth = GetBoxWidth(strPrintTitle, (float)(TitleFontWidthE * FontSizeParameters), true);
+                        TitleWidth = GetBoxWidth(strPrintTitle, TitleFontWidthE * FontSizeParameters, true);
                         if ((TitleWidth) > wValue)
                         {
-                            xValue = IsRightPage ? (float)(xCoord) : (float)(xCoord - TitleFontWidthE);
+                            xValue = IsRightPage ? xCoord : xCoord - TitleFontWidthE;
                             strPrintTitle = GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontE, ColorTitleE, true, 1, false);
-                            xValue = IsRightPage ? (float)(xCoord - TitleFontWidthE) : (float)(xCoord);
+                            xValue = IsRightPage ? xCoord - TitleFontWidthE : xCoord;
                             GetVar(g, xValue, yValue, wValue, strPrintTitle, TitleFontE, ColorTitleE, true, 1, false);
                         }
                         else

@@ -26,8 +26,8 @@ namespace BriveNex
         public float GetWife(Graphics g, float XValue, float YValue,
             float WValue, float EndXY, int j, bool boolH, float BoXValue, float a3Value)
         {
-            float HFontWidth = (float)(TheFontWidth * FontMargin);
-            float HWifeFontWidth = (float)(WifeFontWidth * FontMargin);
+            float HFontWidth = TheFontWidth * FontMargin;
+            float HWifeFontWidth = WifeFontWidth * FontMargin;
 
             float PointW = XValue;
             float PointH = YValue;
@@ -48,7 +48,7 @@ namespace BriveNex
             string TPointB = PointWife.Length > 1 ? PointWife.Substring(1, 1) : (PointWife.Length > 0 ? PointWife.Substring(0, 1) : " ");
             // This is one row margin beyond a single font width, e.g. HFontWidth 10 and RowMargin
             // 3 gives 20.
-            float FBoxValue = (float)(HFontWidth * (RowMargin - 1));
+            float FBoxValue = HFontWidth * (RowMargin - 1);
             // The limit moves in the direction of travel, leftwards on a right-hand horizontal
             // page and forwards otherwise. A column may therefore reach FBoxValue past EndXY
             // before a new page is forced.
@@ -72,7 +72,7 @@ namespace BriveNex
                 // A positive BoXValue is a fixed column width. Otherwise the column is the wider
                 // of the two fonts times RowMargin, e.g. fonts 10 and 12 with RowMargin 3 give 36.
                 BoxZValue = BoXValue > 0 ? BoXValue :
-                      (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                      (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
 
                 IsChangeNewPage = false;
                 if (boolH)
@@ -124,8 +124,8 @@ namespace BriveNex
                             {
                                 // Without a fixed box the glyph is placed one glyph width left of
                                 // the old edge, before the edge steps a full column left.
-                                ZPointW = (float)(PointW - TheFontWidth * FontSizeParameters);
-                                PointW = PointW - (float)BoxZValue;
+                                ZPointW = PointW - TheFontWidth * FontSizeParameters;
+                                PointW = PointW - BoxZValue;
                             }
                         }
                         else
@@ -150,7 +150,7 @@ namespace BriveNex
                         PointH = PointH + BoxZValue;
                         ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                 (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                 : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                 : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
 
                         ZPointW = PointW = XValue;
                     }
@@ -188,8 +188,8 @@ namespace BriveNex
                         }
                         else
                         {
-                            ZPointW = BoXValue > 0 ? (BoXValue > HWifeFontWidth ? (float)(PointW - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                : (float)(PointW - HWifeFontWidth * RowMargin);
+                            ZPointW = BoXValue > 0 ? (BoXValue > HWifeFontWidth ? (float)(PointW - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                : PointW - HWifeFontWidth * RowMargin;
                         }
 
                         ZValue2 = PointH;
@@ -200,7 +200,7 @@ namespace BriveNex
                         ZPointW = PointW;
                         ZValue2 = BoXValue > 0 ? (BoXValue > HWifeFontWidth ?
                             (float)(PointH - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5))
-                            : (float)(PointH - BoXValue)) : (float)(PointH - HWifeFontWidth * RowMargin);
+                            : PointH - BoXValue) : PointH - HWifeFontWidth * RowMargin;
                     }
 
                     // Only the remainder of the column is offered to the name, and GetVar returns
@@ -226,7 +226,7 @@ namespace BriveNex
                 while (sType.Trim().Length > 0)
                 {
                     BoxZValue = BoXValue > 0 ? BoXValue :
-                       (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                       (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
 
                     IsChangeNewPage = false;
                     if (boolH)
@@ -267,8 +267,8 @@ namespace BriveNex
                                 }
                                 else
                                 {
-                                    ZPointW = (float)(PointW - WifeFontWidth * FontSizeParameters);
-                                    PointW = PointW - (float)BoxZValue;
+                                    ZPointW = PointW - WifeFontWidth * FontSizeParameters;
+                                    PointW = PointW - BoxZValue;
                                 }
                             }
                             else
@@ -290,14 +290,14 @@ namespace BriveNex
                             PointH = PointH + BoxZValue;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HWifeFontWidth ?
                                     (float)(PointH - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5))
-                                     : (float)(PointH - BoXValue)) : (float)(PointH - HWifeFontWidth * RowMargin);
+                                     : PointH - BoXValue) : PointH - HWifeFontWidth * RowMargin;
 
                             ZPointW = PointW = XValue;
                         }
 
                         // Height is reset to this column's own extent, so later fields measure
                         // from the start of this column.
-                        Height = GetBoxWidth(sType, (float)(WifeFontWidth * FontMargin), boolH);
+                        Height = GetBoxWidth(sType, WifeFontWidth * FontMargin, boolH);
                         sType = GetVar(g, ZPointW, ZValue2, WValue, sType, WifeFont, ColorWife, boolH, 1);
 
                         if (ColumnStyle == 2 && BoXValue > 0)
@@ -342,12 +342,12 @@ namespace BriveNex
                             if (IsRightPage) //由右起
                             {
                                 ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW)
-                                    : (float)(PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1)));
+                                    : PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1));
                             }
                             else
                             {
-                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                    : (float)(PointW - HFontWidth * RowMargin);
+                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                    : PointW - HFontWidth * RowMargin;
                             }
 
                             ZValue2 = PointH;
@@ -358,7 +358,7 @@ namespace BriveNex
                             ZPointW = PointW;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                 (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
                         }
                         YMValue = WValue - BirthValue2 - Height;                       
                         // Any burial text that does not fit stays in sType. The memo section
@@ -374,21 +374,21 @@ namespace BriveNex
                 {
                     // On right-hand pages the birth column hugs the box's right edge inside
                     // EndBoxMargin, and the death column sits one birth-glyph width further left.
-                    ZPointW = (float)(PointW + BoXValue - BirthFontWidth * FontSizeParameters - EndBoxMargin);
+                    ZPointW = PointW + BoXValue - BirthFontWidth * FontSizeParameters - EndBoxMargin;
                 }
                 else
                 {
-                    ZPointW = (float)(PointW - BoXValue);
+                    ZPointW = PointW - BoXValue;
                 }
                 // These are always drawn vertically in the birth font, whatever boolH is.
                 GetVar(g, ZPointW, ZValue2, BirthValue2, ArrayWifeBirth[j], BirthFont, ColorBirth, true, 1, false);
                 if (IsRightPage)
                 {
-                    ZPointW = (float)(PointW + BoXValue - BirthFontWidth * FontSizeParameters * 2 - EndBoxMargin);
+                    ZPointW = PointW + BoXValue - BirthFontWidth * FontSizeParameters * 2 - EndBoxMargin;
                 }
                 else
                 {
-                    ZPointW = (float)(PointW - BoXValue + BirthFontWidth * FontSizeParameters);
+                    ZPointW = PointW - BoXValue + BirthFontWidth * FontSizeParameters;
                 }
                 GetVar(g, ZPointW, ZValue2, BirthValue2, ArrayWifeObiit[j], BirthFont, ColorBirth, true, 1, false);
                 // Birth, death and burial are cleared together so they print once. Height is
@@ -413,12 +413,12 @@ namespace BriveNex
                         if (IsRightPage) //由右起
                         {
                             ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW)
-                                : (float)(PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1)));
+                                : PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1));
                         }
                         else
                         {
-                            ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                : (float)(PointW - HFontWidth * RowMargin);
+                            ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                : PointW - HFontWidth * RowMargin;
                         }
 
                         ZValue2 = PointH;
@@ -429,11 +429,11 @@ namespace BriveNex
                         ZPointW = PointW;
                         ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                             (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                            : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                            : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
                     }
 
                     YMValue = WValue - Height;
-                    Height = Height + GetBoxWidth(sType, (float)(TheFontWidth * FontMargin), boolH);
+                    Height = Height + GetBoxWidth(sType, TheFontWidth * FontMargin, boolH);
                     sType = GetVar(g, ZPointW, ZValue2, YMValue, sType, TheFont, ColorThe, boolH);
 
                     if (ColumnStyle == 2 && BoXValue > 0)
@@ -449,7 +449,7 @@ namespace BriveNex
                 {
                     // Memo columns use the main font's width only. They are widened below when
                     // more spouse records still follow.
-                    BoxZValue = BoXValue > 0 ? BoXValue : (float)(HFontWidth * RowMargin);
+                    BoxZValue = BoXValue > 0 ? BoXValue : HFontWidth * RowMargin;
 
                     IsChangeNewPage = false;
                     if (boolH)
@@ -484,7 +484,7 @@ namespace BriveNex
                         if (!String.IsNullOrEmpty(ArrayWifeMemoB[j]) && (WValue - Height) > HFontWidth * 2 + HWifeFontWidth * 5)
                         {
                             BoxZValue = BoXValue > 0 ? BoXValue :
-                                (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                                (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
                         }
 
                         if (boolH)
@@ -500,8 +500,8 @@ namespace BriveNex
                                 }
                                 else
                                 {
-                                    ZPointW = (float)(PointW - TheFontWidth * FontSizeParameters);
-                                    PointW = PointW - (float)BoxZValue;
+                                    ZPointW = PointW - TheFontWidth * FontSizeParameters;
+                                    PointW = PointW - BoxZValue;
                                 }
                             }
                             else
@@ -523,7 +523,7 @@ namespace BriveNex
                             PointH = PointH + BoxZValue;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                     (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                     : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                     : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
 
                             ZPointW = PointW = XValue;
                         }
@@ -721,12 +721,12 @@ namespace BriveNex
                             if (IsRightPage) //由右起
                             {
                                 ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW)
-                                    : (float)(PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1)));
+                                    : PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1));
                             }
                             else
                             {
-                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                    : (float)(PointW - HFontWidth * RowMargin);
+                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                    : PointW - HFontWidth * RowMargin;
                             }
                         }
                         else
@@ -735,10 +735,10 @@ namespace BriveNex
                             ZPointW = PointW;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                 (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
                         }
 
-                        Height = Height + GetBoxWidth(sType, (float)(TheFontWidth * FontMargin), boolH);
+                        Height = Height + GetBoxWidth(sType, TheFontWidth * FontMargin, boolH);
                         sType = GetVar(g, ZPointW, ZValue2, WValue, sType, TheFont, ColorThe, boolH, 1);
                         if (ColumnStyle == 2 && BoXValue > 0)
                         {
@@ -751,7 +751,7 @@ namespace BriveNex
                     else
                     {
                         BoxZValue = BoXValue > 0 ? BoXValue :
-                                (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                                (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
 
                         IsChangeNewPage = false;
                         if (boolH)
@@ -799,8 +799,8 @@ namespace BriveNex
                                     }
                                     else
                                     {
-                                        ZPointW = (float)(PointW - TheFontWidth * FontSizeParameters);
-                                        PointW = PointW - (float)BoxZValue;
+                                        ZPointW = PointW - TheFontWidth * FontSizeParameters;
+                                        PointW = PointW - BoxZValue;
                                     }
                                 }
                                 else
@@ -822,7 +822,7 @@ namespace BriveNex
                                 PointH = PointH + BoxZValue;
                                 ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                         (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                         : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                         : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
 
                                 ZPointW = PointW = XValue;
                             }
@@ -852,8 +852,8 @@ namespace BriveNex
                             }
                             else
                             {
-                                ZPointW = BoXValue > 0 ? (BoXValue > HWifeFontWidth ? (float)(PointW - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                    : (float)(PointW - HWifeFontWidth * RowMargin);
+                                ZPointW = BoXValue > 0 ? (BoXValue > HWifeFontWidth ? (float)(PointW - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                    : PointW - HWifeFontWidth * RowMargin;
                             }
                         }
                         else
@@ -862,11 +862,11 @@ namespace BriveNex
                             ZPointW = PointW;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HWifeFontWidth ?
                                 (float)(PointH - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5))
-                                : (float)(PointH - BoXValue)) : (float)(PointH - HWifeFontWidth * RowMargin);
+                                : PointH - BoXValue) : PointH - HWifeFontWidth * RowMargin;
                         }
 
                         YMValue = WValue - Height;
-                        Height = Height + GetBoxWidth(sType, (float)(WifeFontWidth * FontMargin), boolH);
+                        Height = Height + GetBoxWidth(sType, WifeFontWidth * FontMargin, boolH);
                         sType = GetVar(g, ZPointW, ZValue2, YMValue, sType, WifeFont, ColorWife, boolH, 1);
 
                         if (ColumnStyle == 2 && BoXValue > 0)
@@ -882,7 +882,7 @@ namespace BriveNex
                     while (sType.Trim().Length > 0)
                     {
                         BoxZValue = BoXValue > 0 ? BoXValue :
-                              (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                              (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
 
                         IsChangeNewPage = false;
                         if (boolH)
@@ -913,7 +913,7 @@ namespace BriveNex
                         }
                         else
                         {
-                            Height = GetBoxWidth(sType, (float)(WifeFontWidth * FontMargin), boolH);
+                            Height = GetBoxWidth(sType, WifeFontWidth * FontMargin, boolH);
 
                             //另加一行
                             if (boolH)
@@ -929,8 +929,8 @@ namespace BriveNex
                                     }
                                     else
                                     {
-                                        ZPointW = (float)(PointW - WifeFontWidth * FontSizeParameters);
-                                        PointW = PointW - (float)BoxZValue;
+                                        ZPointW = PointW - WifeFontWidth * FontSizeParameters;
+                                        PointW = PointW - BoxZValue;
                                     }
                                 }
                                 else
@@ -952,7 +952,7 @@ namespace BriveNex
                                 PointH = PointH + BoxZValue;
                                 ZValue2 = BoXValue > 0 ? (BoXValue > HWifeFontWidth ?
                                         (float)(PointH - BoXValue + ((BoXValue - WifeFontWidth * FontSizeParameters) * 0.5))
-                                         : (float)(PointH - BoXValue)) : (float)(PointH - HWifeFontWidth * RowMargin);
+                                         : PointH - BoXValue) : PointH - HWifeFontWidth * RowMargin;
 
                                 ZPointW = PointW = XValue;
                             }
@@ -997,12 +997,12 @@ namespace BriveNex
                                 if (IsRightPage) //由右起
                                 {
                                     ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW)
-                                        : (float)(PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1)));
+                                        : PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1));
                                 }
                                 else
                                 {
-                                    ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                        : (float)(PointW - HFontWidth * RowMargin);
+                                    ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                        : PointW - HFontWidth * RowMargin;
                                 }
                             }
                             else
@@ -1011,7 +1011,7 @@ namespace BriveNex
                                 ZPointW = PointW;
                                 ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                     (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                    : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                    : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
                             }
 
                             YMValue = WValue - BirthValue2 - Height;
@@ -1022,20 +1022,20 @@ namespace BriveNex
                     ZValue2 = BottomPoint - BirthValue2;
                     if (IsRightPage) //由右起
                     {
-                        ZPointW = (float)(PointW + BoXValue - BirthFontWidth * FontSizeParameters - EndBoxMargin);
+                        ZPointW = PointW + BoXValue - BirthFontWidth * FontSizeParameters - EndBoxMargin;
                     }
                     else
                     {
-                        ZPointW = (float)(PointW - BoXValue);
+                        ZPointW = PointW - BoXValue;
                     }
                     GetVar(g, ZPointW, ZValue2, BirthValue2, ArrayWifeBirth[j], BirthFont, ColorBirth, true, 1, false);
                     if (IsRightPage)
                     {
-                        ZPointW = (float)(PointW + BoXValue - BirthFontWidth * FontSizeParameters * 2 - EndBoxMargin);
+                        ZPointW = PointW + BoXValue - BirthFontWidth * FontSizeParameters * 2 - EndBoxMargin;
                     }
                     else
                     {
-                        ZPointW = (float)(PointW - BoXValue + BirthFontWidth * FontSizeParameters);
+                        ZPointW = PointW - BoXValue + BirthFontWidth * FontSizeParameters;
                     }
                     GetVar(g, ZPointW, ZValue2, BirthValue2, ArrayWifeObiit[j], BirthFont, ColorBirth, true, 1, false);
                     ArrayWifeBirth[j] = ArrayWifeObiit[j] = ArrayWifeBury[j] = string.Empty;
@@ -1059,12 +1059,12 @@ namespace BriveNex
                             if (IsRightPage) //由右起
                             {
                                 ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW)
-                                    : (float)(PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1)));
+                                    : PointW + (TheFontWidth * FontSizeParameters * (RowMargin - 1));
                             }
                             else
                             {
-                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : (float)(PointW - BoXValue))
-                                    : (float)(PointW - HFontWidth * RowMargin);
+                                ZPointW = BoXValue > 0 ? (BoXValue > HFontWidth ? (float)(PointW - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5)) : PointW - BoXValue)
+                                    : PointW - HFontWidth * RowMargin;
                             }
                         }
                         else
@@ -1073,11 +1073,11 @@ namespace BriveNex
                             ZPointW = PointW;
                             ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                 (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
                         }
 
                         YMValue = WValue - Height;
-                        Height = Height + GetBoxWidth(sType, (float)(TheFontWidth * FontMargin), boolH);
+                        Height = Height + GetBoxWidth(sType, TheFontWidth * FontMargin, boolH);
                         sType = GetVar(g, ZPointW, ZValue2, YMValue, sType, TheFont, ColorThe, boolH);
 
                         if (ColumnStyle == 2 && BoXValue > 0)
@@ -1092,7 +1092,7 @@ namespace BriveNex
                     #region 另加頁
                     while (sType.Trim().Length > 0)
                     {
-                        BoxZValue = BoXValue > 0 ? BoXValue : (float)(HFontWidth * RowMargin);
+                        BoxZValue = BoXValue > 0 ? BoXValue : HFontWidth * RowMargin;
 
                         IsChangeNewPage = false;
                         if (boolH)
@@ -1123,13 +1123,13 @@ namespace BriveNex
                         }
                         else
                         {
-                            Height = GetBoxWidth(sType, (float)(TheFontWidth * FontMargin), boolH);
+                            Height = GetBoxWidth(sType, TheFontWidth * FontMargin, boolH);
                             // Widens the next column when more records follow and there is room,
                             // as in the first pass.
                             if (!String.IsNullOrEmpty(ArrayWifeMemoB[j]) && (WValue - Height) > HFontWidth * 2 + HWifeFontWidth * 5)
                             {
                                 BoxZValue = BoXValue > 0 ? BoXValue :
-                                    (HWifeFontWidth > HFontWidth ? (float)(HWifeFontWidth * RowMargin) : (float)(HFontWidth * RowMargin));
+                                    (HWifeFontWidth > HFontWidth ? HWifeFontWidth * RowMargin : HFontWidth * RowMargin);
                             }
 
                             //另加一行
@@ -1146,8 +1146,8 @@ namespace BriveNex
                                     }
                                     else
                                     {
-                                        ZPointW = (float)(PointW - TheFontWidth * FontSizeParameters);
-                                        PointW = PointW - (float)BoxZValue;
+                                        ZPointW = PointW - TheFontWidth * FontSizeParameters;
+                                        PointW = PointW - BoxZValue;
                                     }
                                 }
                                 else
@@ -1169,7 +1169,7 @@ namespace BriveNex
                                 PointH = PointH + BoxZValue;
                                 ZValue2 = BoXValue > 0 ? (BoXValue > HFontWidth ?
                                         (float)(PointH - BoXValue + ((BoXValue - TheFontWidth * FontSizeParameters) * 0.5))
-                                         : (float)(PointH - BoXValue)) : (float)(PointH - HFontWidth * RowMargin);
+                                         : PointH - BoXValue) : PointH - HFontWidth * RowMargin;
 
                                 ZPointW = PointW = XValue;
                             }
