@@ -23,7 +23,7 @@ namespace BriveNex
 			{
 				try
 				{
-					DateTime time = (DateTime)Globals.ConvertType<DateTime>(parameter);
+					DateTime time = Globals.ConvertType<DateTime>(parameter);
 					return time > DateTime.Parse("1753-01-01");
 				}
 				catch
