@@ -5,6 +5,7 @@ using System.Drawing.Printing;
 using System.Reflection;
 using System.Windows.Forms;
 using BriveNex;
+using DaltaVik.Properties;
 using Xunit;
 using static DaltaVik.Tests.FormControls;
 
@@ -118,6 +119,26 @@ namespace DaltaVik.Tests
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("世系图一", grid.Rows[0].Cells["ColumnCName"].Value.ToString());
                 Assert.Equal("4", grid.Rows[0].Cells["ColumnPrintType"].Value.ToString());
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void RestoreDefaultsResetsTheImageAndPrintModeWidths()
+        {
+            Settings.Default.ImgWidth = "99";
+            Settings.Default.PrintFW = "30";
+            Settings.Default.PrintNW = "40";
+            using (UiDriver ui = new UiDriver())
+            {
+                FormPrintImg form = new FormPrintImg();
+                form.Show();
+                ui.OnDialog = dlg => { if (!MessageText(dlg).StartsWith("确定恢复系统默认参数值吗？")) return false; dlg.DialogResult = DialogResult.Yes; return true; };
+                Ctl<Button>(form, "buttonDefault").PerformClick();
+
+                Assert.Equal("150", Settings.Default.ImgWidth);
+                Assert.Equal("15", Settings.Default.PrintFW);
+                Assert.Equal("15", Settings.Default.PrintNW);
                 form.Close();
             }
         }

@@ -46,8 +46,8 @@ namespace DaltaVik
 			Properties.Settings.Default.PageLeft = maskedTextBoxLeft.Text = "20";         //排版左边距
 			Properties.Settings.Default.PageRight = maskedTextBoxRight.Text = "20";       //排版右边距
 			Properties.Settings.Default.ImgWidth = maskedTextBoxImgW.Text = "150";        //图片宽度
-			Properties.Settings.Default.ImgWidth = maskedTextBoxPrintFW.Text = "15";      //打印姓名框宽度
-			Properties.Settings.Default.ImgWidth = maskedTextBoxPrintNW.Text = "15";      //打印内容框宽度
+			Properties.Settings.Default.PrintFW = maskedTextBoxPrintFW.Text = "15";      //打印姓名框宽度
+			Properties.Settings.Default.PrintNW = maskedTextBoxPrintNW.Text = "15";      //打印内容框宽度
 			// No inline comment. Default is 23.
 			Properties.Settings.Default.A3MidlWidth = maskedTextBoxA3MidlWidth.Text = "23";
 			Properties.Settings.Default.PageInto = maskedTextBoxInto.Text = "0";          //起始页号        
