@@ -144,7 +144,7 @@ namespace DaltaVik.Tests
         }
 
         [Fact]
-        public void DocumentClassDocumentAndPartAreAddedAndThePrintHasPages()
+        public void DocumentClassDocumentAndPartAreAddedPrintedAndDeleted()
         {
             using (UiDriver ui = new UiDriver())
             {
@@ -186,9 +186,18 @@ namespace DaltaVik.Tests
 
                 Assert.Empty(ui.Messages);
                 Assert.True(pages > 0);
+
+                // Deleting the document takes its paragraphs and their images.
+                string partId = DbEngine.GetFieldValue("PartId", "DocId='" + docId + "'", "zp_DocPart", 2, true);
+                Exec("insert into zp_DocImg ([namecode],[EditId]) values ('" + partId + "',1)");
+                ui.OnDialog = dlg => { if (!MessageText(dlg).StartsWith("确定删除该文章吗？")) return false; dlg.DialogResult = DialogResult.Yes; return true; };
+                Ctl<Button>(form, "buttonDocDel").PerformClick();
+
                 // Closing asks for confirmation; the user answers OK.
                 ui.OnDialog = dlg => { if (MessageText(dlg) != "确定退出族谱文档编辑吗？") return false; dlg.DialogResult = DialogResult.OK; return true; };
                 form.Close();
+                Assert.Equal(0, DbEngine.GetCount("DocId='" + docId + "'", "zp_DocPart", 2, true));
+                Assert.Equal(0, DbEngine.GetCount("namecode='" + partId + "'", "zp_DocImg", 2, true));
             }
         }
 

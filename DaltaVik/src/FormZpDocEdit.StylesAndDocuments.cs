@@ -397,10 +397,11 @@ namespace DaltaVik
             if (MessageBox.Show("确定删除该文章吗？\n\n特别提醒：删除该文章将同时删除其所有段落，一旦删除将无法恢复！", "提示DocEdit-Y", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 // The chapter is only marked as deleted (EditId 32), while its paragraphs are
-                // removed. Quotes are doubled so the id stays inside the SQL literal.
+                // removed, their images first while the paragraph rows still name them. Quotes are
+                // doubled so the id stays inside the SQL literal.
                 DbEngine.Update("[EditId]=32,[gdate]=#" + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "#", "DocId ='" + this.textBoxDocId.Text.Replace("'", "''") + "'", "zp_Doc", 2, true);
-                DbEngine.Delete("DocId='" + this.textBoxDocId.Text.Replace("'", "''") + "'", "zp_DocPart", 2, true);
                 DbEngine.GetList("delete from zp_DocImg Where Namecode in (select PartId from Zp_DocPart Where DocId='" + this.textBoxDocId.Text.Replace("'", "''") + "')", 2, true);
+                DbEngine.Delete("DocId='" + this.textBoxDocId.Text.Replace("'", "''") + "'", "zp_DocPart", 2, true);
                 refreshAll();
                 // After deleting, the tree selection moves to the chapter's class node.
                 GetNode(this.ZpClassTree.Nodes, this.comboBoxDocClassId.SelectedValue.ToString());
