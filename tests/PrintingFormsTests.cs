@@ -202,6 +202,25 @@ namespace DaltaVik.Tests
         }
 
         [Fact]
+        public void DocumentRefreshWithoutAnyChapterShowsTheFailure()
+        {
+            // The template chapter deleted and none of the genealogy's own: no chapter to choose.
+            Exec("update zp_DocClass set EditId=32");
+            using (UiDriver ui = new UiDriver())
+            {
+                FormZpDocEdit form = new FormZpDocEdit();
+                ui.OnDialog = dlg => { if (MessageText(dlg) != "确定退出族谱文档编辑吗？") return false; dlg.DialogResult = DialogResult.OK; return true; };
+                form.Show();
+                ui.Messages.Clear();
+                Ctl<Button>(form, "buttonRefresh").PerformClick();
+                form.Close();
+
+                Assert.Single(ui.Messages);
+                Assert.NotEqual("初次操作，请关闭“编辑文档”后重新打开！", ui.Messages[0]);
+            }
+        }
+
+        [Fact]
         public void PdfEntryTitleEditSavesWithoutANewSourceFile()
         {
             // The save folder "/" is the program's own folder, so the save creates no folder there.

@@ -482,8 +482,9 @@ namespace DaltaVik
         }
 
         /// <summary>
-        /// Rebuilds the document list, part tree and document grid for the selected chapter. Any
-        /// failure is treated as a first run and the document tables are created.
+        /// Rebuilds the document list, part tree and document grid for the selected chapter. A
+        /// failure on missing document tables is treated as a first run and the tables are
+        /// created; any other failure is shown as it is.
         /// </summary>
         private void refreshAll()
         {
@@ -523,22 +524,23 @@ namespace DaltaVik
                     } 
                 }
             }
-            catch (Exception) 
+            catch (Exception ex) 
             {
                 // This block runs for any exception in refreshAll, not only a missing table. That
-                // includes a null SelectedValue or SelectedTab and a failed query. Whether
-                // CreateTable is harmless on a table that already exists depends on DBAccess.
-                DBAccess.CreateTable("zp_Doc", "[EntityId] Counter Primary Key,[DocClassId] integer,[cShows] integer,[EditId] integer,[CssClass] integer,[gDate] Date,[DocId] varchar(50),[DocName] varchar(255),[gIp] varchar(50),[PageCode] varchar(50),[PageMargin] double,[gMemberId] varchar(50)");
-                DBAccess.CreateTable("zp_DocImg", "[EntityId] Counter Primary Key,[ClassID] integer,[EditId] integer,[gDate] Date,[namecode] varchar(50),[Caption] varchar(50),[BytesOriginal] image,[BytesThumb] image");
+                // includes a null SelectedValue or SelectedTab and a failed query. CreateTable
+                // leaves a table that exists already as it is, so it is a first run only when a
+                // table was created; otherwise the failure itself is shown.
+                bool created = DBAccess.CreateTable("zp_Doc", "[EntityId] Counter Primary Key,[DocClassId] integer,[cShows] integer,[EditId] integer,[CssClass] integer,[gDate] Date,[DocId] varchar(50),[DocName] varchar(255),[gIp] varchar(50),[PageCode] varchar(50),[PageMargin] double,[gMemberId] varchar(50)");
+                created |= DBAccess.CreateTable("zp_DocImg", "[EntityId] Counter Primary Key,[ClassID] integer,[EditId] integer,[gDate] Date,[namecode] varchar(50),[Caption] varchar(50),[BytesOriginal] image,[BytesThumb] image");
                 // These column lists must match the fields read by the queries in refreshAll and
                 // by the part and style editors. A column renamed in only one place will fail on
                 // the next load.
-                DBAccess.CreateTable("zp_DocPart", "[EntityId] Counter Primary Key,[cShows] integer,[EditId] integer,[CssClass] integer,[gDate] Date,[DocId] varchar(50),[PartId] varchar(50),[PartName] varchar(255),[Title] Text,[PartDock] integer,[TextType] integer,[Align] integer,[JSFont] integer,[Rotation] integer,[Alpha] integer,[TextLR] integer,[PartTop] double,[PartLeft] double,[PartRight] double,[PartWidth] double,[PartHeight] double,[Unit] double,[Position] integer,[Shape] integer,[Fonts] varchar(50),[FontSize] double,[Bold] integer,[Italic] integer,[Underlined] integer,[FontColor] varchar(50),[Indent] double,[RowMargin] double,[FontMargin] double,[Before] double,[After] double,[BoxMargin] double");
-                DBAccess.CreateTable("zp_CssClass", "[EntityId] Counter Primary Key,[ClassId] integer,[cParentId] integer,[cOrder] integer,[cShows] integer,[WebId] integer,[EditId] integer,[gDate] Date,[cName] varchar(50),[cLogo] varchar(255),[cOtherUrl] varchar(255),[Title] varchar(255),[Fonts] varchar(50),[FontSize] double,[Bold] integer,[Italic] integer,[Underlined] integer,[FontColor] varchar(50),[Indent] double,[RowMargin] double,[FontMargin] double,[Before] double,[After] double,[BoxMargin] double,[Align] integer,[JSFont] integer");
+                created |= DBAccess.CreateTable("zp_DocPart", "[EntityId] Counter Primary Key,[cShows] integer,[EditId] integer,[CssClass] integer,[gDate] Date,[DocId] varchar(50),[PartId] varchar(50),[PartName] varchar(255),[Title] Text,[PartDock] integer,[TextType] integer,[Align] integer,[JSFont] integer,[Rotation] integer,[Alpha] integer,[TextLR] integer,[PartTop] double,[PartLeft] double,[PartRight] double,[PartWidth] double,[PartHeight] double,[Unit] double,[Position] integer,[Shape] integer,[Fonts] varchar(50),[FontSize] double,[Bold] integer,[Italic] integer,[Underlined] integer,[FontColor] varchar(50),[Indent] double,[RowMargin] double,[FontMargin] double,[Before] double,[After] double,[BoxMargin] double");
+                created |= DBAccess.CreateTable("zp_CssClass", "[EntityId] Counter Primary Key,[ClassId] integer,[cParentId] integer,[cOrder] integer,[cShows] integer,[WebId] integer,[EditId] integer,[gDate] Date,[cName] varchar(50),[cLogo] varchar(255),[cOtherUrl] varchar(255),[Title] varchar(255),[Fonts] varchar(50),[FontSize] double,[Bold] integer,[Italic] integer,[Underlined] integer,[FontColor] varchar(50),[Indent] double,[RowMargin] double,[FontMargin] double,[Before] double,[After] double,[BoxMargin] double,[Align] integer,[JSFont] integer");
 
                 // The lists are not reloaded after the tables are created, so the form has to be
                 // reopened before they show the new tables.
-                MessageBox.Show("初次操作，请关闭“编辑文档”后重新打开！", "提示DocEdit-C", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(created ? "初次操作，请关闭“编辑文档”后重新打开！" : ex.Message, "提示DocEdit-C", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 

@@ -198,12 +198,13 @@ namespace DbHelper
             }
         }
 
-        /// <summary>CREATE TABLE [table] (columnsSql) in the local zupu database, unless the table is there already.</summary>
-        public static void CreateTable(string table, string columnsSql)
+        /// <summary>CREATE TABLE [table] (columnsSql) in the local zupu database, unless the table is there already; true when it was created.</summary>
+        public static bool CreateTable(string table, string columnsSql)
         {
             string conn = ConnString.Instance.ConnStringZpAccess;
-            if (Selects("select * from [" + table + "] where 1=0", conn)) return;
+            if (Selects("select * from [" + table + "] where 1=0", conn)) return false;
             ExecuteSql("CREATE TABLE [" + table + "] (" + columnsSql + ")", conn);
+            return true;
         }
 
         /// <summary>Gives the column of the local zupu database the type; adds the column when it is missing.</summary>
