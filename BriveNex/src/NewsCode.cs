@@ -47,18 +47,18 @@ namespace BriveNex
         /// <returns></returns>
         public static string getAutoNewsID()
         {
-            // Now is read once so all parts come from the same instant. Parts are appended without
-            // padding, so the length of the ID varies with the date and time.
+            // Now is read once so all parts come from the same instant. Each part is padded to its
+            // full width, so two instants never give the same digits.
             System.DateTime OldDT = System.DateTime.Now;
             System.Text.StringBuilder myString = new System.Text.StringBuilder();
             myString.Append(ConnString.Instance.WebIdValue.ToString());
             myString.Append(OldDT.Year.ToString());
-            myString.Append(OldDT.Month.ToString());
-            myString.Append(OldDT.Day.ToString());
-            myString.Append(OldDT.Hour.ToString());
-            myString.Append(OldDT.Minute.ToString());
-            myString.Append(OldDT.Second.ToString());
-            myString.Append(OldDT.Millisecond.ToString());
+            myString.Append(OldDT.Month.ToString("00"));
+            myString.Append(OldDT.Day.ToString("00"));
+            myString.Append(OldDT.Hour.ToString("00"));
+            myString.Append(OldDT.Minute.ToString("00"));
+            myString.Append(OldDT.Second.ToString("00"));
+            myString.Append(OldDT.Millisecond.ToString("000"));
             return myString.ToString();
         }
         /// <summary>
