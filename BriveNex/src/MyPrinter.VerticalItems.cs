@@ -668,6 +668,15 @@ namespace BriveNex
                         strObiit = StrObiitText + strObiit;
                     }
                 }
+                // Past the last column (the alias run went on to the next page) the dates are
+                // carried in the obiit slot, which the next page draws before the burial text.
+                if (CurrentY <= LeftMargin && !string.IsNullOrEmpty(strText + strObiit))
+                {
+                    Arrayobiit[1] = (strText + " " + strObiit).Trim();
+                    BoxInt = 1;
+                    strText = strObiit = string.Empty;
+                    maxDateLength = 0;
+                }
                 // Birth sits in the right half of the column and death in the left half. The
                 // shorter text is spread so both end at the same point.
                 if (!string.IsNullOrEmpty(strText) && (!string.IsNullOrEmpty(strObiit)))
@@ -726,7 +735,8 @@ namespace BriveNex
                 {
                     strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                     string pstrText = strText;
-                    int nrText = Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
+                    // Past the last column nothing is drawn here; the loop below carries the run.
+                    int nrText = CurrentY <= LeftMargin ? 0 : Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
                     if (strText.Length > nrText)
                     {
                         int cutLength = NewsCode.GetSymbolBool(strText.Trim(), nrText) == true ? nrText - 1 : nrText;
@@ -816,7 +826,8 @@ namespace BriveNex
                 {
                     strText = NewsCode.GetSymbolToNull(strText.Trim(), SymbolToNull, true);
                     string pstrText = strText;
-                    int nrText = Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
+                    // Past the last column nothing is drawn here; the loop below carries the run.
+                    int nrText = CurrentY <= LeftMargin ? 0 : Math.Max(0, (int)((PageHeight - BottomMargin - CurrentXY) * FontH / TheFontWidth));
                     if (strText.Length > nrText)
                     {
                         int cutLength = NewsCode.GetSymbolBool(strText.Trim(), nrText) == true ? nrText - 1 : nrText;
